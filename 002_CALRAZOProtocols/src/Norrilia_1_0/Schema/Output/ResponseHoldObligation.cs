@@ -1,0 +1,14 @@
+using System.Xml.Serialization;
+
+namespace CALRAZO.Protocols.Norrilia_1_0.Schema.Output
+{
+    [System.Serializable()]
+    public class ResponseHoldObligation
+    {
+        /// <summary>
+        /// Identifies the held obligation by user id.
+        /// </summary>
+        [XmlAttribute("userID")]
+        public string UserId { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using CsvHelper.Configuration;
+using System.Collections.Generic;
+
+namespace CALRAZO.Protocols.Protocols.Dorvitec_1_0
+{
+    public class CsvConfigurationParser
+    {
+        /// <summary>
+        /// Uses the "CsvSeparator" parameter when the key exists, even if its value is empty;
+        /// otherwise falls back to ";".
+        /// </summary>
+        public CsvConfiguration Parse(IDictionary<string, string> parameters)
+        {
+            var delimiter = parameters.ContainsKey("CsvSeparator")
+                ? parameters["CsvSeparator"] : ';'.ToString();
+            var csvConfiguration = new CsvConfiguration { Delimiter = delimiter };
+            return csvConfiguration;
+        }
+    }
+}

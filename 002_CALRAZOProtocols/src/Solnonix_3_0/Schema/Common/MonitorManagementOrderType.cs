@@ -1,0 +1,32 @@
+using System;
+using System.Xml.Serialization;
+
+namespace CALRAZO.Protocols.Solnonix_3_0.Schema.Common
+{
+    /// <remarks/>
+    [Serializable]
+    [XmlType(IncludeInSchema = false)]
+    public enum MonitorManagementOrderType
+    {
+        /// <remarks/>
+        AddMonitorCondition,
+
+        /// <remarks/>
+        ChangeMonitorConditionOwner,
+
+        /// <remarks/>
+        CheckEvents,
+
+        /// <remarks/>
+        GetMonitorConditions,
+
+        /// <remarks/>
+        RemoveMonitorCondition,
+
+        /// <remarks/>
+        StopMonitorCondition,
+
+        /// <remarks/>
+        UpdateMonitorCondition,
+    }
+}

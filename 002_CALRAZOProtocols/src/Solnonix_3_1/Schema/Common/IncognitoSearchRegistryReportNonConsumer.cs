@@ -1,0 +1,18 @@
+namespace CALRAZO.Protocols.Solnonix_3_1.Schema.Common
+{
+	using System.Xml.Serialization;
+
+	public class IncognitoSearchRegistryReportNonConsumer
+	{
+		/// <summary>
+		/// The element name comes from NonConsumerNumberSearchType, which must be set along with
+		/// Item.
+		/// </summary>
+		[XmlElement("EuropeanTaxId", typeof(string))]
+		[XmlElement("NonEuropeanNumber", typeof(string))]
+		[XmlChoiceIdentifier("NonConsumerNumberSearchType")]
+		public string Item { get; set; }
+		[XmlIgnore]
+		public NonConsumerNumberSearchType NonConsumerNumberSearchType { get; set; }
+	}
+}

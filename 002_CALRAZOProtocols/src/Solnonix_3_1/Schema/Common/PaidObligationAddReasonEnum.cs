@@ -1,0 +1,12 @@
+namespace CALRAZO.Protocols.Solnonix_3_1.Schema.Common
+{
+    /// <remarks/>
+    public enum PaidObligationAddReasonEnum {
+        /// <summary>
+        /// Bill is 0 and is the default reason.
+        /// </summary>
+        Bill,
+        Contract,
+        Invoice,
+    }
+}

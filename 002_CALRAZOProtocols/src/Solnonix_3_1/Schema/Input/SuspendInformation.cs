@@ -1,0 +1,27 @@
+using FluentValidation;
+using CALRAZO.Protocols.Solnonix_3_1.Schema.Common;
+using System;
+using System.Xml.Serialization;
+
+namespace CALRAZO.Protocols.Solnonix_3_1.Schema.Input
+{
+	/// <remarks/>
+	[Serializable]
+	public class SuspendInformation : EntityManagementWithVerification
+	{
+		/// <remarks/>
+		[XmlElement(DataType = "date")]
+		public DateTime DateFrom { get; set; }
+
+		/// <remarks/>
+		[XmlIgnore]
+		public bool DateFromSpecified { get; set; }
+
+		/// <remarks/>
+		[XmlElement(DataType = "date")]
+		public DateTime DateTo { get; set; }
+
+		/// <remarks/>
+		public string Comment { get; set; }
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+
+namespace CALRAZO.Protocols.Solnonix_3_1.Schema.Output
+{
+    /// <remarks/>
+    [Serializable]
+    public enum SearchManagementOrderResponseTypeEnum
+    {
+        /// <remarks/>
+        GetDisclosureReport,
+
+        /// <remarks/>
+        GetDisclosureReports,
+
+        /// <remarks/>
+        SearchConsumer,
+
+        /// <remarks/>
+        SearchDocument,
+
+        /// <remarks/>
+        SearchMe,
+
+        /// <remarks/>
+        SearchNonConsumer,
+
+    }
+}

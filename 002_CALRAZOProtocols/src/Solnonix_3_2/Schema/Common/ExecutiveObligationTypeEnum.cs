@@ -1,0 +1,18 @@
+namespace CALRAZO.Protocols.Solnonix_3_2.Schema.Common
+{
+    /// <remarks/>
+    [System.SerializableAttribute()]
+    public enum ExecutiveObligationTypeEnum
+    {
+        /// <summary>
+        /// Sentence is 0 and is the default when no value is assigned.
+        /// </summary>
+        Sentence,
+        OrderToPay,
+        BankEnforceableTitle,
+        NotarialDeed,
+        CaseOfTheArbitralTribunal,
+        CourtOfArbitrationSettlement,
+        AgreementBeforeMediator,
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Xml.Serialization;
+
+namespace CALRAZO.Protocols.Solnonix_3_2.Schema.Common
+{
+    /// <remarks/>
+    [Serializable]
+    [XmlType(IncludeInSchema = false)]
+    public enum MonitorManagementOrderType
+    {
+        /// <remarks/>
+        AddMonitorCondition,
+
+        /// <remarks/>
+        GetEvents,
+
+        /// <remarks/>
+        GetMonitorConditions,
+
+        /// <remarks/>
+        StopMonitorCondition,
+
+        /// <remarks/>
+        UpdateMonitorCondition,
+    }
+}

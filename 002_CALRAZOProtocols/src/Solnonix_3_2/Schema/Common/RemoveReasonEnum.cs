@@ -1,0 +1,13 @@
+namespace CALRAZO.Protocols.Solnonix_3_2.Schema.Common
+{
+    /// <remarks/>
+    public enum RemoveReasonEnum
+    {
+        /// <summary>
+        /// Paid is 0, so an unset reason reads as Paid.
+        /// </summary>
+        Paid,    
+        Cession, 
+        Other
+    }
+}

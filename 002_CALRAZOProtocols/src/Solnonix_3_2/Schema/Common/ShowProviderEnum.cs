@@ -1,0 +1,20 @@
+using System;
+
+namespace CALRAZO.Protocols.Solnonix_3_2.Schema.Common
+{
+    /// <summary>
+    /// All is 0 and is the default.
+    /// </summary>
+    [Serializable]
+    public enum ShowProviderEnum
+    {
+        /// <remarks/>
+        All,
+        
+        /// <remarks/>
+        Selvimex,
+
+        /// <remarks/>
+        Sector
+    }
+}

@@ -1,0 +1,8 @@
+namespace CALRAZO.Protocols.Validation
+{
+    public static class SearchValidationErrors
+    {
+        public const string InvalidAuthorizationDate = "InvalidAuthorizationDate";
+        public const string InvalidSearchCriteria = "InvalidSearchCriteria";
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Globalization;
+using System.Text.RegularExpressions;
+using Microsoft.Practices.EnterpriseLibrary.Validation;
+
+namespace CALRAZO.Validators.EntLib
+{
+    /// <summary>
+    /// Checks that a decimal's text form has no more fractional digits than the configured maximum.
+    /// </summary>
+    public class DecimalFormatValidator : Validator<decimal>
+    {
+        private int _maxDecimalDigitsCount;
+
+        public DecimalFormatValidator(int maxDecimalDigitsCount)
+            : base(null, null)
+        {
+            // Zero is allowed and means integers only; negative limits are rejected at
+            // construction.
+            if (maxDecimalDigitsCount < 0) throw new ArgumentException("Value must be non-negative.", "maxDecimalDigitsCount");
+            _maxDecimalDigitsCount = maxDecimalDigitsCount;
+        }
+
+        protected override string DefaultMessageTemplate
+        {
+            get { return "Format of a decimal ({0}) is invalid."; }
+        }
+
+        protected override void DoValidate(decimal objectToValidate, object currentTarget, string key, ValidationResults validationResults)
+        {
+            // The separator comes from the current UI culture, while ToString below formats with
+            // the current culture, so the two cultures must agree.
+            string decimalSeparator = CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator;
+            Regex regex;
+
+            if (_maxDecimalDigitsCount == 0)
+            {
+                regex = new Regex(@"^-?[0-9]+$");
+            }
+            else
+            {
+                // The separator is put into the pattern unescaped. For example, with "." as
+                // separator and max 2, "12.34" matches, "12.345" does not, and "." matches any
+                // single character.
+                regex = new Regex(@"^-?[0-9]+(" + decimalSeparator + @"[0-9]{1," + _maxDecimalDigitsCount.ToString() + @"})?$");
+            }
+            // A decimal keeps its trailing zeros, so 1.500m formats as "1.500" and fails a 2-digit
+            // limit.
+            string value = objectToValidate.ToString();
+
+            if (!regex.IsMatch(value))
+            {
+                string message = string.Format(MessageTemplate, objectToValidate);
+
+                LogValidationResult(validationResults, message, currentTarget, key);
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Sabar2.Properties
+{
+    public enum RememberServiceEnum
+    {
+        LAST,SPECIFIED
+    }
+
+    public enum RememberUserNameEnum
+    {
+        NONE,LAST,SPECIFIED
+    }
+}
