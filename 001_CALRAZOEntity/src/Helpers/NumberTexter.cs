@@ -121,10 +121,10 @@ namespace CALRAZO.Entity.Helpers
 		private static string GetCurrencyName(
 			decimal number)
 		{
-			// The form depends only on the integer part, checked against 1 and its last digit: 1
-			// gives the single form, 2, 3, 4, 22, 103 the 2-4 form, 0, 5 and 11 the default. 12 to
-			// 14 also end in 2 to 4, so they take the 2-4 form here.
-			int tmp = (int)number;
+			// The form depends only on the integer part, checked against 1 and its last two
+			// digits: 1 gives the single form, 2, 3, 4, 22, 103 the 2-4 form, 0, 5, 11 and 12 to
+			// 14 the default.
+			long tmp = (long)number;
 
 			// pln
 			if(tmp == 1)
@@ -132,9 +132,9 @@ namespace CALRAZO.Entity.Helpers
 				return CurrencyVariety.CurrencyTotalSingle;
 			}
 			// pln
-			tmp = tmp % 10;
-			if(tmp > 1 &&
-			   tmp < 5)
+			if(tmp % 10 > 1 &&
+			   tmp % 10 < 5 &&
+			   (tmp % 100 < 12 || tmp % 100 > 14))
 			{
 				return CurrencyVariety.CurrencyTotalFrom2To4;
 			}
@@ -373,8 +373,8 @@ namespace CALRAZO.Entity.Helpers
 // ReSharper restore AssignNullToNotNullAttribute
 					}
 					else if(blocksLong[i] % 10 <= 4 &&
-					        blocksLong[i] % 10 > 0 &&
-					        blocksLong[i] % 100 != 1)
+					        blocksLong[i] % 10 > 1 &&
+					        (blocksLong[i] % 100 < 12 || blocksLong[i] % 100 > 14))
 					{
 // ReSharper disable AssignNullToNotNullAttribute
 						result = result + " " + blocksStr[i] + _scaleSeveral[i];

@@ -20,7 +20,7 @@ namespace CALRAZO.Entity.Helpers
 		{
 			if(!object.Equals(o1, o2))
 			{
-				string s = Compare(o2, o2);
+				string s = Compare(o1, o2);
 				if(s != null)
 				{
 					throw new Exception("Result should be null.");
