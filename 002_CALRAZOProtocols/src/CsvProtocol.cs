@@ -1,7 +1,6 @@
 namespace CALRAZO.Protocols
 {
     using CALRAZO.Common.SyntaxSugar;
-    using CALRAZO.Protocols.Extensions;
     using CALRAZO.Protocols.Logging;
     using CALRAZO.Protocols.Readers;
     using System;

@@ -3,28 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using CALRAZO.Protocols.Exceptions;
 using CALRAZO.Protocols.Solnonix_1_1;
-using CALRAZO.Protocols.Solnonix_1_2;
-using CALRAZO.Protocols.Solnonix_2_0;
-using CALRAZO.Protocols.Solnonix_2_1;
-using CALRAZO.Protocols.Najari_1_0;
-using CALRAZO.Protocols.Najari_1_0.Validation;
-using CALRAZO.Protocols.Solnonix_3_0;
-using CALRAZO.Protocols.Solnonix_3_1;
 using CALRAZO.Protocols.Solnonix_3_2;
-using CALRAZO.Protocols.Kip_1_0;
-using CALRAZO.Protocols.Neal_1_0;
-using CALRAZO.Protocols.Dorvitec_1_0;
-using CALRAZO.Protocols.Dorvitec_1_0.Validation;
-using CALRAZO.Protocols.Protocols.Najari_1_0.Resources;
-using CALRAZO.Protocols.Protocols.Dorvitec._1._0.Resources;
-using CALRAZO.Protocols.Lorbetec_1_0;
-using CALRAZO.Protocols.Lorbetec_3_0;
-using CALRAZO.Protocols.Norrilia_1_0;
-using CALRAZO.Protocols.Violet_1_0;
-using CALRAZO.Protocols.Warren_1_0;
-using CALRAZO.Protocols.Dormelia_1_2;
-using CALRAZO.Protocols.Dormelia_2_0;
-using CALRAZO.Protocols.Dormelia_3_0;
 
 namespace CALRAZO.Protocols
 {
@@ -44,69 +23,7 @@ namespace CALRAZO.Protocols
 				"SOLNONIX", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
 				{
 					{ "1.1", p => new Solnonix_1_1.Protocol() },
-					{ "1.2", p => new Solnonix_1_2.Protocol() },
-					{ "2.0", p => new Solnonix_2_0.Protocol() },
-					{ "2.1", p => new Solnonix_2_1.Protocol() },
-					{ "3.0", p => new Solnonix_3_0.Protocol() },
-					{ "3.1", p => new Solnonix_3_1.Protocol() },
 					{ "3.2", p => new Solnonix_3_2.Protocol() }
-				}
-			},
-			{
-				"KIP", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
-				{
-					{ "1.0", p => new Kip_1_0.Protocol(p) }
-				}
-			},
-			{
-				"NEAL", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
-				{
-					{ "1.0", p => new Neal_1_0.Protocol(p) }
-				}
-			},
-			{
-				"LORBETEC", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
-				{
-					{ "1.0", p => new Lorbetec_1_0.Protocol(p) },
-					{ "3.0", p => new Lorbetec_3_0.Protocol(p) }
-				}
-			},
-			{
-				"DORMELIA", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
-				{
-					{ "1.2", p => new Dormelia_1_2.Protocol(p) },
-					{ "2.0", p => new Dormelia_2_0.Protocol(p) },
-					{ "3.0", p => new Dormelia_3_0.Protocol(p) },
-				}
-			},
-			{
-				"NAJARI", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
-				{
-					{ "1.0", CreateNajariProtocol }
-				}
-			},
-			{
-				"NORRILIA", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
-				{
-					{ "1.0", p => new Norrilia_1_0.Protocol() }
-				}
-			},
-			{
-				"DORVITEC", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
-				{
-					{ "1.0", CreateDorvitecProtocol }
-				}
-			},
-			{
-				"VIOLET", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
-				{
-					{ "1.0", p => new Violet_1_0.Protocol() }
-				}
-			},
-			{
-				"WARREN", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
-				{
-					{ "1.0", p => new Warren_1_0.Protocol() }
 				}
 			}
 		};
@@ -233,42 +150,6 @@ namespace CALRAZO.Protocols
 
 			return null;
 		}
-
-		/// <summary>
-		/// A null parameters dictionary is replaced by an empty one before parsing the CSV
-		/// configuration. The class map and the header and comment settings are applied after
-		/// parsing, so they override anything the parameters set.
-		/// </summary>
-		private static IProtocol CreateNajariProtocol(IDictionary<string, string> parameters)
-		{
-			var csvConfigParser = new Protocols.Najari_1_0.CsvConfigurationParser();
-			var csvConfiguration = csvConfigParser.Parse(parameters ?? new Dictionary<string, string>());
-
-			csvConfiguration.RegisterClassMap<Protocols.Najari_1_0.Entity.ObligationCsvClassMap>();
-			csvConfiguration.HasHeaderRecord = false;
-			csvConfiguration.AllowComments = true;
-
-			var najariCsvReader = new NajariCsvReader(new CsvHelper.CsvFactory(), csvConfiguration);
-
-			var najariConverter = new NajariConverter();
-			return new Najari_1_0.Protocol(najariCsvReader, najariConverter, new Najari_1_0.Validation.ObligationValidator(), new XmlProtocolSerializer(), Protocols.Najari_1_0.Resources.ValidationErrors.ResourceManager, Protocols.Najari_1_0.Resources.ObligationProperties.ResourceManager);
-		}
-
-		private static IProtocol CreateDorvitecProtocol(IDictionary<string, string> parameters)
-		{
-			var csvConfigParser = new Protocols.Dorvitec_1_0.CsvConfigurationParser();
-			var csvConfiguration = csvConfigParser.Parse(parameters ?? new Dictionary<string, string>());
-
-			csvConfiguration.RegisterClassMap<Dorvitec_1_0.Entity.ObligationCsvClassMap>();
-			csvConfiguration.HasHeaderRecord = false;
-			csvConfiguration.AllowComments = true;
-
-			var dorvitecCsvReader = new DorvitecCsvReader(new CsvHelper.CsvFactory(), csvConfiguration, GetCsvStartLine(parameters));
-
-			var najariConverter = new DorvitecConverter();
-			return new Dorvitec_1_0.Protocol(dorvitecCsvReader, najariConverter, new Dorvitec_1_0.Validation.ObligationValidator(), new XmlProtocolSerializer(), Protocols.Dorvitec._1._0.Resources.ValidationErrors.ResourceManager, Protocols.Dorvitec_1_0.Resources.ObligationProperties.ResourceManager);
-		}
-
 
 		/// <summary>
 		/// Reads the optional "CsvStartLine" parameter and returns 0 when parameters are null or

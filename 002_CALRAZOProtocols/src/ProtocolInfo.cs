@@ -14,11 +14,11 @@ namespace CALRAZO.Protocols
 		/// a leading dot, for example "xml", and calls ToUpperInvariant on it, so a null extension
 		/// would throw during discovery.
 		/// </summary>
-		public ProtocolInfo(string type, string version, string defaultExtension)
+		public ProtocolInfo(string protocolName, string version, string fileExtension)
 		{
-			Type = type;
+			Type = protocolName;
 			Version = version;
-			DefaultExtension = defaultExtension;
+			DefaultExtension = fileExtension;
 		}
 
 		#endregion

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace CALRAZO.Protocols
 {
     [Serializable]
-    public class ProtocolReport
+    public partial class ProtocolReport
     {
         /// <summary>
         /// A list of pairs rather than a dictionary, so keys may repeat and insertion order is

@@ -6,7 +6,7 @@ namespace CALRAZO.Protocols
 	/// Either an error report, with only Error set, or a count report, with Error null. Operations
 	/// is filled in later by the protocol.
 	/// </summary>
-	public class ProtocolReport
+	public partial class ProtocolReport
 	{
 		#region Constructors
 
@@ -23,7 +23,7 @@ namespace CALRAZO.Protocols
 		/// A null successCount or failCount means the value cannot be determined, not that it is
 		/// zero.
 		/// </summary>
-		public ProtocolReport(int orderCount, Int32? successCount, Int32? failCount)
+		public ProtocolReport(int orderCount, Int32? successCount = null, Int32? failCount = null)
 		{
 			OrderCount = orderCount;
 			SuccessCount = successCount;

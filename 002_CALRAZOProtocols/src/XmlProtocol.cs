@@ -78,7 +78,7 @@ namespace CALRAZO.Protocols
 		/// <summary>
 		/// Deserializuje vstupny subor.
 		/// </summary>
-		public TInput DeserializeInput(TextReader reader, bool validate)
+		public TInput DeserializeInput(TextReader reader, bool validate = false)
 		{
 			if (reader == null)
 			{
@@ -111,7 +111,7 @@ namespace CALRAZO.Protocols
 		/// <summary>
 		/// Deserializuje vystupny subor.
 		/// </summary>
-		public TOutput DeserializeOutput(TextReader reader, bool validate)
+		public TOutput DeserializeOutput(TextReader reader, bool validate = false)
 		{
 			if (reader == null)
 			{

@@ -20,7 +20,7 @@ namespace CALRAZO.Protocols.Validation
 
             // The other validators receive only the instance, not the context, so context options
             // are not passed on to them.
-            var otherErrors = otherValidators.SelectMany(x => x.Validate(context.InstanceToValidate).Errors);
+            var otherErrors = otherValidators.SelectMany(x => x.Validate(new ValidationContext<object>(context.InstanceToValidate)).Errors);
 
             return new FluentValidation.Results.ValidationResult(errors.Concat(otherErrors));
         }

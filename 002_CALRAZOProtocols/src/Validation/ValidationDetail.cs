@@ -17,6 +17,11 @@ namespace CALRAZO.Protocols.Validation
         {
         }
 
+        public ValidationDetail(string mesage, SeverityType severity)
+            : this(mesage, severity, -1, -1)
+        {
+        }
+
         public ValidationDetail(string mesage, SeverityType severity, int lineNumber)
             : this(mesage, severity, lineNumber, -1)
         {

@@ -127,7 +127,7 @@ namespace CALRAZO.Protocols.Validation
             _patterns.Add("GI", @"(((GI[- ])?)|((GI)?)).*");
             _patterns.Add("GL", @"(((GL[- ])?)|((GL)?)).*");
             _patterns.Add("GM", @"(((GM[- ])?)|((GM)?)).*");
-            _patterns.Add("GN", @"(((GF[- ])?)|((GF)?))\d{3} BP \d+");
+            _patterns.Add("GN", @"(((GN[- ])?)|((GN)?))\d{3} BP \d+");
             _patterns.Add("GP", @"(((GP[- ])?)|((GP)?)).*");
             _patterns.Add("GQ", @"(((GQ[- ])?)|((GQ)?)).*");
             _patterns.Add("EL", @"(((GR[- ])?)|((GR)?))\d{5}");
@@ -243,7 +243,7 @@ namespace CALRAZO.Protocols.Validation
             _patterns.Add("SH", @"(((SH[- ])?)|((SH)?)).*");
             _patterns.Add("SI", @"(((SI[- ])?)|((SI)?))\d{4}");
             _patterns.Add("SJ", @"(((SJ[- ])?)|((SJ)?)).*");
-            _patterns.Add("SK", @"(((SK[- ])?)|((SK)?))(\d{3} \d{2})|(\d{5})");
+            _patterns.Add("SK", @"(((SK[- ])?)|((SK)?))((\d{3} \d{2})|(\d{5}))");
             _patterns.Add("SL", @"(((SL[- ])?)|((SL)?)).*");
             _patterns.Add("SM", @"(((SM[- ])?)|((SM)?))\d{5}");
             _patterns.Add("SN", @"(((SN[- ])?)|((SN)?))\d{5}");

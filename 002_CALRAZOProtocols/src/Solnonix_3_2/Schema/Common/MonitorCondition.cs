@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 
 namespace CALRAZO.Protocols.Solnonix_3_2.Schema.Common
 {
-	using CALRAZO.Protocols.Applications.Solnonix_3_2;
 	using System;
 	using System.Xml.Serialization;
 
