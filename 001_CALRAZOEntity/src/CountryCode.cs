@@ -264,6 +264,14 @@ namespace CALRAZO.Entity
 		NOT_SET = 249,
 		BL = 250,
 		MF = 251,
-        XK = 252
+        XK = 252,
+		/// <summary>
+		/// Any country: the tax id's own prefix tells which.
+		/// </summary>
+		INT = 253,
+		/// <summary>
+		/// All countries at once; no single postal-code format applies.
+		/// </summary>
+		ALL = 254
 	}
 }

@@ -122,7 +122,7 @@ namespace CALRAZO.Validators
             _patterns.Add(CountryCode.GI, @"(((GI[- ])?)|((GI)?)).*");
             _patterns.Add(CountryCode.GL, @"(((GL[- ])?)|((GL)?)).*");
             _patterns.Add(CountryCode.GM, @"(((GM[- ])?)|((GM)?)).*");
-            _patterns.Add(CountryCode.GN, @"(((GF[- ])?)|((GF)?))\d{3} BP \d+");
+            _patterns.Add(CountryCode.GN, @"(((GN[- ])?)|((GN)?))\d{3} BP \d+");
             _patterns.Add(CountryCode.GP, @"(((GP[- ])?)|((GP)?)).*");
             _patterns.Add(CountryCode.GQ, @"(((GQ[- ])?)|((GQ)?)).*");
             // The EL key takes "GR" as its prefix.
@@ -248,7 +248,7 @@ namespace CALRAZO.Validators
             _patterns.Add(CountryCode.SH, @"(((SH[- ])?)|((SH)?)).*");
             _patterns.Add(CountryCode.SI, @"(((SI[- ])?)|((SI)?))\d{4}");
             _patterns.Add(CountryCode.SJ, @"(((SJ[- ])?)|((SJ)?)).*");
-            _patterns.Add(CountryCode.SK, @"(((SK[- ])?)|((SK)?))(\d{3} \d{2})|(\d{5})");
+            _patterns.Add(CountryCode.SK, @"(((SK[- ])?)|((SK)?))((\d{3} \d{2})|(\d{5}))");
             _patterns.Add(CountryCode.SL, @"(((SL[- ])?)|((SL)?)).*");
             _patterns.Add(CountryCode.SM, @"(((SM[- ])?)|((SM)?))\d{5}");
             _patterns.Add(CountryCode.SN, @"(((SN[- ])?)|((SN)?))\d{5}");
@@ -300,7 +300,7 @@ namespace CALRAZO.Validators
 
         /// <summary>
         /// Returns every non-overlapping match in order of position. The result is an empty array,
-        /// never null, for a null or empty line, for Unknown, or for a country with no entry. The
+        /// never null, for a null or empty line, for NOT_SET, or for a country with no entry. The
         /// Regex is built anew on each call.
         /// </summary>
         public static string[] FindZipCodes(string addressLine, CountryCode countryCode)
@@ -312,7 +312,7 @@ namespace CALRAZO.Validators
 
             // A country missing from the table yields an empty result rather than a lookup
             // exception.
-            if (countryCode == CountryCode.Unknown || !_patterns.ContainsKey(countryCode))
+            if (countryCode == CountryCode.NOT_SET || !_patterns.ContainsKey(countryCode))
             {
                 return new string[] { };
             }
@@ -339,7 +339,7 @@ namespace CALRAZO.Validators
 
         /// <summary>
         /// True if any line holds a code for the country. False for null or empty input, for
-        /// Unknown, or for a country with no entry.
+        /// NOT_SET, or for a country with no entry.
         /// </summary>
         public static bool MatchZipCodeInAddress(string[] lines, CountryCode countryCode)
         {
@@ -348,7 +348,7 @@ namespace CALRAZO.Validators
                 return false;
             }
 
-            if (countryCode == CountryCode.Unknown || !_patterns.ContainsKey(countryCode))
+            if (countryCode == CountryCode.NOT_SET || !_patterns.ContainsKey(countryCode))
             {
                 return false;
             }
@@ -363,7 +363,7 @@ namespace CALRAZO.Validators
 
         /// <summary>
         /// A null zipCode throws, unlike the other public methods, which return false or an empty
-        /// array. Unknown returns false before any lookup.
+        /// array. NOT_SET returns false before any lookup.
         /// </summary>
         public static bool MatchZipCode(string zipCode, CountryCode countryCode)
         {
@@ -372,7 +372,7 @@ namespace CALRAZO.Validators
                 throw new ArgumentNullException("zipCode");
             }
 
-            if (countryCode == CountryCode.Unknown)
+            if (countryCode == CountryCode.NOT_SET)
             {
                 return false;
             }
@@ -406,7 +406,7 @@ namespace CALRAZO.Validators
             int index = 0;
             foreach (char c in str)
             {
-                if (c != '(' || c != ')' || c != '[' || c != ']' || c != ',' || c != ';')
+                if (!(c == '(' || c == ')' || c == '[' || c == ']' || c == ',' || c == ';'))
                 {
                     buffer[index] = c;
                     index++;

@@ -50,7 +50,7 @@ namespace CALRAZO.Validators.EntLib
                                                        "<input", "<select", "<img", "<option", "<textarea", "<span",
                                                        "<div", "<label", "<h", "<br", "<hr", "<table", "<tr", "<th",
                                                        "<td", "<a", "<body", "<html", "<script", "<link", "<meta", "<iframe",
-                                                       "<p", "<b", "<srtong", "<i", "<dd", "<dt"};
+                                                       "<p", "<b", "<strong", "<i", "<dd", "<dt"};
             bool returnValue = true;
             if (returnValue)
             {

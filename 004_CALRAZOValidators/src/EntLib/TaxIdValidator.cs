@@ -7,9 +7,9 @@ namespace CALRAZO.Validators.EntLib
   public class TaxIdValidator : Validator<string>
   {
     /// <summary>
-    /// Undefined is the default when no country is given.
+    /// NOT_SET is the default when no country is given.
     /// </summary>
-    private CountryCode _countryCode = CountryCode.Undefined;
+    private CountryCode _countryCode = CountryCode.NOT_SET;
     private bool _checkSum;
     private bool _additionalValidation = false;
     /// <summary>
@@ -17,7 +17,7 @@ namespace CALRAZO.Validators.EntLib
     /// the prefix EL, not GR, and Switzerland accepts both the short CH form and the
     /// CHE-123.456.789 form.
     /// </summary>
-    private static Dictionary<CountryCode, string> _patterns;
+    internal static Dictionary<CountryCode, string> _patterns;
 
     static TaxIdValidator()
     {
@@ -25,13 +25,13 @@ namespace CALRAZO.Validators.EntLib
       _patterns.Add(CountryCode.AT, @"^AT[ ]?U\d{8}$");
       _patterns.Add(CountryCode.BE, @"^BE[ ]?\d{10}$");
       _patterns.Add(CountryCode.BG, @"^BG[ ]?\d{9,10}$");
-      _patterns.Add(CountryCode.CY, @"^CY[ ]?\d{8}[a-zA-z]{1}$");
+      _patterns.Add(CountryCode.CY, @"^CY[ ]?\d{8}[a-zA-Z]{1}$");
       _patterns.Add(CountryCode.CZ, @"^CZ[ ]?\d{8,10}$");
       _patterns.Add(CountryCode.DK, @"^DK[ ]?\d{8}$");
       _patterns.Add(CountryCode.EE, @"^EE[ ]?\d{9}$");
       _patterns.Add(CountryCode.FI, @"^FI[ ]?\d{8}$");
       _patterns.Add(CountryCode.FR, @"^FR[ ]?(([a-zA-Z]{1})|(\d{1}))(([a-zA-Z]{1})|(\d{1}))(\d{9})$");
-      _patterns.Add(CountryCode.GR, @"^EL[ ]?\d{9}$");
+      _patterns.Add(CountryCode.EL, @"^EL[ ]?\d{9}$");
       _patterns.Add(CountryCode.ES, @"^ES[ ]?((([a-zA-Z]{1})|(\d{1}))(\d{7})(([a-zA-Z]{1})|(\d{1})))$");
       _patterns.Add(CountryCode.NL, @"^NL[ ]?\d{9}B{1}\d{2}$");
       _patterns.Add(CountryCode.IE, @"^IE[ ]?\d{1}(([a-zA-Z]{1})|(\d{1})|(\+{1})|(\*{1}))\d{5}[a-zA-Z]{1,2}$");
@@ -69,7 +69,7 @@ namespace CALRAZO.Validators.EntLib
     }
 
     public TaxIdValidator()
-      : this(CountryCode.Undefined, false)
+      : this(CountryCode.NOT_SET, false)
     {
     }
 

@@ -14,7 +14,7 @@ namespace CALRAZO.Validators.EntLib
     }
 
     /// <summary>
-    /// The default country is PL, not Undefined, so an unconfigured validator checks Polish codes.
+    /// The default country is PL, not NOT_SET, so an unconfigured validator checks Polish codes.
     /// </summary>
     public ZipCodeValidator()
       : this(CountryCode.PL)
