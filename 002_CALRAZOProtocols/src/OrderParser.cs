@@ -24,11 +24,11 @@ namespace CALRAZO.Protocols
 			_parsers = new Dictionary<Type, Func<string[], int, T>>()
 			{
 				{ typeof(Lorbetec_3_0.Entity.InputOrder), (x, y) => Lorbetec_3_0.Entity.InputOrder.Parse(x, y) as T },
-				{ typeof(OutputOrder), (x, y) => OutputOrder.Parse(x, y) as T },
+				{ typeof(Lorbetec_3_0.Entity.OutputOrder), (x, y) => Lorbetec_3_0.Entity.OutputOrder.Parse(x, y) as T },
 				{ typeof(InputMonitoring), (x, y) => InputMonitoring.Parse(x, y) as T },
 				{ typeof(OutputMonitoring), (x, y) => OutputMonitoring.Parse(x, y) as T },
-				{ typeof(Order), (x, y) => Order.Parse(x, y) as T },
-				{ typeof(Neal_1_0.Entity.InputOrder), (x, y) => Order.Parse(x, y) as T },
+				{ typeof(Neal_1_0.Entity.Order), (x, y) => Neal_1_0.Entity.Order.Parse(x, y) as T },
+				{ typeof(Neal_1_0.Entity.InputOrder), (x, y) => Neal_1_0.Entity.Order.Parse(x, y) as T },
 				{ typeof(WaitingRoomCase), (x, y) => InputWaitingRoomCase.Parse(x, y) as T }
 			};
 		}
