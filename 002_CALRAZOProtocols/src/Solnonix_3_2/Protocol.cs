@@ -90,7 +90,7 @@ namespace CALRAZO.Protocols.Solnonix_3_2
             else if (inputData.Item is MonitorManagementOrders)
             {
                 var inputList = (inputData.Item as MonitorManagementOrders).Order.ToList();
-                foreach (var item in outputData.InformationManagement.Where(i => i.Status == ResponseStatusEnum.Success))
+                foreach (var item in outputData.MonitorConditionManagement.Where(i => i.Status == ResponseStatusEnum.Success))
                 {
                     inputList.RemoveAll(i => i.Id == item.Id);
                 }
@@ -99,7 +99,7 @@ namespace CALRAZO.Protocols.Solnonix_3_2
             else if (inputData.Item is SearchManagementOrders)
             {
                 var inputList = (inputData.Item as SearchManagementOrders).Order.ToList();
-                foreach (var item in outputData.InformationManagement.Where(i => i.Status == ResponseStatusEnum.Success))
+                foreach (var item in outputData.SearchManagement.Where(i => i.Status == ResponseStatusEnum.Success))
                 {
                     inputList.RemoveAll(i => i.Id == item.Id);
                 }

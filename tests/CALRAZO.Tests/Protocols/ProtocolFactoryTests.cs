@@ -1,0 +1,57 @@
+using System.IO;
+using CALRAZO.Protocols;
+using CALRAZO.Protocols.Exceptions;
+using Xunit;
+
+namespace CALRAZO.Tests.Protocols
+{
+    public class ProtocolFactoryTests
+    {
+        private readonly ProtocolFactory _factory = new ProtocolFactory();
+
+        [Fact]
+        public void CreatesAProtocolByTypeAndVersion()
+        {
+            var protocol = _factory.CreateProtocol("solnonix", "3.2", null);
+
+            Assert.IsType<CALRAZO.Protocols.Solnonix_3_2.Protocol>(protocol);
+            Assert.Throws<UnsupportedProtocolException>(() => _factory.CreateProtocol("SOLNONIX", "3", null));
+            Assert.Throws<UnsupportedProtocolException>(() => _factory.CreateProtocol("NOSUCH", "1.0", null));
+        }
+
+        [Fact]
+        public void CreatesAProtocolByFileContent()
+        {
+            Assert.Equal("1.1", _factory.CreateProtocolByFile(Solnonix11Tests.Input, null).ProtocolInfo.Version);
+            Assert.Equal("3.2", _factory.CreateProtocolByFile(Solnonix32Tests.Input, null).ProtocolInfo.Version);
+            Assert.Null(_factory.CreateProtocolByFile("a;b;c", null));
+        }
+
+        [Fact]
+        public void CreatesAProtocolByFileName()
+        {
+            var fileName = Path.Combine(Path.GetTempPath(), "calrazo-factory-test.xml");
+            File.WriteAllText(fileName, Solnonix32Tests.Input);
+            try
+            {
+                Assert.IsType<CALRAZO.Protocols.Solnonix_3_2.Protocol>(_factory.CreateProtocolByFileName(fileName, null));
+                File.WriteAllText(fileName, "<Input version=\"9.9\" />");
+                Assert.Null(_factory.CreateProtocolByFileName(fileName, null));
+            }
+            finally
+            {
+                File.Delete(fileName);
+            }
+            Assert.Throws<FileNotFoundException>(() => _factory.CreateProtocolByFileName(fileName, null));
+        }
+
+        [Fact]
+        public void ListsTheCompatibleProtocols()
+        {
+            var protocols = _factory.GetCompatibleProtocols(Solnonix11Tests.Input, null);
+
+            Assert.Equal("1.1", Assert.Single(protocols).ProtocolInfo.Version);
+            Assert.Empty(_factory.GetCompatibleProtocols(Solnonix11Tests.Output, null));
+        }
+    }
+}
