@@ -8,7 +8,6 @@ using CALRAZO.Protocols.Neal_1_0.Resources;
 using CALRAZO.Protocols.Readers;
 using CALRAZO.Protocols.Validation;
 using FluentValidation;
-using CALRAZO.Protocols.Validators;
 
 namespace CALRAZO.Protocols.Neal_1_0
 {

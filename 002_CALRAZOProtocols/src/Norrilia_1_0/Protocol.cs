@@ -2,15 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using CALRAZO.Entity.ObjectModel;
-using CALRAZO.Entity.ObjectModel.Responces;
 using CALRAZO.Validators;
 using CALRAZO.Protocols.Norrilia_1_0.Schema;
 using CALRAZO.Protocols.Norrilia_1_0.Schema.Common;
 using CALRAZO.Protocols.Norrilia_1_0.Schema.Input;
 using CALRAZO.Protocols.Norrilia_1_0.Schema.Output;
 using CALRAZO.Protocols.Common;
-using CALRAZO.Validators.Validators;
 
 namespace CALRAZO.Protocols.Norrilia_1_0
 {

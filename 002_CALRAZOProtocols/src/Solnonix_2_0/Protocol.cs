@@ -1,4 +1,3 @@
-using CALRAZO.Common;
 using CALRAZO.Validators;
 using CALRAZO.Protocols.Solnonix_2_0.Schema.Output;
 using CsvHelper.Configuration;

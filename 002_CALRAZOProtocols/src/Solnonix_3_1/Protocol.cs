@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
-using CALRAZO.DocumentValidation;
 using CALRAZO.Protocols.Solnonix_3_1.Schema.Common;
 using CALRAZO.Protocols.Solnonix_3_1.Schema.Input;
 using CALRAZO.Protocols.Solnonix_3_1.Schema.Output;

@@ -1,5 +1,4 @@
 using FluentValidation;
-using CALRAZO.Protocols.Converters;
 using CALRAZO.Protocols.Helpers;
 using CALRAZO.Protocols.Logging;
 using CALRAZO.Protocols.Protocols;

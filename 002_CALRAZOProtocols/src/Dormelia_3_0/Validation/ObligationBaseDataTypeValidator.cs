@@ -29,7 +29,7 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Validation
             // With StopOnFirstFailure, "EU" reports only InvalidLength and never reaches the
             // letters-only check.
             RuleFor(p => p.Currency)
-                .Cascade().StopOnFirstFailure()
+                .Cascade(CascadeMode.StopOnFirstFailure)
                 .Length(3).WithResKey("InvalidLength")
                 .When(p => p.Currency.TrimmedOrNull() != null)
                 .Matches(@"^[A-Za-z]{3}$")

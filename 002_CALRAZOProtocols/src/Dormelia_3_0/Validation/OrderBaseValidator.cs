@@ -4,7 +4,6 @@ using FluentValidation;
 using CALRAZO.Protocols.Validation;
 using CALRAZO.Protocols.Resource;
 using CALRAZO.Protocols.Dormelia_3_0.Entity;
-using CALRAZO.Protocols.Validation.Resource;
 using CALRAZO.Protocols.Helpers;
 
 namespace CALRAZO.Protocols.Dormelia_3_0.Validation

@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using FluentValidation;
 using CALRAZO.Protocols.Helpers;
 using CALRAZO.Protocols.Validation;
-using CALRAZO.Protocols.Validation.Resource;
 using CALRAZO.Protocols.Dormelia_3_0.Entity;
 
 namespace CALRAZO.Protocols.Dormelia_3_0.Validation

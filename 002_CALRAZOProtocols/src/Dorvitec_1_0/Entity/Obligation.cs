@@ -1,6 +1,5 @@
 using System;
 using CsvHelper.Configuration;
-using CALRAZO.Common;
 using CALRAZO.Validators;
 
 namespace CALRAZO.Protocols.Dorvitec_1_0.Entity

@@ -1,9 +1,7 @@
 using FluentValidation;
-using CALRAZO.Protocols.Entity;
 using CALRAZO.Protocols.Helpers;
 using CALRAZO.Protocols.Kip_1_0.Entity.DataTypes;
 using CALRAZO.Protocols.Kip_1_0.Validation;
-using CALRAZO.Protocols.Validate;
 using System;
 using System.Globalization;
 using System.Text.RegularExpressions;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using FluentValidation.Internal;
-using CALRAZO.Protocols.Entity;
 using CALRAZO.Protocols.Helpers;
 using CALRAZO.Protocols.Protocols;
 

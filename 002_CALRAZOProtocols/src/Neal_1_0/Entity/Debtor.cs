@@ -1,6 +1,4 @@
 using FluentValidation.Internal;
-using CALRAZO.Protocols.Delegates;
-using CALRAZO.Protocols.EventManager;
 using CALRAZO.Protocols.Helpers;
 using CALRAZO.Protocols.Resource;
 using System;

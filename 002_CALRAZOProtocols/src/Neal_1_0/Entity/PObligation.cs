@@ -1,5 +1,3 @@
-using CALRAZO.Protocols.Delegates;
-using CALRAZO.Protocols.EventManager;
 using CALRAZO.Protocols.Helpers;
 using CALRAZO.Protocols.Resource;
 using System;

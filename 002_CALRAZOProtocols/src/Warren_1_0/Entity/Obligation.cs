@@ -1,6 +1,5 @@
 using FluentValidation;
 using FluentValidation.Validators;
-using CALRAZO.Common.Objects;
 using CALRAZO.Protocols.Helpers;
 using CALRAZO.Validators;
 using System;

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using CALRAZO.Common.Extensions;
-using CALRAZO.Protocols.Entity;
 using CALRAZO.Protocols.Protocols;
 using CALRAZO.Protocols.Validation;
 

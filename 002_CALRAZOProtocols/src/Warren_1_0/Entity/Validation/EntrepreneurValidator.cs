@@ -1,7 +1,5 @@
 using FluentValidation;
 using CALRAZO.Validators;
-using CALRAZO.Common;
-using CALRAZO.Common.Extensions;
 using CALRAZO.Protocols.Helpers;
 using CALRAZO.Protocols.Protocols.Warren_1_0.Entity;
 using CALRAZO.Protocols.Protocols.Warren_1_0.Entity.Validation;
@@ -20,7 +18,7 @@ namespace CALRAZO.Protocols.Warren_1_0.Entity.Validation
       // An empty debtor number is allowed; only values longer than 50 characters fail.
       RuleFor(o => o.DebtorNumber).Length(0, MaximumDebtorNumberLength).WithResKey("InvalidLength").WithPropertyName("DebtorNumber");
 
-      RuleFor(o => o.TaxId).Cascade().StopOnFirstFailure().NotEmpty().WithResKey("NotEmpty").WithPropertyName("TaxId");
+      RuleFor(o => o.TaxId).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithResKey("NotEmpty").WithPropertyName("TaxId");
       RuleFor(o => o.Name).NotEmpty().WithResKey("NotEmpty").WithPropertyName("Name");
       RuleFor(o => o.Firstname).NotEmpty().WithResKey("NotEmpty").WithPropertyName("Firstname");
       RuleFor(o => o.Surname).NotEmpty().WithResKey("NotEmpty").WithPropertyName("Surname");
@@ -30,7 +28,7 @@ namespace CALRAZO.Protocols.Warren_1_0.Entity.Validation
 
       // At least one of the mail, seat or residence addresses must be present; the error is
       // attached to AddressForMail.Line3.
-      RuleFor(o => o.AddressForMail).Cascade().StopOnFirstFailure().Must(IsAnyAddressProvided).WithResKey("AtLeastOneAddressMustBeProvided").WithPropertyName("AddressForMail.Line3");
+      RuleFor(o => o.AddressForMail).Cascade(CascadeMode.StopOnFirstFailure).Must(IsAnyAddressProvided).WithResKey("AtLeastOneAddressMustBeProvided").WithPropertyName("AddressForMail.Line3");
 
       // Each address is checked in detail only when it is non-empty, so an absent address never
       // produces format errors.
