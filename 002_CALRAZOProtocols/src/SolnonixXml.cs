@@ -134,7 +134,7 @@ namespace CALRAZO.Protocols
 
         public static string GetChangeOwner(XmlNode changeOwnerNode)
         {
-            return string.Format("New login: {0}", changeOwnerNode.SelectSingleNode("./LoginName").InnerText);
+            return string.Format("New login: {0}", changeOwnerNode.SelectSingleNode("./LoginName | ./loginName").InnerText);
         }
 
         public static string GetDisclosureReports(XmlNode getDisclosureReportsNode)

@@ -51,6 +51,10 @@ namespace CALRAZO.Tests.Protocols
             Assert.Equal(3, input.OrderCount);
             Assert.Equal(new[] { "c1", "i2", "i3" }, input.Operations.Select(o => o.Id).ToArray());
 
+            var withOwnerChange = _protocol.GetInputProtocolReport(new StringReader(Input.Replace("</Input>",
+                "<ManagementOrder><ChangeCaseOwner><ID>c4</ID><loginName>nowak</loginName></ChangeCaseOwner></ManagementOrder></Input>")));
+            Assert.Equal("New login: nowak", withOwnerChange.Operations.First().Description);
+
             var output = _protocol.GetOutputProtocolReport(new StringReader(Output));
             Assert.Equal(new int?[] { 3, 2, 1 }, new[] { output.OrderCount, output.SuccessCount, output.FailCount });
         }
