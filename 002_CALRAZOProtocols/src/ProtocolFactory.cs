@@ -4,6 +4,9 @@ using System.IO;
 using CALRAZO.Protocols.Exceptions;
 using CALRAZO.Protocols.Solnonix_1_1;
 using CALRAZO.Protocols.Solnonix_3_2;
+using CALRAZO.Protocols.Lorbetec_3_0;
+using CALRAZO.Protocols.Violet_1_0;
+using CALRAZO.Protocols.Warren_1_0;
 
 namespace CALRAZO.Protocols
 {
@@ -24,6 +27,24 @@ namespace CALRAZO.Protocols
 				{
 					{ "1.1", p => new Solnonix_1_1.Protocol() },
 					{ "3.2", p => new Solnonix_3_2.Protocol() }
+				}
+			},
+			{
+				"LORBETEC", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "3.0", p => new Lorbetec_3_0.Protocol(p) }
+				}
+			},
+			{
+				"VIOLET", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "1.0", p => new Violet_1_0.Protocol() }
+				}
+			},
+			{
+				"WARREN", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "1.0", p => new Warren_1_0.Protocol() }
 				}
 			}
 		};

@@ -3,7 +3,6 @@ using CALRAZO.Protocols.Helpers;
 using CALRAZO.Protocols.Logging;
 using CALRAZO.Protocols.Protocols;
 using CALRAZO.Protocols.Readers;
-using CALRAZO.Protocols.Resources;
 using CALRAZO.Protocols.Validation;
 using CALRAZO.Protocols.Violet_1_0.Entity;
 using CALRAZO.Protocols.Violet_1_0.Entity.Validation;

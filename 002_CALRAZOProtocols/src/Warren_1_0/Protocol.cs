@@ -57,9 +57,47 @@ namespace CALRAZO.Protocols.Warren_1_0
             return _validationResult;
         }
 
+        public ValidationResult ValidateOutput(TextReader output)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void ConvertInputToSolnonix(TextReader input, TextWriter output)
+        {
+            throw new NotSupportedException();
+        }
+
+        public void ConvertSolnonixToOutput(TextReader input, TextWriter output)
+        {
+            throw new NotSupportedException();
+        }
+
         public bool CanRead(TextReader inputStream)
         {
             return _reader.CanRead(inputStream);
+        }
+
+        /// <summary>
+        /// Result i answers input case i; the failed cases' lines are written back as they were
+        /// read, without start columns. Null when either file is missing.
+        /// </summary>
+        public string GetRepeatFile(TextReader input, TextReader output)
+        {
+            if (input == null || output == null)
+                return null;
+
+            var inputCases = DeserializeInput(input, false).Cases;
+            var outputCases = DeserializeOutput(output, false).Cases;
+            var repeatFile = new StringBuilder();
+            for (var i = 0; i < outputCases.Length; i++)
+            {
+                if (outputCases[i].Status == StatusCode.Error)
+                {
+                    repeatFile.AppendLine(string.Join(Separator.ToString(CultureInfo.InvariantCulture), inputCases[i].Line));
+                }
+            }
+
+            return repeatFile.ToString().TrimEnd(Environment.NewLine.ToCharArray());
         }
 
         /// <exception cref="InputReadException"></exception>

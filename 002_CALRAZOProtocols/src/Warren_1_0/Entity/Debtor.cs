@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using CALRAZO.Protocols.Helpers;
 
-#nullable disable
 namespace CALRAZO.Protocols.Warren_1_0.Entity
 {
     /// <summary>

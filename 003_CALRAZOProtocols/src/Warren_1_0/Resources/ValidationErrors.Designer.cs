@@ -68,9 +68,9 @@ namespace CALRAZO.Protocols.Warren_1_0.Resources {
         /// <summary>
         ///   Looks up a localized string similar to Date must be lower or equals than current date.
         /// </summary>
-        public static string DateMustBelowerOrEqualsThanCurrentDate {
+        public static string DateMustBeLowerOrEqualsThanCurrentDate {
             get {
-                return ResourceManager.GetString("DateMustBelowerOrEqualsThanCurrentDate", resourceCulture);
+                return ResourceManager.GetString("DateMustBeLowerOrEqualsThanCurrentDate", resourceCulture);
             }
         }
         

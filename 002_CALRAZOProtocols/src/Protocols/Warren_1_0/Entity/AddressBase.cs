@@ -1,10 +1,14 @@
 using System;
 using CALRAZO.Protocols.Warren_1_0.Entity;
 
-namespace CALRAZO.Protocols.Protocols.Warren_1_0.Entity
+namespace CALRAZO.Protocols
 {
+    /// <summary>
+    /// The address lines (and country code) that the CSV protocols' address columns map to.
+    /// </summary>
     public class AddressBase : IAddress
     {
+        public string CountryCode { get; set; }
         public string Line1 { get; set; }
         public string Line2 { get; set; }
         public string Line3 { get; set; }
@@ -64,7 +68,8 @@ namespace CALRAZO.Protocols.Protocols.Warren_1_0.Entity
         /// </summary>
         protected bool Equals(AddressBase other)
         {
-            return string.Equals(this.Line1, other.Line1, StringComparison.OrdinalIgnoreCase)
+            return string.Equals(this.CountryCode, other.CountryCode, StringComparison.OrdinalIgnoreCase)
+                   && string.Equals(this.Line1, other.Line1, StringComparison.OrdinalIgnoreCase)
                    && string.Equals(this.Line2, other.Line2, StringComparison.OrdinalIgnoreCase)
                    && string.Equals(this.Line3, other.Line3, StringComparison.OrdinalIgnoreCase)
                    && string.Equals(this.Line4, other.Line4, StringComparison.OrdinalIgnoreCase);
@@ -99,6 +104,7 @@ namespace CALRAZO.Protocols.Protocols.Warren_1_0.Entity
                 hashCode = (hashCode * 397) ^ (this.Line2 != null ? StringComparer.OrdinalIgnoreCase.GetHashCode(this.Line2) : 0);
                 hashCode = (hashCode * 397) ^ (this.Line3 != null ? StringComparer.OrdinalIgnoreCase.GetHashCode(this.Line3) : 0);
                 hashCode = (hashCode * 397) ^ (this.Line4 != null ? StringComparer.OrdinalIgnoreCase.GetHashCode(this.Line4) : 0);
+                hashCode = (hashCode * 397) ^ (this.CountryCode != null ? StringComparer.OrdinalIgnoreCase.GetHashCode(this.CountryCode) : 0);
                 return hashCode;
             }
         }

@@ -1,6 +1,5 @@
 using FluentValidation;
 using CALRAZO.Protocols.Protocols.Violet_1_0.Entity;
-using CALRAZO.Protocols.Resources;
 using CALRAZO.Protocols.Validation;
 using CALRAZO.Protocols.Validation.Helpers;
 using CALRAZO.Protocols.Violet_1_0.Resources;

@@ -51,7 +51,7 @@ namespace CALRAZO.Protocols.Warren_1_0.Entity.Validation
                     .WithPropertyName("MailForCopies");
 
             RuleFor(x => x.BankAccount)
-                .SetValidator(new BankAccountValidator())
+                .SetValidator(new Protocols.Warren_1_0.Entity.Validation.BankAccountValidator())
                 .WithPropertyName("BankAccount");
         }
     }

@@ -1,6 +1,5 @@
 using FluentValidation;
 using CALRAZO.Protocols.Validation;
-using CALRAZO.Validators;
 
 namespace CALRAZO.Protocols.Protocols.Warren_1_0.Entity.Validation
 {

@@ -1,6 +1,5 @@
 using FluentValidation;
 using CALRAZO.Protocols.Common;
-using CALRAZO.Protocols.Resource;
 using CALRAZO.Protocols.Validation;
 using CALRAZO.Protocols.Warren_1_0.Entity;
 
