@@ -34,11 +34,11 @@ namespace CALRAZO.Tests.Protocols
         {
             Assert.Empty(_protocol.ValidateInput(new StringReader(Input)).Details);
 
-            var result = new CALRAZO.Protocols.Warren_1_0.Protocol().ValidateInput(new StringReader("#cases\n" + Case + "\n3;;;;;\n" + Case.Replace(";O1;", ";;")));
+            var result = new CALRAZO.Protocols.Warren_1_0.Protocol().ValidateInput(new StringReader("#cases\n" + Case + "\n3;;;;;\n" + Case.Replace(";O1;", ";;").Replace("00-001 Warszawa", "Warszawa")));
 
             Assert.False(result.IsValid);
-            Assert.Equal(new[] { "3:6", "4:26" }, result.Details.Select(d => d.LineNumber + ":" + d.ColumnNumber).ToArray());
-            Assert.Equal(new[] { "Field is required", "Field is required" }, result.Details.Select(d => d.Message).ToArray());
+            Assert.Equal(new[] { "3:6", "4:26", "4:50" }, result.Details.Select(d => d.LineNumber + ":" + d.ColumnNumber).ToArray());
+            Assert.Equal(new[] { "Field is required", "Field is required", "ZipCode is invalid" }, result.Details.Select(d => d.Message).ToArray());
 
             // A line that can't be parsed (its code is not a command) stops the read with its error.
             var unreadable = new CALRAZO.Protocols.Warren_1_0.Protocol().ValidateInput(new StringReader(Case + "\nX;;;;;case-2\n" + Case));
