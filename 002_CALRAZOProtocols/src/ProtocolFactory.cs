@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using CALRAZO.Protocols.Exceptions;
 using CALRAZO.Protocols.Solnonix_1_1;
+using CALRAZO.Protocols.Solnonix_1_2;
+using CALRAZO.Protocols.Solnonix_2_0;
+using CALRAZO.Protocols.Solnonix_2_1;
 using CALRAZO.Protocols.Solnonix_3_2;
 
 namespace CALRAZO.Protocols
@@ -23,6 +26,9 @@ namespace CALRAZO.Protocols
 				"SOLNONIX", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
 				{
 					{ "1.1", p => new Solnonix_1_1.Protocol() },
+					{ "1.2", p => new Solnonix_1_2.Protocol() },
+					{ "2.0", p => new Solnonix_2_0.Protocol() },
+					{ "2.1", p => new Solnonix_2_1.Protocol() },
 					{ "3.2", p => new Solnonix_3_2.Protocol() }
 				}
 			}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using CALRAZO.Protocols.Solnonix_1_2.Schema;
-using CALRAZO.Protocols.Resource;
 
 namespace CALRAZO.Protocols.Solnonix_1_2
 {
@@ -97,8 +96,8 @@ namespace CALRAZO.Protocols.Solnonix_1_2
             // range. Convert.ToInt32 returns 0 for null and throws on a value above
             // Int32.MaxValue.
             return new ProtocolReport(Convert.ToInt32(outputFile.Item.Response.OrderCount),
-                success: Convert.ToInt32(outputFile.Item.Response.Success),
-                fail: Convert.ToInt32(outputFile.Item.Response.Fail));
+                successCount: Convert.ToInt32(outputFile.Item.Response.Success),
+                failCount: Convert.ToInt32(outputFile.Item.Response.Fail));
         }
 
         /// <summary>

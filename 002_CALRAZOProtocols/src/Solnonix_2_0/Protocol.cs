@@ -1,6 +1,5 @@
 using CALRAZO.Validators;
 using CALRAZO.Protocols.Solnonix_2_0.Schema.Output;
-using CsvHelper.Configuration;
 using FluentValidation.Results;
 using System;
 using System.Collections.Generic;

@@ -123,4 +123,246 @@ namespace  CALRAZO.Protocols.Solnonix_2_0.Schema.Common {
         
         public string Value;
     }
+    
+    /// <summary>
+    /// Address parts are an ordered sequence of named string elements. Items[i] is written under
+    /// the name held in ItemsElementName[i], so both arrays must be the same length and in step.
+    /// </summary>
+    public class AddressType {
+        
+        [System.Xml.Serialization.XmlElementAttribute("Street", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("StreetPrefix", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("Flat", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("ZipCode", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("StreetPostfix", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("Postscript", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("City", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("Description", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("Post", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("Building", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("Country", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("Line", typeof(string))]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
+        public string[] Items;
+        
+        [System.Xml.Serialization.XmlElementAttribute("ItemsElementName")]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public AddressItemsChoiceType[] ItemsElementName;
+    }
+    
+    public class HeaderType {
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime Date;
+        
+        public string Number;
+        
+        public string Version;
+        
+        public string Generator;
+        
+        public string ClientID;
+        
+        public string Category;
+    }
+    
+    /// <summary>
+    /// Currency starts as PLN. Because of DefaultValue, a PLN currency is left out when written and
+    /// restored by this initializer when read.
+    /// </summary>
+    public class MoneyType {
+        
+        public decimal Amount;
+        
+        [System.ComponentModel.DefaultValueAttribute("PLN")]
+        public string Currency = "PLN";
+    }
+    
+    /// <summary>
+    /// The runtime type of Item picks the element name: Consumer or LegalPerson.
+    /// </summary>
+    public class DebtorType {
+        
+        [System.Xml.Serialization.XmlElementAttribute("Consumer", typeof(ConsumerType))]
+        [System.Xml.Serialization.XmlElementAttribute("LegalPerson", typeof(LegalPersonType))]
+        public object Item;
+    }
+    
+    public class ConsumerType {
+        
+        public string Name;
+        
+        public string Nip;
+        
+        public string Regon;
+        
+        public string RegistrationNumber;
+        
+        public string RegistryName;
+        
+        public string Selvimex;
+        
+        public AddressType SeatAddress;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Person", IsNullable=false)]
+        public PersonsTypePerson[] Persons;
+        
+        public string FirstName;
+        
+        public string SecondName;
+        
+        public string Surname;
+        
+        public string Citizenship;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime Birthday;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool BirthdaySpecified;
+        
+        public string Pesel;
+        
+        public string DocumentSeries;
+        
+        public string DocumentNumber;
+        
+        public string DocumentType;
+        
+        public AddressType Address;
+    }
+    
+    public class LegalPersonType {
+        
+        public string Name;
+        
+        public string Nip;
+        
+        public string Regon;
+        
+        public string RegistrationNumber;
+        
+        public string RegistryName;
+        
+        public string Selvimex;
+        
+        public AddressType SeatAddress;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Person", IsNullable=false)]
+        public PersonsTypePerson[] Persons;
+        
+        public string FirstName;
+        
+        public string SecondName;
+        
+        public string Surname;
+        
+        public string Citizenship;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime Birthday;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool BirthdaySpecified;
+        
+        public string Pesel;
+        
+        public string DocumentSeries;
+        
+        public string DocumentNumber;
+        
+        public string DocumentType;
+        
+        public AddressType Address;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Stakeholder", IsNullable=false)]
+        public StakeholdersTypeStakeholder[] Stakeholders;
+    }
+    
+    public class CaseObligationsTypeCaseObligation {
+        
+        public string ID;
+        
+        public string IDProperty;
+        
+        public string Title;
+        
+        public string Type;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime PaymentDate;
+        
+        public string Proceedings;
+        
+        public string Objections;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime CallSent;
+        
+        public MoneyType Debt;
+        
+        public MoneyType Arrears;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Property", IsNullable=false)]
+        public PropertiesTypeProperty[] Properties;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime SuspendedTo;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool SuspendedToSpecified;
+    }
+    
+    public class DocumentInformationType {
+        
+        public string ID;
+        
+        public string IDProperty;
+        
+        public string Name;
+        
+        public string Series;
+        
+        public string Number;
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime IssueDate;
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool IssueDateSpecified;
+        
+        public string Circumstances;
+        
+        public string DrawerName;
+        
+        public string DrawerOffice;
+        
+        public string FirstName;
+        
+        public string SecondName;
+        
+        public string Surname;
+        
+        public string Validator;
+        
+        [System.Xml.Serialization.XmlArrayItemAttribute("Property", IsNullable=false)]
+        public PropertiesTypeProperty[] Properties;
+    }
+    
+    public class PaidObligationConsumerType {
+        
+        public string FirstName;
+        
+        public string SecondName;
+        
+        public string Surname;
+        
+        public string Pesel;
+        
+        public string DocumentType;
+        
+        public string DocumentSeries;
+        
+        public string DocumentNumber;
+    }
 }

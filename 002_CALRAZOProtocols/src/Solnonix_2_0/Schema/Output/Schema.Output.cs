@@ -454,4 +454,80 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Schema.Output
         [XmlIgnore]
         public SearchOrderItemChoiceType ItemElementName;
     }
+
+    /// <summary>
+    /// Most operations share SimpleResponseType and the monitor operations share
+    /// MonitorResponseType. ItemElementName alone decides which operation name is written, so it
+    /// must be kept in step with Item.
+    /// </summary>
+    public class ServiceResponseType
+    {
+        [XmlElement("UnsuspendCaseObligation", typeof(SimpleResponseType))]
+        [XmlElement("AddMonitorCondition", typeof(MonitorResponseType))]
+        [XmlElement("RemoveMonitorCondition", typeof(MonitorResponseType))]
+        [XmlElement("SuspendCaseObligation", typeof(SimpleResponseType))]
+        [XmlElement("StopMonitorCondition", typeof(MonitorResponseType))]
+        [XmlElement("UnsuspendCase", typeof(SimpleResponseType))]
+        [XmlElement("UnsuspendInformation", typeof(SimpleResponseType))]
+        [XmlElement("AddCase", typeof(SimpleResponseType))]
+        [XmlElement("AddInformation", typeof(SimpleResponseType))]
+        [XmlElement("RemoveInformation", typeof(SimpleResponseType))]
+        [XmlElement("UpdateInformation", typeof(SimpleResponseType))]
+        [XmlElement("RemoveCase", typeof(SimpleResponseType))]
+        [XmlElement("SuspendCase", typeof(SimpleResponseType))]
+        [XmlElement("UpdateCase", typeof(SimpleResponseType))]
+        [XmlElement("SuspendInformation", typeof(SimpleResponseType))]
+        [XmlElement("UpdateMonitorCondition", typeof(MonitorResponseType))]
+        [XmlChoiceIdentifier("ItemElementName")]
+        public object Item;
+
+        [XmlIgnore]
+        public ServiceOrderItemChoiceType ItemElementName;
+    }
+
+    /// <summary>
+    /// Outcome of one service order. Item holds either a Fail or a Success element, and the runtime
+    /// type decides which.
+    /// </summary>
+    public class SimpleResponseType
+    {
+        public string OrderID;
+
+        public string ID;
+
+        public string IDProperty;
+
+        [XmlElement("Fail", typeof(FailType))]
+        [XmlElement("Success", typeof(SuccessType))]
+        public object Item;
+    }
+
+    /// <summary>
+    /// The string is the text content of the Success element, not a child element.
+    /// </summary>
+    public class SuccessType
+    {
+        [XmlText]
+        public string Value;
+    }
+
+    public class ValidationEventsResponseType
+    {
+        public string OrderID;
+
+        [XmlElement("Fail", typeof(FailType))]
+        [XmlElement("Success", typeof(ValidationEventType[]))]
+        public object Item;
+    }
+
+    public class ValidationEventType
+    {
+        public string ID;
+
+        public string IDProperty;
+
+        public int Code;
+
+        public string Description;
+    }
 }

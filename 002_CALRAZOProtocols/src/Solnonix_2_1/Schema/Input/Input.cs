@@ -644,4 +644,148 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Schema.Input {
     
     public class SearchRegistryType : OrderBaseType {
     }
+    
+    
+    /// <summary>
+    /// One service order. Each order kind has its own type, so the runtime type of Item picks the
+    /// element name.
+    /// </summary>
+    public class ServiceOrderType {
+        [System.Xml.Serialization.XmlElementAttribute("UnsuspendCaseObligation", typeof(UnsuspendCaseObligationType))]
+        [System.Xml.Serialization.XmlElementAttribute("AddMonitorCondition", typeof(AddMonitorConditionType))]
+        [System.Xml.Serialization.XmlElementAttribute("RemoveMonitorCondition", typeof(RemoveMonitorConditionType))]
+        [System.Xml.Serialization.XmlElementAttribute("SuspendCaseObligation", typeof(SuspendCaseObligationType))]
+        [System.Xml.Serialization.XmlElementAttribute("StopMonitorCondition", typeof(StopMonitorConditionType))]
+        [System.Xml.Serialization.XmlElementAttribute("UnsuspendCase", typeof(UnsuspendCaseType))]
+        [System.Xml.Serialization.XmlElementAttribute("UnsuspendInformation", typeof(UnsuspendInformationType))]
+        [System.Xml.Serialization.XmlElementAttribute("AddCase", typeof(AddCaseType))]
+        [System.Xml.Serialization.XmlElementAttribute("AddCaseObligation", typeof(AddCaseObligationType))]
+        [System.Xml.Serialization.XmlElementAttribute("UpdateCaseObligation", typeof(UpdateCaseObligationType))]
+        [System.Xml.Serialization.XmlElementAttribute("RemoveCaseObligation", typeof(RemoveCaseObligationType))]
+        [System.Xml.Serialization.XmlElementAttribute("AddInformation", typeof(AddInformationType))]
+        [System.Xml.Serialization.XmlElementAttribute("RemoveInformation", typeof(RemoveInformationType))]
+        [System.Xml.Serialization.XmlElementAttribute("UpdateInformation", typeof(UpdateInformationType))]
+        [System.Xml.Serialization.XmlElementAttribute("RemoveCase", typeof(RemoveCaseType))]
+        [System.Xml.Serialization.XmlElementAttribute("SuspendCase", typeof(SuspendCaseType))]
+        [System.Xml.Serialization.XmlElementAttribute("UpdateCase", typeof(UpdateCaseType))]
+        [System.Xml.Serialization.XmlElementAttribute("SuspendInformation", typeof(SuspendInformationType))]
+        [System.Xml.Serialization.XmlElementAttribute("UpdateMonitorCondition", typeof(UpdateMonitorConditionType))]
+        [System.Xml.Serialization.XmlElementAttribute("SendNotification", typeof(NotifyDebtorType))]
+        public OrderBaseType Item;
+    }
+    
+    
+    /// <summary>
+    /// Base of the orders on cases and informations. VerifyResult is an empty flag element, written
+    /// only when VerifyResultSpecified is true.
+    /// </summary>
+    public class ServiceOrderBaseType : OrderBaseType {
+        public object VerifyResult;
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool VerifyResultSpecified;
+    }
+    
+    
+    public class StopMonitorConditionType : OrderBaseType {
+        public string Nip;
+    }
+    
+    
+    public class UpdateMonitorConditionType : OrderBaseType {
+        public string Nip;
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime DateFrom;
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime DateTo;
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool DateToSpecified;
+        [System.ComponentModel.DefaultValueAttribute(Schema.Common.MonitorNotificationType.mnNoOne)]
+        public Schema.Common.MonitorNotificationType MailTo;
+        [System.ComponentModel.DefaultValueAttribute(Schema.Common.MonitorNotificationType.mnNoOne)]
+        public Schema.Common.MonitorNotificationType InfoCanalTo;
+        public string Description;
+    }
+    
+    
+    public class SuspendType : ServiceOrderBaseType {
+        public string ID;
+        public string IDProperty;
+        public string Comment;
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime DateFrom;
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool DateFromSpecified;
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime DateTo;
+        public AddInformationTypeNotifyDebtor NotifyDebtor;
+    }
+    
+    
+    public class SuspendCaseType : SuspendType {
+    }
+    
+    
+    public class SuspendInformationType : SuspendType {
+    }
+    
+    
+    public class SuspendCaseObligationType : SuspendType {
+    }
+    
+    
+    public class UnsuspendType : ServiceOrderBaseType {
+        public string ID;
+        public string IDProperty;
+        public string Comment;
+        public AddInformationTypeNotifyDebtor NotifyDebtor;
+    }
+    
+    
+    public class UnsuspendCaseType : UnsuspendType {
+    }
+    
+    
+    public class UnsuspendInformationType : UnsuspendType {
+    }
+    
+    
+    public class UnsuspendCaseObligationType : UnsuspendType {
+    }
+    
+    
+    /// <summary>
+    /// ShowProvider is written only when ShowProviderSpecified is true; a case updated without it
+    /// keeps its provider shown.
+    /// </summary>
+    public class UpdateCaseType : ServiceOrderBaseType {
+        public Schema.Common.CaseInType Case;
+        public AddInformationTypeNotifyDebtor NotifyDebtor;
+        public bool ShowProvider;
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ShowProviderSpecified;
+    }
+    
+    
+    /// <summary>
+    /// Item carries either paid-obligation or document information, chosen by runtime type.
+    /// </summary>
+    public class UpdateInformationType : ServiceOrderBaseType {
+        [System.Xml.Serialization.XmlElementAttribute("PaidObligationInformation", typeof(Schema.Common.PaidObligationInformationType))]
+        [System.Xml.Serialization.XmlElementAttribute("DocumentInformation", typeof(Schema.Common.DocumentInformationType))]
+        public object Item;
+        public AddInformationTypeNotifyDebtor NotifyDebtor;
+    }
+    
+    
+    /// <summary>
+    /// Replaces one obligation, which Item carries and identifies; its runtime type decides the
+    /// element name.
+    /// </summary>
+    public class UpdateCaseObligationType : ServiceOrderBaseType {
+        [System.Xml.Serialization.XmlElementAttribute("CaseAlimonyObligation", typeof(Schema.Common.CaseObligationsTypeAlimonyObligation))]
+        [System.Xml.Serialization.XmlElementAttribute("CaseExecutiveObligation", typeof(Schema.Common.CaseObligationsTypeExecutiveObligation))]
+        [System.Xml.Serialization.XmlElementAttribute("CaseObligation", typeof(Schema.Common.CaseObligationsTypeCaseObligation))]
+        [System.Xml.Serialization.XmlElementAttribute("SubstituteCareCaseObligation", typeof(Schema.Common.CaseObligationsTypeSubstituteCareObligation))]
+        public object Item;
+    }
 }
