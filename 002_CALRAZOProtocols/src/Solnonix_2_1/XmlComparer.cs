@@ -543,7 +543,7 @@ namespace CALRAZO.Protocols.Solnonix_2_1
 
                 return result;
             }
-            else if (firstObligationNode.Name == "AlimonyCaseObligation")
+            else if (firstObligationNode.Name == "CaseAlimonyObligation")
             {
                 return CompareObligation(firstObligationNode, secondObligationNode, ALIMONY_OBLIGATION_FIELDS, result);
             }

@@ -24,6 +24,9 @@ namespace CALRAZO.Tests.Protocols
         {
             Assert.Equal("1.1", _factory.CreateProtocolByFile(Solnonix11Tests.Input, null).ProtocolInfo.Version);
             Assert.Equal("3.2", _factory.CreateProtocolByFile(Solnonix32Tests.Input, null).ProtocolInfo.Version);
+            Assert.Equal("1.2", _factory.CreateProtocolByFile(Solnonix12Tests.Input, null).ProtocolInfo.Version);
+            Assert.Equal("2.0", _factory.CreateProtocolByFile(Solnonix20Tests.Input, null).ProtocolInfo.Version);
+            Assert.Equal("2.1", _factory.CreateProtocolByFile(Solnonix21Tests.Input, null).ProtocolInfo.Version);
             Assert.Null(_factory.CreateProtocolByFile("a;b;c", null));
         }
 
