@@ -245,8 +245,6 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Schema.Common {
     
     public class CaseIdType {
         
-        public string ID;
-        
         public string IDProperty;
     }
     
