@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using CALRAZO.Protocols.Exceptions;
 using CALRAZO.Protocols.Solnonix_1_1;
+using CALRAZO.Protocols.Solnonix_3_0;
+using CALRAZO.Protocols.Solnonix_3_1;
 using CALRAZO.Protocols.Solnonix_3_2;
+using CALRAZO.Protocols.Norrilia_1_0;
 
 namespace CALRAZO.Protocols
 {
@@ -23,9 +26,17 @@ namespace CALRAZO.Protocols
 				"SOLNONIX", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
 				{
 					{ "1.1", p => new Solnonix_1_1.Protocol() },
+					{ "3.0", p => new Solnonix_3_0.Protocol() },
+					{ "3.1", p => new Solnonix_3_1.Protocol() },
 					{ "3.2", p => new Solnonix_3_2.Protocol() }
 				}
-			}
+			},
+			{
+				"NORRILIA", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "1.0", p => new Norrilia_1_0.Protocol() }
+				}
+			},
 		};
 
 		#endregion

@@ -96,8 +96,8 @@ namespace CALRAZO.Protocols.Norrilia_1_0
         /// </summary>
         public override string GetRepeatFile(TextReader input, TextReader output)
         {
-            var inputObject = DeserializeInput(input, isWithoutXsdValidation: false);
-            var outputObject = DeserializeOutput(output, isWithoutXsdValidation: false);
+            var inputObject = DeserializeInput(input, validate: true);
+            var outputObject = DeserializeOutput(output, validate: true);
             if (inputObject.Item is InformationManagementOrders)
             {
                 var orderList = new List<InformationManagementOrder>((inputObject.Item as InformationManagementOrders).OrderList);
@@ -127,7 +127,7 @@ namespace CALRAZO.Protocols.Norrilia_1_0
         /// </summary>
         public override ProtocolReport CreateProtocolReportForInput(string xml)
         {
-            var inputObject = DeserializeInput(new StringReader(xml), isWithoutXsdValidation: true);
+            var inputObject = DeserializeInput(new StringReader(xml), validate: false);
             var count = 0;
             if (inputObject.Item is InformationManagementOrders)
             {
@@ -142,7 +142,7 @@ namespace CALRAZO.Protocols.Norrilia_1_0
         {
             // Unlike the input report, the output report validates the document against its
             // schema.
-            var outputObject = DeserializeOutput(new StringReader(xml), isWithoutXsdValidation: false);
+            var outputObject = DeserializeOutput(new StringReader(xml), validate: true);
             // A fatal error replaces the counts, so a report holds either an error or the three
             // counts, never both.
             if (outputObject.FatalError != null)

@@ -4,7 +4,7 @@ using CALRAZO.Protocols.Solnonix_3_1.Schema.Input;
 using System;
 using System.Xml.Serialization;
 
-namespace CALRAZO.Protocols.Solnonix_3_1
+namespace CALRAZO.Protocols.Solnonix_3_1.Schema.Input
 {
     /// <remarks/>
     [Serializable]

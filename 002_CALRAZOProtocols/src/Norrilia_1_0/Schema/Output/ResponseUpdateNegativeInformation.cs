@@ -40,8 +40,8 @@ namespace CALRAZO.Protocols.Norrilia_1_0.Schema.Output
         /// These debtor types come from the NegativeInformation namespace, not the Common ones used
         /// in the other responses.
         /// </summary>
-        [XmlElement("LegalPerson", typeof(NegativeInformation.LegalPerson))]
-        [XmlElement("Entrepreneur", typeof(NegativeInformation.Entrepreneur))]
+        [XmlElement("LegalPerson", typeof(Common.NegativeInformation.LegalPerson))]
+        [XmlElement("Entrepreneur", typeof(Common.NegativeInformation.Entrepreneur))]
         public object Item { get; set; }
 
         [XmlAttribute]

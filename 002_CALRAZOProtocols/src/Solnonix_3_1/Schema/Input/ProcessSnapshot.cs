@@ -1,6 +1,5 @@
 using FluentValidation;
 using CALRAZO.Protocols.Solnonix_3_1.Schema.Common;
-using CALRAZO.Protocols.Protocols.Solnonix_3_1.Schema.Input;
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
@@ -32,6 +31,21 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Schema.Input
 		/// <remarks/>
 		public NotifyDebtor Notify { get; set; }
 
+		/// <remarks/>
+		[XmlAttribute("ID")]
+		public string Id { get; set; }
+
+		/// <remarks/>
+		[XmlAttribute("IDType")]
+		[DefaultValue(IdTypeEnum.UserId)]
+		public IdTypeEnum IdType { get; set; }
+	}
+
+	/// <remarks/>
+	[Serializable]
+	[XmlType(AnonymousType = true)]
+	public class ProcessSnapshotPaidObligationCase : UpdatePaidObligationCase
+	{
 		/// <remarks/>
 		[XmlAttribute("ID")]
 		public string Id { get; set; }

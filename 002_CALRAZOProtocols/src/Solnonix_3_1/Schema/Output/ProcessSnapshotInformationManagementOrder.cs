@@ -1,0 +1,10 @@
+using CALRAZO.Protocols.Solnonix_3_1.Schema.Common;
+using System;
+
+namespace CALRAZO.Protocols.Solnonix_3_1.Schema.Output
+{
+    [Serializable]
+    public class ProcessSnapshotInformationManagementOrder : OrderBase
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using CALRAZO.Protocols.Solnonix_3_1.Schema.Common;
+using System;
+using System.Xml.Serialization;
+
+namespace CALRAZO.Protocols.Solnonix_3_1.Schema.Output
+{
+    [Serializable]
+    public class ResponseExecutiveObligation : ExecutiveObligation
+    {
+        /// <remarks/>
+        [XmlAttribute("userID")]
+        public string UserId { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace CALRAZO.Protocols.Solnonix_3_1.Schema.Output
+{
+    [Serializable]
+    public class SimpleDisclosureReport
+    {
+    }
+}
