@@ -118,7 +118,7 @@ namespace CALRAZO.Protocols.Solnonix_3_0
                         (inputInformation.Item as Input.SearchManagementOrders)
                         .Order);
                 foreach (var managementOrderResponse in
-                    outputInformation.InformationManagement.Where(
+                    outputInformation.SearchManagement.Select(r => r.Order).Where(
                         i => i.Status == ResponseStatusEnum.Success))
                 {
                     inputOrders.RemoveAll(i => i.Id == managementOrderResponse.Id);

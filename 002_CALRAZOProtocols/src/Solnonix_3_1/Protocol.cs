@@ -108,7 +108,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1
 			else if (solnonixInput.Item is MonitorManagementOrders)
 			{
 				List<MonitorManagementOrder> orders = new List<MonitorManagementOrder>((solnonixInput.Item as MonitorManagementOrders).Order);
-				foreach (var item in solnonixOutput.InformationManagement.Where(i => i.Status == ResponseStatusEnum.Success))
+				foreach (var item in solnonixOutput.MonitorConditionManagement.Where(i => i.Status == ResponseStatusEnum.Success))
 				{
 					orders.RemoveAll(i => i.Id == item.Id);
 				}
@@ -117,7 +117,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1
 			else if (solnonixInput.Item is SearchManagementOrders)
 			{
 				List<SearchManagementOrder> orders = new List<SearchManagementOrder>((solnonixInput.Item as SearchManagementOrders).Order);
-				foreach (var item in solnonixOutput.InformationManagement.Where(i => i.Status == ResponseStatusEnum.Success))
+				foreach (var item in solnonixOutput.SearchManagement.Where(i => i.Status == ResponseStatusEnum.Success))
 				{
 					orders.RemoveAll(i => i.Id == item.Id);
 				}

@@ -24,6 +24,9 @@ namespace CALRAZO.Tests.Protocols
         {
             Assert.Equal("1.1", _factory.CreateProtocolByFile(Solnonix11Tests.Input, null).ProtocolInfo.Version);
             Assert.Equal("3.2", _factory.CreateProtocolByFile(Solnonix32Tests.Input, null).ProtocolInfo.Version);
+            Assert.Equal("3.0", _factory.CreateProtocolByFile(Solnonix30Tests.Input, null).ProtocolInfo.Version);
+            Assert.Equal("3.1", _factory.CreateProtocolByFile(Solnonix31Tests.Input, null).ProtocolInfo.Version);
+            Assert.IsType<CALRAZO.Protocols.Norrilia_1_0.Protocol>(_factory.CreateProtocolByFile(Norrilia10Tests.Input, null));
             Assert.Null(_factory.CreateProtocolByFile("a;b;c", null));
         }
 
