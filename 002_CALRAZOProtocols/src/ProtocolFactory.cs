@@ -6,7 +6,10 @@ using CALRAZO.Protocols.Solnonix_1_1;
 using CALRAZO.Protocols.Solnonix_1_2;
 using CALRAZO.Protocols.Solnonix_2_0;
 using CALRAZO.Protocols.Solnonix_2_1;
+using CALRAZO.Protocols.Solnonix_3_0;
+using CALRAZO.Protocols.Solnonix_3_1;
 using CALRAZO.Protocols.Solnonix_3_2;
+using CALRAZO.Protocols.Norrilia_1_0;
 
 namespace CALRAZO.Protocols
 {
@@ -29,9 +32,17 @@ namespace CALRAZO.Protocols
 					{ "1.2", p => new Solnonix_1_2.Protocol() },
 					{ "2.0", p => new Solnonix_2_0.Protocol() },
 					{ "2.1", p => new Solnonix_2_1.Protocol() },
+					{ "3.0", p => new Solnonix_3_0.Protocol() },
+					{ "3.1", p => new Solnonix_3_1.Protocol() },
 					{ "3.2", p => new Solnonix_3_2.Protocol() }
 				}
-			}
+			},
+			{
+				"NORRILIA", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "1.0", p => new Norrilia_1_0.Protocol() }
+				}
+			},
 		};
 
 		#endregion
