@@ -3,8 +3,14 @@ using System.Collections.Generic;
 using System.IO;
 using CALRAZO.Protocols.Exceptions;
 using CALRAZO.Protocols.Solnonix_1_1;
+using CALRAZO.Protocols.Solnonix_1_2;
+using CALRAZO.Protocols.Solnonix_2_0;
+using CALRAZO.Protocols.Solnonix_2_1;
+using CALRAZO.Protocols.Solnonix_3_0;
+using CALRAZO.Protocols.Solnonix_3_1;
 using CALRAZO.Protocols.Solnonix_3_2;
 using CALRAZO.Protocols.Lorbetec_3_0;
+using CALRAZO.Protocols.Norrilia_1_0;
 using CALRAZO.Protocols.Violet_1_0;
 using CALRAZO.Protocols.Warren_1_0;
 
@@ -26,6 +32,11 @@ namespace CALRAZO.Protocols
 				"SOLNONIX", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
 				{
 					{ "1.1", p => new Solnonix_1_1.Protocol() },
+					{ "1.2", p => new Solnonix_1_2.Protocol() },
+					{ "2.0", p => new Solnonix_2_0.Protocol() },
+					{ "2.1", p => new Solnonix_2_1.Protocol() },
+					{ "3.0", p => new Solnonix_3_0.Protocol() },
+					{ "3.1", p => new Solnonix_3_1.Protocol() },
 					{ "3.2", p => new Solnonix_3_2.Protocol() }
 				}
 			},
@@ -33,6 +44,12 @@ namespace CALRAZO.Protocols
 				"LORBETEC", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
 				{
 					{ "3.0", p => new Lorbetec_3_0.Protocol(p) }
+				}
+			},
+			{
+				"NORRILIA", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "1.0", p => new Norrilia_1_0.Protocol() }
 				}
 			},
 			{

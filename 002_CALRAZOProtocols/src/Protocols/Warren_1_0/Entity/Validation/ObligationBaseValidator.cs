@@ -1,5 +1,6 @@
 using FluentValidation;
 using CALRAZO.Protocols.Common;
+using CALRAZO.Protocols.Resource;
 using CALRAZO.Protocols.Validation;
 using CALRAZO.Protocols.Warren_1_0.Entity;
 
