@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using CALRAZO.Protocols.Neal_1_0.Entity;
 using CALRAZO.Protocols.Protocols;
 using CALRAZO.Protocols.Lorbetec_3_0.Entity;
 using CALRAZO.Protocols.Violet_1_0.Entity;
 using CALRAZO.Protocols.Warren_1_0.Entity;
+using Order = CALRAZO.Protocols.Neal_1_0.Entity.Order;
 
 namespace CALRAZO.Protocols
 {
@@ -26,6 +28,8 @@ namespace CALRAZO.Protocols
 				{ typeof(Lorbetec_3_0.Entity.OutputOrder), (x, y) => Lorbetec_3_0.Entity.OutputOrder.Parse(x, y) as T },
 				{ typeof(InputMonitoring), (x, y) => InputMonitoring.Parse(x, y) as T },
 				{ typeof(OutputMonitoring), (x, y) => OutputMonitoring.Parse(x, y) as T },
+				{ typeof(Order), (x, y) => Order.Parse(x, y) as T },
+				{ typeof(Neal_1_0.Entity.InputOrder), (x, y) => Order.Parse(x, y) as T },
 				{ typeof(WaitingRoomCase), (x, y) => InputWaitingRoomCase.Parse(x, y) as T }
 			};
 		}

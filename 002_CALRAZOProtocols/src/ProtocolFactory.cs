@@ -9,6 +9,8 @@ using CALRAZO.Protocols.Solnonix_2_1;
 using CALRAZO.Protocols.Solnonix_3_0;
 using CALRAZO.Protocols.Solnonix_3_1;
 using CALRAZO.Protocols.Solnonix_3_2;
+using CALRAZO.Protocols.Neal_1_0;
+using CALRAZO.Protocols.Lorbetec_1_0;
 using CALRAZO.Protocols.Lorbetec_3_0;
 using CALRAZO.Protocols.Norrilia_1_0;
 using CALRAZO.Protocols.Violet_1_0;
@@ -41,8 +43,15 @@ namespace CALRAZO.Protocols
 				}
 			},
 			{
+				"NEAL", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "1.0", p => new Neal_1_0.Protocol(p) }
+				}
+			},
+			{
 				"LORBETEC", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
 				{
+					{ "1.0", p => new Lorbetec_1_0.Protocol(p) },
 					{ "3.0", p => new Lorbetec_3_0.Protocol(p) }
 				}
 			},

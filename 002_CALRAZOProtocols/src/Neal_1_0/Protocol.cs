@@ -13,6 +13,7 @@ using CALRAZO.Protocols.Neal_1_0.Entity;
 using CALRAZO.Protocols.Neal_1_0.Entity.Validation;
 using CALRAZO.Protocols.Readers;
 using CALRAZO.Protocols.Validation;
+using ValidationException = CALRAZO.Protocols.Exceptions.ValidationException;
 
 namespace CALRAZO.Protocols.Neal_1_0
 {
@@ -155,6 +156,11 @@ namespace CALRAZO.Protocols.Neal_1_0
             }
 
             return _validationResult;
+        }
+
+        public ValidationResult ValidateOutput(TextReader output)
+        {
+            throw new NotSupportedException();
         }
 
         public void ConvertInputToSolnonix(TextReader input, TextWriter output)
