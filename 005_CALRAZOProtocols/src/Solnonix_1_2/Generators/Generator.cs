@@ -1347,11 +1347,11 @@ namespace CALRAZO.Protocols.Solnonix_1_2.Generators
         {
             // Items and ItemsElementName are parallel arrays and must keep the same length, since
             // entry i of ItemsElementName names the element used for Items[i]. Both lines are
-            // tagged Str1.
+            // tagged Line.
             return new AddressType
             {
                 Items = new[] { AddressGenerator.GenerateStreetPrefix() + " " + AddressGenerator.GenerateFullStreet() + " " + AddressGenerator.GenerateBulding() + "/" + AddressGenerator.GenerateFlat(), AddressGenerator.GenerateZipCode() + " " + AddressGenerator.GenerateCity() },
-                ItemsElementName = new[] { AddressItemsChoiceType.Str1, AddressItemsChoiceType.Str1 }
+                ItemsElementName = new[] { AddressItemsChoiceType.Line, AddressItemsChoiceType.Line }
             };
         }
 
@@ -1372,7 +1372,7 @@ namespace CALRAZO.Protocols.Solnonix_1_2.Generators
                 Regon = REGONGenerator.Generate(),
                 RegonSpecified = true,
                 NotifyLogin = true,
-                MailTo = MailToType.notifyDebtorsAddress,
+                MailTo = MailToType.all,
                 Nip = NIPGenerator.Generate(),
                 NipSpecified = true,
             };

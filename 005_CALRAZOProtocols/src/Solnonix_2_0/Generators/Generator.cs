@@ -149,8 +149,8 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 DateTo = DateTime.Today.AddDays(100),
                 DateToSpecified = true,
                 Description = StringGenerator.Generate(50),
-                InfoCanalTo = MonitorNotificationType.Item3,
-                MailTo = MonitorNotificationType.Item1,
+                InfoCanalTo = MonitorNotificationType.mnAllUsers,
+                MailTo = MonitorNotificationType.mnOwner,
                 Nip = NIPGenerator.Generate(),
                 OrderID = Guid.NewGuid().ToString()
             };
@@ -192,8 +192,8 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 DateTo = DateTime.Today.AddDays(100),
                 DateToSpecified = true,
                 Description = StringGenerator.Generate(50),
-                InfoCanalTo = MonitorNotificationType.Item3,
-                MailTo = MonitorNotificationType.Item1,
+                InfoCanalTo = MonitorNotificationType.mnAllUsers,
+                MailTo = MonitorNotificationType.mnOwner,
                 Nip = NIPGenerator.Generate(),
                 OrderID = Guid.NewGuid().ToString()
             };

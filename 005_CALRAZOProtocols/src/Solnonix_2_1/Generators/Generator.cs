@@ -16,13 +16,11 @@ using DisclosureReportType = CALRAZO.Protocols.Solnonix_2_1.Schema.Output.Disclo
 using DisclosureReportTypeReport = CALRAZO.Protocols.Solnonix_2_1.Schema.Output.DisclosureReportTypeReport;
 using DisclosureReportTypeReportDocumentInformation = CALRAZO.Protocols.Solnonix_2_1.Schema.Output.DisclosureReportTypeReportDocumentInformation;
 using FailType = CALRAZO.Protocols.Solnonix_2_1.Schema.Output.FailType;
-using FilterType = CALRAZO.Protocols.Solnonix_2_1.Schema.Input.FilterType;
 using GetCasesType = CALRAZO.Protocols.Solnonix_2_1.Schema.Input.GetCasesType;
 using GetDisclosureReportsType = CALRAZO.Protocols.Solnonix_2_1.Schema.Input.GetDisclosureReportsType;
 using GetDisclosureReportType = CALRAZO.Protocols.Solnonix_2_1.Schema.Input.GetDisclosureReportType;
 using GetInformationsType = CALRAZO.Protocols.Solnonix_2_1.Schema.Input.GetInformationsType;
 using HeaderType = CALRAZO.Protocols.Solnonix_2_1.Schema.Common.HeaderType;
-using ImportErrorType = CALRAZO.Protocols.Solnonix_2_1.Schema.Output.ImportErrorType;
 using Input = CALRAZO.Protocols.Solnonix_2_1.Schema.Input.Input;
 using InformationsType = CALRAZO.Protocols.Solnonix_2_1.Schema.Output.InformationsType;
 using MonitorResponseType = CALRAZO.Protocols.Solnonix_2_1.Schema.Output.MonitorResponseType;
@@ -307,32 +305,32 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Generators
                 new SearchResponseType
                 {
                     Item = GenerateSearchMeResponse(),
-                    ItemElementName = SearchOrderChoiceType.Me
+                    ItemElementName = SearchOrderChoiceType.SearchMe
                 },
                 new SearchResponseType
                 {
                     Item = GenerateSearchRegistryResponseFail(),
-                    ItemElementName = SearchOrderChoiceType.Registry
+                    ItemElementName = SearchOrderChoiceType.SearchRegistry
                 },
                 new SearchResponseType
                 {
                     Item = GenerateSearchRegistryResponseSuccess(),
-                    ItemElementName = SearchOrderChoiceType.Registry
+                    ItemElementName = SearchOrderChoiceType.SearchRegistry
                 },
                 new SearchResponseType
                 {
                     Item = GenerateSearchConsumerResponse(),
-                    ItemElementName = SearchOrderChoiceType.Consumer
+                    ItemElementName = SearchOrderChoiceType.SearchConsumer
                 },
                 new SearchResponseType
                 {
                     Item = GenerateSearchDocumentResponse(),
-                    ItemElementName = SearchOrderChoiceType.Document
+                    ItemElementName = SearchOrderChoiceType.SearchDocument
                 },
                 new SearchResponseType
                 {
                     Item = GenerateSearchLegalPersonResponse(),
-                    ItemElementName = SearchOrderChoiceType.LegalPerson
+                    ItemElementName = SearchOrderChoiceType.SearchLegalPerson
                 },
 
             }.ToArray();
@@ -969,8 +967,8 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Generators
                 DateTo = DateTime.Today.AddDays(100),
                 DateToSpecified = true,
                 Description = StringGenerator.Generate(50),
-                InfoCanalTo = MonitorNotificationType.both,
-                MailTo = MonitorNotificationType.anonymous,
+                InfoCanalTo = MonitorNotificationType.mnAllUsers,
+                MailTo = MonitorNotificationType.mnNoOne,
                 Nip = NIPGenerator.Generate(),
                 OrderID = Guid.NewGuid().ToString()
             };
@@ -1004,8 +1002,8 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Generators
                 DateTo = DateTime.Today.AddDays(100),
                 DateToSpecified = true,
                 Description = StringGenerator.Generate(50),
-                InfoCanalTo = MonitorNotificationType.both,
-                MailTo = MonitorNotificationType.anonymous,
+                InfoCanalTo = MonitorNotificationType.mnAllUsers,
+                MailTo = MonitorNotificationType.mnNoOne,
                 Nip = NIPGenerator.Generate(),
                 OrderID = Guid.NewGuid().ToString()
             };
@@ -2393,7 +2391,7 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Generators
         }
 
         /// <summary>
-        /// Version is fixed to "2.0". Number is a non-negative random integer written as text.
+        /// Version is fixed to "2.1". Number is a non-negative random integer written as text.
         /// </summary>
         private static HeaderType GenerateFullHeader()
         {
@@ -2404,7 +2402,7 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Generators
                 Date = DateTime.Today,
                 Generator = StringGenerator.Generate(256),
                 Number = new Random().Next().ToString(),
-                Version = "2.0"
+                Version = "2.1"
             };
         }
     }

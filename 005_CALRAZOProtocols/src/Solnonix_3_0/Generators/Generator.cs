@@ -7,6 +7,7 @@ using CALRAZO.Protocols.Solnonix_3_0.Schema.Output;
 using NIPGenerator = CALRAZO.Protocols.Generators.Common.NIPGenerator;
 using PESELGenerator = CALRAZO.Protocols.Generators.Common.PESELGenerator;
 using REGONGenerator = CALRAZO.Protocols.Generators.Common.REGONGenerator;
+using CurrencyEnum = CALRAZO.Protocols.Solnonix_3_0.Schema.Common.CurrencyEnum;
 using System.Linq;
 using System.Globalization;
 using System.IO;
@@ -131,25 +132,25 @@ namespace CALRAZO.Protocols.Solnonix_3_0.Generators
         /// <summary>
         /// Builds nine cases, one for each pairing of debtor kind (legal person, entrepreneur,
         /// consumer) with obligation kind (plain, alimony, executive). Each case gets 2 to 9
-        /// obligations, because the upper bound 10 is exclusive. Legal-person cases use CASEID and
-        /// the others CLAIMID.
+        /// obligations, because the upper bound 10 is exclusive. Legal-person cases use UserId and
+        /// the others SystemId.
         /// </summary>
         public static ProcessSnapshot CreateProcessSnapshot()
         {
             ProcessSnapshot processSnapshot = new ProcessSnapshot();
             List<ProcessSnapshotCase> cases = new List<ProcessSnapshotCase>()
             {
-                CreateProcessSnapshotCaseUpdateObligations(_random.Next(2,10), GetLegalPerson(null),IdTypeEnum.CASEID, AddressTypeEnum.REGISTERED ),
-                CreateProcessSnapshotCaseUpdateAlimonyObligations(_random.Next(2,10), GetLegalPerson(null),IdTypeEnum.CASEID,AddressTypeEnum.REGISTERED ),
-                CreateProcessSnapshotCaseUpdateExecutiveObligations(_random.Next(2,10), GetLegalPerson(null),IdTypeEnum.CASEID,AddressTypeEnum.CORRESPONDENCE ),
+                CreateProcessSnapshotCaseUpdateObligations(_random.Next(2,10), GetLegalPerson(null),IdTypeEnum.UserId, AddressTypeEnum.Registered ),
+                CreateProcessSnapshotCaseUpdateAlimonyObligations(_random.Next(2,10), GetLegalPerson(null),IdTypeEnum.UserId,AddressTypeEnum.Registered ),
+                CreateProcessSnapshotCaseUpdateExecutiveObligations(_random.Next(2,10), GetLegalPerson(null),IdTypeEnum.UserId,AddressTypeEnum.Regular ),
 
-                CreateProcessSnapshotCaseUpdateObligations(_random.Next(2,10), GetEntrepreneur(null),IdTypeEnum.CLAIMID,AddressTypeEnum.REGISTERED ),
-                CreateProcessSnapshotCaseUpdateAlimonyObligations(_random.Next(2,10), GetEntrepreneur(null),IdTypeEnum.CLAIMID,AddressTypeEnum.REGISTERED ),
-                CreateProcessSnapshotCaseUpdateExecutiveObligations(_random.Next(2,10), GetEntrepreneur(null),IdTypeEnum.CLAIMID,AddressTypeEnum.CORRESPONDENCE ),
+                CreateProcessSnapshotCaseUpdateObligations(_random.Next(2,10), GetEntrepreneur(null),IdTypeEnum.SystemId,AddressTypeEnum.Registered ),
+                CreateProcessSnapshotCaseUpdateAlimonyObligations(_random.Next(2,10), GetEntrepreneur(null),IdTypeEnum.SystemId,AddressTypeEnum.Registered ),
+                CreateProcessSnapshotCaseUpdateExecutiveObligations(_random.Next(2,10), GetEntrepreneur(null),IdTypeEnum.SystemId,AddressTypeEnum.Regular ),
 
-                CreateProcessSnapshotCaseUpdateObligations(_random.Next(2,10), GetConsumer(null),IdTypeEnum.CLAIMID,AddressTypeEnum.CORRESPONDENCE ),
-                CreateProcessSnapshotCaseUpdateAlimonyObligations(_random.Next(2,10), GetConsumer(null),IdTypeEnum.CLAIMID,AddressTypeEnum.CORRESPONDENCE ),
-                CreateProcessSnapshotCaseUpdateExecutiveObligations(_random.Next(2,10), GetConsumer(null),IdTypeEnum.CLAIMID,AddressTypeEnum.REGISTERED )
+                CreateProcessSnapshotCaseUpdateObligations(_random.Next(2,10), GetConsumer(null),IdTypeEnum.SystemId,AddressTypeEnum.Regular ),
+                CreateProcessSnapshotCaseUpdateAlimonyObligations(_random.Next(2,10), GetConsumer(null),IdTypeEnum.SystemId,AddressTypeEnum.Regular ),
+                CreateProcessSnapshotCaseUpdateExecutiveObligations(_random.Next(2,10), GetConsumer(null),IdTypeEnum.SystemId,AddressTypeEnum.Registered )
             };
             processSnapshot.Case = cases.ToArray();
 
@@ -263,10 +264,10 @@ namespace CALRAZO.Protocols.Solnonix_3_0.Generators
             object obj;
             switch (caseFilterItemType)
             {
-                case CaseFilterItemTypeEnum.CASEID:
+                case CaseFilterItemTypeEnum.DebtorIdentityNumber:
                     obj = Guid.NewGuid().ToString("N");
                     break;
-                case CaseFilterItemTypeEnum.MONEY:
+                case CaseFilterItemTypeEnum.Arrears:
                     // Each bound is a whole number 100..999 divided by 10 as a decimal, so it lies
                     // in 10.0..99.9 with one decimal place. The two bounds are drawn
                     // independently, so AmountFrom is not guaranteed to be below AmountTo.
@@ -280,7 +281,7 @@ namespace CALRAZO.Protocols.Solnonix_3_0.Generators
                         CurrencySpecified = true
                     };
                     break;
-                case CaseFilterItemTypeEnum.PERIOD:
+                case CaseFilterItemTypeEnum.DeliveryDate:
                     // From lies 101..999 days back and To lies 0..99 days back. From is therefore
                     // always earlier than To. Both use local time including the time of day.
                     obj = new DateFilter()
@@ -291,7 +292,7 @@ namespace CALRAZO.Protocols.Solnonix_3_0.Generators
                         ToSpecified = true
                     };
                     break;
-                case CaseFilterItemTypeEnum.USERID:
+                case CaseFilterItemTypeEnum.LoginName:
                     obj = Guid.NewGuid().ToString("N");
                     break;
                 // Any other filter type yields a filter with a null Item, but the element name is
@@ -642,7 +643,7 @@ namespace CALRAZO.Protocols.Solnonix_3_0.Generators
                 Currency = CurrencyEnum.PLN,
                 Amount = 550
             };
-            obligation.ObligationTypeNode = ObligationTypeEnum.BANKING;
+            obligation.ObligationTypeNode = ObligationTypeEnum.Contract;
             obligation.Note = "TestyNote_";
 
             return obligation;
@@ -691,7 +692,7 @@ namespace CALRAZO.Protocols.Solnonix_3_0.Generators
 				Amount = 550
 			};
 
-			obligation.ExecutiveTypeNode = ExecutiveObligationTypeEnum.SECURITYORDERS;
+			obligation.ExecutiveTypeNode = ExecutiveObligationTypeEnum.Sentence;
 			obligation.Note = "TestyNote_";
 		}
 
@@ -770,7 +771,7 @@ namespace CALRAZO.Protocols.Solnonix_3_0.Generators
                     debtor.Item = GetLegalPerson(null);
                     break;
 
-                case DebtorType.NaturalPerson:
+                case DebtorType.Consumer:
                     debtor.Item = GetConsumer(null);
                     break;
 
@@ -939,11 +940,11 @@ namespace CALRAZO.Protocols.Solnonix_3_0.Generators
             }
 
             // The existing Debtor is discarded here, unlike FillAddCaseObligations. Obligations
-            // get no Id, and IdType is always CASEID. A negative count throws OverflowException.
+            // get no Id, and IdType is always UserId. A negative count throws OverflowException.
             updateCase.Debtor = GetDebtor(null, debtorType);
             updateCase.Note = "CaseNote_";
             updateCase.ShowProvider = true;
-            updateCase.IdType = IdTypeEnum.CASEID;
+            updateCase.IdType = IdTypeEnum.UserId;
             updateCase.Obligations = new UpdateObligation[obligationsCount];
             for (int i = 0; i < obligationsCount; i++)
             {

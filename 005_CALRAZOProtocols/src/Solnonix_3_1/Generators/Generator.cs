@@ -5,7 +5,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
     using System.Globalization;
     using System.IO;
     using System.Linq;
-    using Protocols.Generators.Common;
+    using CALRAZO.Protocols.Generators.Common;
     using Schema.Common;
     using Schema.Input;
     using Schema.Output;
@@ -49,7 +49,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         public static NotifyDebtorOrder CreateNotifyDebtorOrder(
             IdTypeEnum idType,
             InformationTypeEnum informationType,
-            AddressTypeEnum addressType = AddressTypeEnum.Domicile)
+            AddressTypeEnum addressType = AddressTypeEnum.Registered)
         {
             var order = new NotifyDebtorOrder
             {
@@ -134,23 +134,23 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
             var items = new List<ProcessSnapshotCase>
             {
                 CreateProcessSnapshotCaseUpdateObligations(
-                    Random.Next(2, 10), GetLegalPerson(null), IdTypeEnum.TransactionId),
+                    Random.Next(2, 10), GetLegalPerson(null), IdTypeEnum.SystemId),
                 CreateProcessSnapshotCaseUpdateAlimonyObligations(
-                    Random.Next(2, 10), GetLegalPerson(null), IdTypeEnum.TransactionId),
+                    Random.Next(2, 10), GetLegalPerson(null), IdTypeEnum.SystemId),
                 CreateProcessSnapshotCaseUpdateExecutiveObligations(
-                    Random.Next(2, 10), GetLegalPerson(null), IdTypeEnum.TransactionId, AddressTypeEnum.Seat),
+                    Random.Next(2, 10), GetLegalPerson(null), IdTypeEnum.SystemId, AddressTypeEnum.Registered),
 
                 CreateProcessSnapshotCaseUpdateObligations(
                     Random.Next(2, 10), GetEntrepreneur(null), IdTypeEnum.UserId),
                 CreateProcessSnapshotCaseUpdateAlimonyObligations(
                     Random.Next(2, 10), GetEntrepreneur(null), IdTypeEnum.UserId),
                 CreateProcessSnapshotCaseUpdateExecutiveObligations(
-                    Random.Next(2, 10), GetEntrepreneur(null), IdTypeEnum.UserId, AddressTypeEnum.Seat),
+                    Random.Next(2, 10), GetEntrepreneur(null), IdTypeEnum.UserId, AddressTypeEnum.Registered),
 
                 CreateProcessSnapshotCaseUpdateObligations(
-                    Random.Next(2, 10), GetConsumer(null), IdTypeEnum.UserId,AddressTypeEnum.Seat),
+                    Random.Next(2, 10), GetConsumer(null), IdTypeEnum.UserId,AddressTypeEnum.Registered),
                 CreateProcessSnapshotCaseUpdateAlimonyObligations(
-                    Random.Next(2, 10), GetConsumer(null), IdTypeEnum.UserId, AddressTypeEnum.Seat),
+                    Random.Next(2, 10), GetConsumer(null), IdTypeEnum.UserId, AddressTypeEnum.Registered),
                 CreateProcessSnapshotCaseUpdateExecutiveObligations(
                     Random.Next(2, 10), GetConsumer(null), IdTypeEnum.UserId),
             };
@@ -161,7 +161,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         }
 
         public static ProcessSnapshotCase CreateProcessSnapshotCaseUpdateObligations(
-            int obligationCount, object debtor, IdTypeEnum idType, AddressTypeEnum addressType = AddressTypeEnum.Domicile)
+            int obligationCount, object debtor, IdTypeEnum idType, AddressTypeEnum addressType = AddressTypeEnum.Registered)
         {
             var snapshotCase = new ProcessSnapshotCase();
             FillUpdateCase(snapshotCase, debtor);
@@ -188,7 +188,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         }
 
         public static ProcessSnapshotCase CreateProcessSnapshotCaseUpdateAlimonyObligations(
-            int obligationCount, object debtor, IdTypeEnum idType, AddressTypeEnum addressType = AddressTypeEnum.Domicile)
+            int obligationCount, object debtor, IdTypeEnum idType, AddressTypeEnum addressType = AddressTypeEnum.Registered)
         {
             var snapshotCase = new ProcessSnapshotCase();
             FillUpdateCase(snapshotCase, debtor);
@@ -213,7 +213,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         }
 
         public static ProcessSnapshotCase CreateProcessSnapshotCaseUpdateExecutiveObligations(
-            int obligationCount, object debtor, IdTypeEnum idType, AddressTypeEnum addressType = AddressTypeEnum.Domicile)
+            int obligationCount, object debtor, IdTypeEnum idType, AddressTypeEnum addressType = AddressTypeEnum.Registered)
         {   
             var snapshotCase = new ProcessSnapshotCase();
             FillUpdateCase(snapshotCase, debtor);
@@ -269,10 +269,10 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
             object item;
             switch (caseFilterItemType)
             {
-                case CaseFilterItemTypeEnum.ProcessId:
+                case CaseFilterItemTypeEnum.DebtorIdentityNumber:
                     item = Guid.NewGuid().ToString("N");
                     break;
-                case CaseFilterItemTypeEnum.DebtAmount:
+                case CaseFilterItemTypeEnum.Arrears:
                     // Each bound is drawn independently from 10.0 to 99.9 in steps of 0.1, so
                     // AmountFrom can exceed AmountTo.
                     item = new MoneyFilter
@@ -281,12 +281,12 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
                         AmountFromSpecified = true,
                         AmountTo = (decimal) Random.Next(100, 1000) / 10,
                         AmountToSpecified = true,
-                        Currency = EnumGenerator.GenerateRandomValue<Protocols.Common.CurrencyEnum>(
-                            new Protocols.Common.CurrencyEnum[1]).ToString(),
+                        Currency = EnumGenerator.GenerateRandomValue<CALRAZO.Protocols.Common.CurrencyEnum>(
+                            new CALRAZO.Protocols.Common.CurrencyEnum[1]).ToString(),
                         CurrencySpecified = true,
                     };
                     break;
-                case CaseFilterItemTypeEnum.Date:
+                case CaseFilterItemTypeEnum.DeliveryDate:
                     // From lies 101 to 999 days back and To lies 0 to 99 days back. The ranges do
                     // not overlap, so From always precedes To.
                     item = new DateFilter
@@ -297,7 +297,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
                         ToSpecified = true,
                     };
                     break;
-                case CaseFilterItemTypeEnum.ClaimReasonName:
+                case CaseFilterItemTypeEnum.LoginName:
                     item = Guid.NewGuid().ToString("N");
                     break;
                 // An unlisted filter type yields a filter with a null Item. Its element name is
@@ -459,7 +459,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         public static AddCase CreateAddCaseAddAlimonyObligations(
             object debtor, 
             int obligationCount, 
-            AddressTypeEnum notificationAddressType = AddressTypeEnum.Domicile)
+            AddressTypeEnum notificationAddressType = AddressTypeEnum.Registered)
         {
             var addCase = CreateAddCase(debtor, notificationAddressType);
 
@@ -482,7 +482,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         public static AddCase CreateAddCaseAddObligations(
             object debtor, 
             int obligationCount, 
-            AddressTypeEnum notificationAddressType = AddressTypeEnum.Domicile)
+            AddressTypeEnum notificationAddressType = AddressTypeEnum.Registered)
         {
             var addCase = CreateAddCase(debtor, notificationAddressType);
 
@@ -505,7 +505,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         public static AddCase CreateAddCaseAddExecutiveObligations(
             object debtor, 
             int obligationCount, 
-            AddressTypeEnum notificationAddressType = AddressTypeEnum.Domicile)
+            AddressTypeEnum notificationAddressType = AddressTypeEnum.Registered)
         {
             var addCase = CreateAddCase(debtor, notificationAddressType);
 
@@ -566,7 +566,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         }
 
 
-        public static AddCase CreateAddCase(object debtor, AddressTypeEnum notificationAddressType = AddressTypeEnum.Domicile)
+        public static AddCase CreateAddCase(object debtor, AddressTypeEnum notificationAddressType = AddressTypeEnum.Registered)
         {
             return new AddCase
             {
@@ -668,7 +668,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
             obligation.Title = "TestTitle_";
             obligation.CallSent = new DateTime(2010, 2, 20);
             obligation.Debt = new Money { Currency = "PLN", Amount = 550 };
-            obligation.ObligationTypeNode = ObligationTypeEnum.Contractual;
+            obligation.ObligationTypeNode = ObligationTypeEnum.Contract;
             obligation.Note = "TestyNote_";
 
             return obligation;
@@ -761,7 +761,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
             return obligation;
         }
 
-        public static PaidObligation GetPaidObligation(PaidObligation obligation, Protocols.Common.CurrencyEnum currency)
+        public static PaidObligation GetPaidObligation(PaidObligation obligation, CALRAZO.Protocols.Common.CurrencyEnum currency)
         {
             if (obligation == null)
             {
@@ -802,7 +802,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
             obligation.Signature = "Testowa sygnatura";
             obligation.CallSent = new DateTime(2010, 2, 20);
             obligation.Debt = new Money { Currency = "PLN", Amount = 550 };
-            obligation.ExecutiveTypeNode = ExecutiveObligationTypeEnum.Other;
+            obligation.ExecutiveTypeNode = ExecutiveObligationTypeEnum.OrderToPay;
             obligation.Note = "TestyNote_";
         }
 
@@ -823,7 +823,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
             alimonyObligation.Note = "TestNote_";
         }
 
-        public static void FillAddCaseObligations(AddCase addCase, Protocols.Common.DebtorType debtorType, int obligationsCount)
+        public static void FillAddCaseObligations(AddCase addCase, CALRAZO.Protocols.Common.DebtorType debtorType, int obligationsCount)
         {
             if (addCase == null)
             {
@@ -850,7 +850,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         }
 
         public static void FillAddPaidObligationCase(
-            AddPaidObligationCase addCase, Protocols.Common.DebtorType debtorType, int obligationsCount)
+            AddPaidObligationCase addCase, CALRAZO.Protocols.Common.DebtorType debtorType, int obligationsCount)
         {
             if (addCase == null)
             {
@@ -858,7 +858,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
             }
 
             addCase.Debtor = GetPaidObligationDebtor(addCase.Debtor, debtorType);
-            addCase.ShowProvider = ShowProviderEnum.True;
+            addCase.ShowProvider = ShowProviderEnum.All;
 
             // A count of zero gives an empty array, and a negative count throws.
             var obligations = new AddPaidObligation[obligationsCount];
@@ -872,7 +872,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
             addCase.Obligations = obligations;
         }
 
-        public static Debtor GetDebtor(Debtor debtor, Protocols.Common.DebtorType debtorType)
+        public static Debtor GetDebtor(Debtor debtor, CALRAZO.Protocols.Common.DebtorType debtorType)
         {
             if (debtor == null)
             {
@@ -882,13 +882,13 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
             // An unlisted debtor type throws, and the debtor passed in stays unchanged.
             switch (debtorType)
             {
-                case Protocols.Common.DebtorType.LEGL:
+                case CALRAZO.Protocols.Common.DebtorType.LegalPerson:
                     debtor.Item = GetLegalPerson(null);
                     break;
-                case Protocols.Common.DebtorType.CONS:
+                case CALRAZO.Protocols.Common.DebtorType.Consumer:
                     debtor.Item = GetConsumer(null);
                     break;
-                case Protocols.Common.DebtorType.ENTR:
+                case CALRAZO.Protocols.Common.DebtorType.Entrepreneur:
                     debtor.Item = GetEntrepreneur(null);
                     break;
                 default:
@@ -899,7 +899,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         }
 
         public static PaidObligationDebtor GetPaidObligationDebtor(
-            PaidObligationDebtor debtor, Protocols.Common.DebtorType debtorType)
+            PaidObligationDebtor debtor, CALRAZO.Protocols.Common.DebtorType debtorType)
         {
             if (debtor == null)
             {
@@ -908,13 +908,13 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
 
             switch (debtorType)
             {
-                case Protocols.Common.DebtorType.LEGL:
+                case CALRAZO.Protocols.Common.DebtorType.LegalPerson:
                     debtor.Item = GetPaidObligationLegalPerson(null);
                     break;
-                case Protocols.Common.DebtorType.CONS:
+                case CALRAZO.Protocols.Common.DebtorType.Consumer:
                     debtor.Item = GetPaidObligationConsumer(null);
                     break;
-                case Protocols.Common.DebtorType.ENTR:
+                case CALRAZO.Protocols.Common.DebtorType.Entrepreneur:
                     debtor.Item = GetPaidObligationEntrepreneur(null);
                     break;
                 default:
@@ -925,7 +925,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         }
 
         public static PaidObligationDebtor GetPaidObligationDebtor(PaidObligationDebtor debtor,
-            Protocols.Common.DebtorType debtorType,
+            CALRAZO.Protocols.Common.DebtorType debtorType,
             FieldEnum fieldEnum)
         {
             if (debtor == null)
@@ -935,13 +935,13 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
 
             switch (debtorType)
             {
-                case Protocols.Common.DebtorType.LEGL:
+                case CALRAZO.Protocols.Common.DebtorType.LegalPerson:
                     debtor.Item = GetPaidObligationLegalPerson(null, fieldEnum);
                     break;
-                case Protocols.Common.DebtorType.CONS:
+                case CALRAZO.Protocols.Common.DebtorType.Consumer:
                     debtor.Item = GetPaidObligationConsumer(null, fieldEnum);
                     break;
-                case Protocols.Common.DebtorType.ENTR:
+                case CALRAZO.Protocols.Common.DebtorType.Entrepreneur:
                     debtor.Item = GetPaidObligationEntrepreneur(null, fieldEnum);
                     break;
                 default:
@@ -952,7 +952,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         }
 
         public static PaidObligationDebtor GetPaidObligationDebtor(PaidObligationDebtor debtor,
-            Protocols.Common.DebtorType debtorType,
+            CALRAZO.Protocols.Common.DebtorType debtorType,
             string nipOrPesel)
         {
             if (debtor == null)
@@ -962,13 +962,13 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
 
             switch (debtorType)
             {
-                case Protocols.Common.DebtorType.LEGL:
+                case CALRAZO.Protocols.Common.DebtorType.LegalPerson:
                     debtor.Item = GetPaidObligationLegalPerson(null, nipOrPesel);
                     break;
-                case Protocols.Common.DebtorType.CONS:
+                case CALRAZO.Protocols.Common.DebtorType.Consumer:
                     debtor.Item = GetPaidObligationConsumer(null, nipOrPesel);
                     break;
-                case Protocols.Common.DebtorType.ENTR:
+                case CALRAZO.Protocols.Common.DebtorType.Entrepreneur:
                     debtor.Item = GetPaidObligationEntrepreneur(null, nipOrPesel);
                     break;
                 default:
@@ -1276,7 +1276,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         }
 
         public static UpdateCase GetUpdateCaseObligations(
-            UpdateCase updateCase, Protocols.Common.DebtorType debtorType, int obligationsCount)
+            UpdateCase updateCase, CALRAZO.Protocols.Common.DebtorType debtorType, int obligationsCount)
         {
             if (updateCase == null)
             {
@@ -1383,7 +1383,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
             instance.IsSumOfInstallments = false;
             // PaidDate is one month before DateTimeProvider.Now, while DueDate is fixed in 2012,
             // so PaidDate is always later than DueDate.
-            instance.PaidDate = Protocols.Common.DateTimeProvider.Now.AddMonths(-1);
+            instance.PaidDate = CALRAZO.Protocols.Common.DateTimeProvider.Now.AddMonths(-1);
             instance.PaidDebt = new Money { Amount = 1000, Currency = "PLN" };
             instance.TotalDebt = new Money { Amount = 2000, Currency = "PLN" };
             instance.Item = "_otherReason";
@@ -1399,7 +1399,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
             instance.Id = "_id";
             instance.IdType = IdTypeEnum.UserId;
             instance.IsSumOfInstallments = false;
-            instance.PaidDate = Protocols.Common.DateTimeProvider.Now.AddMonths(-1);
+            instance.PaidDate = CALRAZO.Protocols.Common.DateTimeProvider.Now.AddMonths(-1);
             instance.PaidDebt = new Money { Amount = 1000, Currency = "PLN" };
             instance.TotalDebt = new Money { Amount = 2000, Currency = "PLN" };
             instance.Item = reason;
@@ -1411,9 +1411,9 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         {
             return new[]
             {
-                GenerateValidUpdatePaidObligation(PaidObligationAddReasonEnum.PAID_REFUNDED),
-                GenerateValidUpdatePaidObligation(PaidObligationAddReasonEnum.PAID_INSURER),
-                GenerateValidUpdatePaidObligation(PaidObligationAddReasonEnum.PAID_OTHER),
+                GenerateValidUpdatePaidObligation(PaidObligationAddReasonEnum.Bill),
+                GenerateValidUpdatePaidObligation(PaidObligationAddReasonEnum.Contract),
+                GenerateValidUpdatePaidObligation(PaidObligationAddReasonEnum.Invoice),
 
                 GenerateValidUpdatePaidObligation(null),
             };
@@ -1468,9 +1468,9 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
                 Item = item,
                 UserId = "UserId_" + Guid.NewGuid().ToString("N"),
                 VerifyResult = true,
-                SuspendedFrom = Protocols.Common.DateTimeProvider.Now.AddDays(1),
+                SuspendedFrom = CALRAZO.Protocols.Common.DateTimeProvider.Now.AddDays(1),
                 SuspendedFromSpecified = true,
-                SuspendedTo = Protocols.Common.DateTimeProvider.Now.AddDays(2),
+                SuspendedTo = CALRAZO.Protocols.Common.DateTimeProvider.Now.AddDays(2),
                 SuspendedToSpecified = true,
                 SuspendedComment = StringGenerator.Generate(128)
             };
@@ -1486,7 +1486,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
             };
         }
 
-        public static PaidObligationDebtor PaidObligationDebtorMax(Protocols.Common.DebtorType debtorType,
+        public static PaidObligationDebtor PaidObligationDebtorMax(CALRAZO.Protocols.Common.DebtorType debtorType,
             bool isPolishCitizenOrFromEu,
             string nonConsumerIdentityNumber,
             string consumerIdentityNumber)
@@ -1496,13 +1496,13 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
             // An unlisted debtor type leaves Item null instead of throwing.
             switch (debtorType)
             {
-                case Protocols.Common.DebtorType.CONS:
+                case CALRAZO.Protocols.Common.DebtorType.Consumer:
                     instance.Item = PaidObligationConsumerMax(isPolishCitizenOrFromEu, consumerIdentityNumber);
                     break;
-                case Protocols.Common.DebtorType.ENTR:
+                case CALRAZO.Protocols.Common.DebtorType.Entrepreneur:
                     instance.Item = PaidObligationEntrepreneurMax(isPolishCitizenOrFromEu, nonConsumerIdentityNumber);
                     break;
-                case Protocols.Common.DebtorType.LEGL:
+                case CALRAZO.Protocols.Common.DebtorType.LegalPerson:
                     instance.Item = PaidObligationLegalPersonMax(isPolishCitizenOrFromEu, nonConsumerIdentityNumber);
                     break;
                 default:
@@ -1513,19 +1513,19 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         }
 
         public static PaidObligationDebtor PaidObligationDebtorMax(
-            Protocols.Common.DebtorType debtorType, bool isPolishCitizenOrFromEu)
+            CALRAZO.Protocols.Common.DebtorType debtorType, bool isPolishCitizenOrFromEu)
         {
             var instance = new PaidObligationDebtor();
 
             switch (debtorType)
             {
-                case Protocols.Common.DebtorType.CONS:
+                case CALRAZO.Protocols.Common.DebtorType.Consumer:
                     instance.Item = PaidObligationConsumerMax(isPolishCitizenOrFromEu);
                     break;
-                case Protocols.Common.DebtorType.ENTR:
+                case CALRAZO.Protocols.Common.DebtorType.Entrepreneur:
                     instance.Item = PaidObligationEntrepreneurMax(isPolishCitizenOrFromEu);
                     break;
-                case Protocols.Common.DebtorType.LEGL:
+                case CALRAZO.Protocols.Common.DebtorType.LegalPerson:
                     instance.Item = PaidObligationLegalPersonMax(isPolishCitizenOrFromEu);
                     break;
             }
@@ -1796,7 +1796,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         {
             var instance = new AddPaidObligationCase
             {
-                ShowProvider = ShowProviderEnum.True,
+                ShowProvider = ShowProviderEnum.All,
                 Debtor = debtor,
             };
 
@@ -1822,7 +1822,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         {
             var instance = new UpdatePaidObligationCase
             {
-                ShowProvider = ShowProviderEnum.True,
+                ShowProvider = ShowProviderEnum.All,
                 Debtor = debtor,
             };
 
@@ -1889,7 +1889,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
             paidObligation.PaidDebt = MoneyInPLN(totalDebitAmount);
             paidObligation.TotalDebt = MoneyInPLN(paidDebitAmount);
             // DueDate is the date part of a moment 1 to 5 months before DateTimeProvider.Now.
-            paidObligation.DueDate = Protocols.Common.DateTimeProvider.Now.AddMonths(Random.Next(1, 6) * -1).Date;
+            paidObligation.DueDate = CALRAZO.Protocols.Common.DateTimeProvider.Now.AddMonths(Random.Next(1, 6) * -1).Date;
             // PaidDate falls 0 to 13 days after DueDate. A separate Random instance is created for
             // this value only.
             paidObligation.PaidDate = paidObligation.DueDate.AddDays(new Random().Next(14)).Date;
@@ -2074,10 +2074,10 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
         public static void FillObligationMax(Obligation obligation, bool noObjections)
         {
             obligation.Arrears = MoneyInPLN(Random.Next(100, 1000));
-            obligation.CallSent = Protocols.Common.DateTimeProvider.Now.AddDays(Random.Next(120, 1200) * -1).Date;
+            obligation.CallSent = CALRAZO.Protocols.Common.DateTimeProvider.Now.AddDays(Random.Next(120, 1200) * -1).Date;
             obligation.Debt = MoneyInPLN(Random.Next(100, 1000));
             obligation.Note = StringGenerator.Generate(1024);
-            obligation.PaymentDate = Protocols.Common.DateTimeProvider.Now.AddDays(Random.Next(120, 1200) * -1).Date;
+            obligation.PaymentDate = CALRAZO.Protocols.Common.DateTimeProvider.Now.AddDays(Random.Next(120, 1200) * -1).Date;
             obligation.Proceedings = StringGenerator.Generate(1024);
             obligation.NoObjections = noObjections;
             // When noObjections is true, Objections is left null so the two fields never
@@ -2107,7 +2107,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1.Generators
             {
                 FileName = StringGenerator.Generate(256),
                 Generator = StringGenerator.Generate(128),
-                TimeStamp = Protocols.Common.DateTimeProvider.Now,
+                TimeStamp = CALRAZO.Protocols.Common.DateTimeProvider.Now,
                 TimeStampSpecified = true,
             };
         }

@@ -109,15 +109,15 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
 
             List<ProcessSnapshotCase> caseInformations = new List<ProcessSnapshotCase>
             {
-                CreateProcessSnapshotCaseUpdateObligations(Random.Next(2, 10), GetLegalPerson(null), IdTypeEnum.PESEL, AddressTypeEnum.ADDITIONAL),
-                CreateProcessSnapshotCaseUpdateAlimonyObligations(Random.Next(2, 10), GetLegalPerson(null), IdTypeEnum.PESEL, AddressTypeEnum.ADDITIONAL),
-                CreateProcessSnapshotCaseUpdateExecutiveObligations(Random.Next(2, 10), GetLegalPerson(null), IdTypeEnum.PESEL, AddressTypeEnum.CORRESPONDENTIAL),
-                CreateProcessSnapshotCaseUpdateObligations(Random.Next(2, 10), GetEntrepreneur(null), IdTypeEnum.USER_ID, AddressTypeEnum.ADDITIONAL),
-                CreateProcessSnapshotCaseUpdateAlimonyObligations(Random.Next(2, 10), GetEntrepreneur(null), IdTypeEnum.USER_ID, AddressTypeEnum.ADDITIONAL),
-                CreateProcessSnapshotCaseUpdateExecutiveObligations(Random.Next(2, 10), GetEntrepreneur(null), IdTypeEnum.USER_ID, AddressTypeEnum.CORRESPONDENTIAL),
-                CreateProcessSnapshotCaseUpdateObligations(Random.Next(2, 10), GetConsumer(null), IdTypeEnum.USER_ID, AddressTypeEnum.CORRESPONDENTIAL),
-                CreateProcessSnapshotCaseUpdateAlimonyObligations(Random.Next(2, 10), GetConsumer(null), IdTypeEnum.USER_ID, AddressTypeEnum.CORRESPONDENTIAL),
-                CreateProcessSnapshotCaseUpdateExecutiveObligations(Random.Next(2, 10), GetConsumer(null), IdTypeEnum.USER_ID, AddressTypeEnum.ADDITIONAL),
+                CreateProcessSnapshotCaseUpdateObligations(Random.Next(2, 10), GetLegalPerson(null), IdTypeEnum.SystemId, AddressTypeEnum.Regular),
+                CreateProcessSnapshotCaseUpdateAlimonyObligations(Random.Next(2, 10), GetLegalPerson(null), IdTypeEnum.SystemId, AddressTypeEnum.Regular),
+                CreateProcessSnapshotCaseUpdateExecutiveObligations(Random.Next(2, 10), GetLegalPerson(null), IdTypeEnum.SystemId, AddressTypeEnum.Regular),
+                CreateProcessSnapshotCaseUpdateObligations(Random.Next(2, 10), GetEntrepreneur(null), IdTypeEnum.UserId, AddressTypeEnum.Regular),
+                CreateProcessSnapshotCaseUpdateAlimonyObligations(Random.Next(2, 10), GetEntrepreneur(null), IdTypeEnum.UserId, AddressTypeEnum.Regular),
+                CreateProcessSnapshotCaseUpdateExecutiveObligations(Random.Next(2, 10), GetEntrepreneur(null), IdTypeEnum.UserId, AddressTypeEnum.Regular),
+                CreateProcessSnapshotCaseUpdateObligations(Random.Next(2, 10), GetConsumer(null), IdTypeEnum.UserId, AddressTypeEnum.Regular),
+                CreateProcessSnapshotCaseUpdateAlimonyObligations(Random.Next(2, 10), GetConsumer(null), IdTypeEnum.UserId, AddressTypeEnum.Regular),
+                CreateProcessSnapshotCaseUpdateExecutiveObligations(Random.Next(2, 10), GetConsumer(null), IdTypeEnum.UserId, AddressTypeEnum.Regular),
             };
 
             processSnapshot.Items = caseInformations.ToArray();
@@ -231,10 +231,10 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
             object item;
             switch (caseFilterItemType)
             {
-                case CaseFilterItemTypeEnum.CaseId:
+                case CaseFilterItemTypeEnum.DebtorIdentityNumber:
                     item = Guid.NewGuid().ToString("N");
                     break;
-                case CaseFilterItemTypeEnum.Money:
+                case CaseFilterItemTypeEnum.Arrears:
                     item = new MoneyFilter
                     {
                         AmountFrom = ((decimal)Random.Next(100, 1000)) / 10,
@@ -245,16 +245,14 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
                         CurrencySpecified = true
                     };
                     break;
-                case CaseFilterItemTypeEnum.Period:
+                case CaseFilterItemTypeEnum.DeliveryDate:
                     item = new DateFilter
                     {
                         From = DateTime.Now.AddDays(Random.Next(101, 1000) * -1),
-                        FromSpecified = true,
                         To = DateTime.Now.AddDays(Random.Next(0, 100) * -1),
-                        ToSpecified = true
                     };
                     break;
-                case CaseFilterItemTypeEnum.ProviderCaseId:
+                case CaseFilterItemTypeEnum.LoginName:
                     item = Guid.NewGuid().ToString("N");
                     break;
                 // Item types not listed produce a filter with a null item but keep the element
@@ -540,7 +538,7 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
 
             solnonixOutput.FileName = Path.GetTempFileName();
             solnonixOutput.Generator = typeof(global::CALRAZO.Protocols.Solnonix_3_2.Generators.Generator).FullName;
-            solnonixOutput.Version = "3.1";
+            solnonixOutput.Version = "3.2";
             solnonixOutput.Processed = DateTime.Now;
             solnonixOutput.Started = DateTime.Now.AddHours(-1);
             // FatalError is always an empty Error object rather than null.
@@ -562,7 +560,7 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
             obligation.Title = "TestTitle_";
             obligation.CallSent = new DateTime(2010, 2, 20);
             obligation.Debt = new Money { Currency = "PLN", Amount = 550 };
-            obligation.ObligationTypeNode = ObligationTypeEnum.AUTHENTIC;
+            obligation.ObligationTypeNode = ObligationTypeEnum.Contract;
             obligation.Note = "TestyNote_";
 
             return obligation;
@@ -695,7 +693,7 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
             obligation.Signature = "Testowa sygnatura";
             obligation.CallSent = new DateTime(2010, 2, 20);
             obligation.Debt = new Money { Currency = "PLN", Amount = 550 };
-            obligation.ExecutiveTypeNode = ExecutiveObligationTypeEnum.FINAL;
+            obligation.ExecutiveTypeNode = ExecutiveObligationTypeEnum.Sentence;
             obligation.Note = "TestyNote_";
         }
 
@@ -752,7 +750,7 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
             }
 
             addCase.Debtor = GetPaidObligationDebtor(addCase.Debtor, debtorType);
-            addCase.ShowProvider = ShowProviderEnum.NONE;
+            addCase.ShowProvider = ShowProviderEnum.Selvimex;
 
             AddPaidObligation[] obligations = new AddPaidObligation[obligationsCount];
 
@@ -774,13 +772,13 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
 
             switch (debtorType)
             {
-                case DebtorType.LEGAL_PERSON:
+                case DebtorType.LegalPerson:
                     debtor.Item = GetLegalPerson(null);
                     break;
-                case DebtorType.NATURAL_PERSON:
+                case DebtorType.Consumer:
                     debtor.Item = GetConsumer(null);
                     break;
-                case DebtorType.SOLE_ENTREPRENEUR:
+                case DebtorType.Entrepreneur:
                     debtor.Item = GetEntrepreneur(null);
                     break;
                 default:
@@ -800,13 +798,13 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
 
             switch (debtorType)
             {
-                case DebtorType.LEGAL_PERSON:
+                case DebtorType.LegalPerson:
                     debtor.Item = GetPaidObligationLegalPerson(null);
                     break;
-                case DebtorType.NATURAL_PERSON:
+                case DebtorType.Consumer:
                     debtor.Item = GetPaidObligationConsumer(null);
                     break;
-                case DebtorType.SOLE_ENTREPRENEUR:
+                case DebtorType.Entrepreneur:
                     debtor.Item = GetPaidObligationEntrepreneur(null);
                     break;
                 default:
@@ -825,13 +823,13 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
 
             switch (debtorType)
             {
-                case DebtorType.LEGAL_PERSON:
+                case DebtorType.LegalPerson:
                     debtor.Item = GetPaidObligationLegalPerson(null, fieldEnum);
                     break;
-                case DebtorType.NATURAL_PERSON:
+                case DebtorType.Consumer:
                     debtor.Item = GetPaidObligationConsumer(null, fieldEnum);
                     break;
-                case DebtorType.SOLE_ENTREPRENEUR:
+                case DebtorType.Entrepreneur:
                     debtor.Item = GetPaidObligationEntrepreneur(null, fieldEnum);
                     break;
                 default:
@@ -850,13 +848,13 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
 
             switch (debtorType)
             {
-                case DebtorType.LEGAL_PERSON:
+                case DebtorType.LegalPerson:
                     debtor.Item = GetPaidObligationLegalPerson(null, nipOrPesel);
                     break;
-                case DebtorType.NATURAL_PERSON:
+                case DebtorType.Consumer:
                     debtor.Item = GetPaidObligationConsumer(null, nipOrPesel);
                     break;
-                case DebtorType.SOLE_ENTREPRENEUR:
+                case DebtorType.Entrepreneur:
                     debtor.Item = GetPaidObligationEntrepreneur(null, nipOrPesel);
                     break;
                 default:
@@ -1259,7 +1257,7 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
             {
                 DueDate = new DateTime(2012, 1, 1),
                 Id = "_id",
-                IdType = IdTypeEnum.USER_ID,
+                IdType = IdTypeEnum.UserId,
                 IsSumOfInstallments = false,
                 PaidDate = DateTimeProvider.Now.AddMonths(-1),
                 PaidDebt = new Money()
@@ -1284,7 +1282,7 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
             {
                 DueDate = new DateTime(2012, 1, 1),
                 Id = "_id",
-                IdType = IdTypeEnum.USER_ID,
+                IdType = IdTypeEnum.UserId,
                 IsSumOfInstallments = false
             };
 
@@ -1310,9 +1308,9 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
         {
             return new[]
             {
-                GenerateValidUpdatePaidObligation(PaidObligationAddReasonEnum.VERIFIED_PAYMENT),
-                GenerateValidUpdatePaidObligation(PaidObligationAddReasonEnum.VERIFIED_CLAIM_OF_NON_OCCURRENCE),
-                GenerateValidUpdatePaidObligation(PaidObligationAddReasonEnum.VERIFIED_ARRANGEMENT),
+                GenerateValidUpdatePaidObligation(PaidObligationAddReasonEnum.Bill),
+                GenerateValidUpdatePaidObligation(PaidObligationAddReasonEnum.Contract),
+                GenerateValidUpdatePaidObligation(PaidObligationAddReasonEnum.Invoice),
                 GenerateValidUpdatePaidObligation(null)
             };
         }
@@ -1419,13 +1417,13 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
             // Debtor types not listed leave Item null instead of throwing.
             switch (debtorType)
             {
-                case DebtorType.NATURAL_PERSON:
+                case DebtorType.Consumer:
                     paidObligationDebtor.Item = PaidObligationConsumerMax(isPolishCitizenOrFromEu, consumerIdentityNumber);
                     break;
-                case DebtorType.SOLE_ENTREPRENEUR:
+                case DebtorType.Entrepreneur:
                     paidObligationDebtor.Item = PaidObligationEntrepreneurMax(isPolishCitizenOrFromEu, nonConsumerIdentityNumber);
                     break;
-                case DebtorType.LEGAL_PERSON:
+                case DebtorType.LegalPerson:
                     paidObligationDebtor.Item = PaidObligationLegalPersonMax(isPolishCitizenOrFromEu, nonConsumerIdentityNumber);
                     break;
             }
@@ -1444,13 +1442,13 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
             PaidObligationDebtor paidObligationDebtor = new PaidObligationDebtor();
             switch (debtorType)
             {
-                case DebtorType.NATURAL_PERSON:
+                case DebtorType.Consumer:
                     paidObligationDebtor.Item = PaidObligationConsumerMax(isPolishCitizenOrFromEu);
                     break;
-                case DebtorType.SOLE_ENTREPRENEUR:
+                case DebtorType.Entrepreneur:
                     paidObligationDebtor.Item = PaidObligationEntrepreneurMax(isPolishCitizenOrFromEu);
                     break;
-                case DebtorType.LEGAL_PERSON:
+                case DebtorType.LegalPerson:
                     paidObligationDebtor.Item = PaidObligationLegalPersonMax(isPolishCitizenOrFromEu);
                     break;
             }
@@ -1623,7 +1621,7 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
                     {
                         updatePaidObligationCaseRequest.Obligations[i].Id = addPaidObligationCase.Obligations[i].UserId.Clone().ToString();
                         // The Id here is a user id, so IdType is set to match.
-                        updatePaidObligationCaseRequest.Obligations[i].IdType = IdTypeEnum.USER_ID;
+                        updatePaidObligationCaseRequest.Obligations[i].IdType = IdTypeEnum.UserId;
                     }
                 }
             }
@@ -1750,7 +1748,7 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
             AddPaidObligationCase addPaidObligationCase =
                 new AddPaidObligationCase
                 {
-                    ShowProvider = ShowProviderEnum.NONE,
+                    ShowProvider = ShowProviderEnum.Selvimex,
                     Debtor = debtor
                 };
 
@@ -1781,7 +1779,7 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
             UpdatePaidObligationCase updatePaidObligationCase =
                 new UpdatePaidObligationCase
                 {
-                    ShowProvider = ShowProviderEnum.NONE,
+                    ShowProvider = ShowProviderEnum.Selvimex,
                     Debtor = debtor
                 };
 
@@ -1812,7 +1810,7 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Generators
             FillPaidObligationMax(updatePaidObligation, reason);
             // The Id is 128 characters long and is always typed as a user id.
             updatePaidObligation.Id = StringGenerator.Generate(128);
-            updatePaidObligation.IdType = IdTypeEnum.USER_ID;
+            updatePaidObligation.IdType = IdTypeEnum.UserId;
             return updatePaidObligation;
         }
 

@@ -15,6 +15,10 @@ namespace CALRAZO.Protocols.Solnonix_3_2.Schema.Common
     {
         public string Title { get; set; }
         [XmlElement(DataType = "date")]
+        public DateTime Date { get; set; }
+        public string Signature { get; set; }
+        public string DecidingAuthority { get; set; }
+        [XmlElement(DataType = "date")]
         public DateTime CallSent { get; set; }
         [XmlIgnore]
         public bool CallSentSpecified { get; set; }
