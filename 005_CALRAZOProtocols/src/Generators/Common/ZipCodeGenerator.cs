@@ -349,9 +349,8 @@ namespace CALRAZO.Protocols.Generators.Common
 
         private static string GNCode(string countryCode, bool maxLength)
         {
-            // Prefix is "GF" whatever key is passed. With maxLength the 10 trailing digits push
-            // past the cap, so Generate trims them.
-            return $"{GeneratePrefix("GF", maxLength)}{GenerateDigits(3)} BP {GenerateDigits(maxLength ? 10 : _random.Next(1, 10))}";
+            // With maxLength the 10 trailing digits push past the cap, so Generate trims them.
+            return $"{GeneratePrefix(countryCode, maxLength)}{GenerateDigits(3)} BP {GenerateDigits(maxLength ? 10 : _random.Next(1, 10))}";
         }
 
         private static string HNCode(string countryCode, bool maxLength)
