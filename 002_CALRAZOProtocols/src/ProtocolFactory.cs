@@ -10,6 +10,7 @@ using CALRAZO.Protocols.Solnonix_3_0;
 using CALRAZO.Protocols.Solnonix_3_1;
 using CALRAZO.Protocols.Solnonix_3_2;
 using CALRAZO.Protocols.Norrilia_1_0;
+using CALRAZO.Protocols.Dormelia_3_0;
 
 namespace CALRAZO.Protocols
 {
@@ -35,6 +36,12 @@ namespace CALRAZO.Protocols
 					{ "3.0", p => new Solnonix_3_0.Protocol() },
 					{ "3.1", p => new Solnonix_3_1.Protocol() },
 					{ "3.2", p => new Solnonix_3_2.Protocol() }
+				}
+			},
+			{
+				"DORMELIA", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "3.0", p => new Dormelia_3_0.Protocol(p) },
 				}
 			},
 			{

@@ -155,13 +155,14 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Entity
         }
 
         /// <summary>
-        /// DataTypeObject must be set first; calling this on an order without typed data throws
-        /// NullReferenceException.
+        /// An order without typed data, such as the answer to a removal or a failed order, gives
+        /// only the order's own columns.
         /// </summary>
         public void CreateLine()
         {
             var result = new List<string>(EntityHelpers.EntityToStringCollection(ColumnToPropertyMap, this));
-            result.AddRange(DataTypeObject.ToStringCollection());
+            if (DataTypeObject != null)
+                result.AddRange(DataTypeObject.ToStringCollection());
             Line = result.ToArray();
             foreach (var order in SubOrders)
             {

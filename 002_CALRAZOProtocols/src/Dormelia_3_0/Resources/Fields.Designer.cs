@@ -133,9 +133,9 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Resources {
             }
         }
         
-        public static string Extenstions {
+        public static string Extensions {
             get {
-                return ResourceManager.GetString("Extenstions", resourceCulture);
+                return ResourceManager.GetString("Extensions", resourceCulture);
             }
         }
         

@@ -1,6 +1,6 @@
 using FluentValidation;
 using CALRAZO.Protocols.Dormelia_3_0.Entity.DataTypes;
-using CALRAZO.Protocols.Dormelia_3_0.Resource;
+using ErrorMessages = CALRAZO.Protocols.Dormelia_3_0.Resources.ValidationErrors;
 using CALRAZO.Protocols.Validation;
 
 

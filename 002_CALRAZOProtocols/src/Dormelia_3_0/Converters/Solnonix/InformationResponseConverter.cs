@@ -30,8 +30,11 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
                 throw new ArgumentNullException(nameof(solnonixObject));
             }
 
-            // Only AddInformation responses are accepted here; any other response type throws.
-            if (solnonixObject.InformationManagementOrderResponseType != InformationManagementOrderType.AddInformation)
+            // Only the add, update and remove responses that its subclasses answer are accepted
+            // here; any other response type throws.
+            if (solnonixObject.InformationManagementOrderResponseType != InformationManagementOrderType.AddInformation
+                && solnonixObject.InformationManagementOrderResponseType != InformationManagementOrderType.UpdateInformation
+                && solnonixObject.InformationManagementOrderResponseType != InformationManagementOrderType.RemoveInformation)
             {
                 throw new NotSupportedException();
             }

@@ -18,8 +18,8 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
         }
 
         /// <summary>
-        /// The base accepts only AddInformation response types, so other response types throw
-        /// before the code is set.
+        /// Response types other than add, update and remove throw in the base before the code is
+        /// set.
         /// </summary>
         public override Order ToDormelia(InformationManagementOrderResponse solnonixObject)
         {

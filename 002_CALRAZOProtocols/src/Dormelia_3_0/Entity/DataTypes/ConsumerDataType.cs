@@ -106,7 +106,7 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Entity.DataTypes
             return new List<ValidationDetail>();
         }
 
-        public ValidationResult Validate()
+        public FluentValidation.Results.ValidationResult Validate()
         {
             return new ConsumerDataTypeValidator().Validate(this);
         }

@@ -12,7 +12,7 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Entity.DataTypes
         /// </summary>
         IEnumerable<ValidationDetail> ParseLines(string[] columnValues);
 
-        ValidationResult Validate();
+        FluentValidation.Results.ValidationResult Validate();
 
         IEnumerable<string> ToStringCollection();
 
