@@ -9,7 +9,10 @@ using CALRAZO.Protocols.Solnonix_2_1;
 using CALRAZO.Protocols.Solnonix_3_0;
 using CALRAZO.Protocols.Solnonix_3_1;
 using CALRAZO.Protocols.Solnonix_3_2;
+using CALRAZO.Protocols.Lorbetec_3_0;
 using CALRAZO.Protocols.Norrilia_1_0;
+using CALRAZO.Protocols.Violet_1_0;
+using CALRAZO.Protocols.Warren_1_0;
 using CALRAZO.Protocols.Dormelia_3_0;
 
 namespace CALRAZO.Protocols
@@ -39,6 +42,12 @@ namespace CALRAZO.Protocols
 				}
 			},
 			{
+				"LORBETEC", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "3.0", p => new Lorbetec_3_0.Protocol(p) }
+				}
+			},
+			{
 				"DORMELIA", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
 				{
 					{ "3.0", p => new Dormelia_3_0.Protocol(p) },
@@ -50,6 +59,18 @@ namespace CALRAZO.Protocols
 					{ "1.0", p => new Norrilia_1_0.Protocol() }
 				}
 			},
+			{
+				"VIOLET", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "1.0", p => new Violet_1_0.Protocol() }
+				}
+			},
+			{
+				"WARREN", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "1.0", p => new Warren_1_0.Protocol() }
+				}
+			}
 		};
 
 		#endregion
