@@ -13,6 +13,7 @@ using CALRAZO.Protocols.Lorbetec_3_0;
 using CALRAZO.Protocols.Norrilia_1_0;
 using CALRAZO.Protocols.Violet_1_0;
 using CALRAZO.Protocols.Warren_1_0;
+using CALRAZO.Protocols.Dormelia_3_0;
 
 namespace CALRAZO.Protocols
 {
@@ -44,6 +45,12 @@ namespace CALRAZO.Protocols
 				"LORBETEC", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
 				{
 					{ "3.0", p => new Lorbetec_3_0.Protocol(p) }
+				}
+			},
+			{
+				"DORMELIA", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "3.0", p => new Dormelia_3_0.Protocol(p) },
 				}
 			},
 			{
