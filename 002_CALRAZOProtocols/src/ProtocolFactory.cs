@@ -6,9 +6,15 @@ using CALRAZO.Protocols.Solnonix_1_1;
 using CALRAZO.Protocols.Solnonix_1_2;
 using CALRAZO.Protocols.Solnonix_2_0;
 using CALRAZO.Protocols.Solnonix_2_1;
+using CALRAZO.Protocols.Najari_1_0;
+using CALRAZO.Protocols.Najari_1_0.Validation;
 using CALRAZO.Protocols.Solnonix_3_0;
 using CALRAZO.Protocols.Solnonix_3_1;
 using CALRAZO.Protocols.Solnonix_3_2;
+using CALRAZO.Protocols.Dorvitec_1_0;
+using CALRAZO.Protocols.Dorvitec_1_0.Validation;
+using CALRAZO.Protocols.Protocols.Najari_1_0.Resources;
+using CALRAZO.Protocols.Protocols.Dorvitec._1._0.Resources;
 using CALRAZO.Protocols.Norrilia_1_0;
 
 namespace CALRAZO.Protocols
@@ -38,9 +44,21 @@ namespace CALRAZO.Protocols
 				}
 			},
 			{
+				"NAJARI", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "1.0", CreateNajariProtocol }
+				}
+			},
+			{
 				"NORRILIA", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
 				{
 					{ "1.0", p => new Norrilia_1_0.Protocol() }
+				}
+			},
+			{
+				"DORVITEC", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "1.0", CreateDorvitecProtocol }
 				}
 			},
 		};
@@ -167,6 +185,42 @@ namespace CALRAZO.Protocols
 
 			return null;
 		}
+
+		/// <summary>
+		/// A null parameters dictionary is replaced by an empty one before parsing the CSV
+		/// configuration. The class map and the header and comment settings are applied after
+		/// parsing, so they override anything the parameters set.
+		/// </summary>
+		private static IProtocol CreateNajariProtocol(IDictionary<string, string> parameters)
+		{
+			var csvConfigParser = new Protocols.Najari_1_0.CsvConfigurationParser();
+			var csvConfiguration = csvConfigParser.Parse(parameters ?? new Dictionary<string, string>());
+
+			csvConfiguration.RegisterClassMap<Protocols.Najari_1_0.Entity.ObligationCsvClassMap>();
+			csvConfiguration.HasHeaderRecord = false;
+			csvConfiguration.AllowComments = true;
+
+			var najariCsvReader = new NajariCsvReader(new CsvHelper.Factory(), csvConfiguration);
+
+			var najariConverter = new NajariConverter();
+			return new Najari_1_0.Protocol(najariCsvReader, najariConverter, new Najari_1_0.Validation.ObligationValidator(), new XmlProtocolSerializer(), Protocols.Najari_1_0.Resources.ValidationErrors.ResourceManager, Protocols.Najari_1_0.Resources.ObligationProperties.ResourceManager);
+		}
+
+		private static IProtocol CreateDorvitecProtocol(IDictionary<string, string> parameters)
+		{
+			var csvConfigParser = new Protocols.Dorvitec_1_0.CsvConfigurationParser();
+			var csvConfiguration = csvConfigParser.Parse(parameters ?? new Dictionary<string, string>());
+
+			csvConfiguration.RegisterClassMap<Dorvitec_1_0.Entity.ObligationCsvClassMap>();
+			csvConfiguration.HasHeaderRecord = false;
+			csvConfiguration.AllowComments = true;
+
+			var dorvitecCsvReader = new DorvitecCsvReader(new CsvHelper.Factory(), csvConfiguration, GetCsvStartLine(parameters));
+
+			var najariConverter = new DorvitecConverter();
+			return new Dorvitec_1_0.Protocol(dorvitecCsvReader, najariConverter, new Dorvitec_1_0.Validation.ObligationValidator(), new XmlProtocolSerializer(), Protocols.Dorvitec._1._0.Resources.ValidationErrors.ResourceManager, Protocols.Dorvitec._1._0.Resources.ObligationProperties.ResourceManager);
+		}
+
 
 		/// <summary>
 		/// Reads the optional "CsvStartLine" parameter and returns 0 when parameters are null or

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 
 namespace CALRAZO.Protocols.Dorvitec_1_0
 {
@@ -15,15 +14,11 @@ namespace CALRAZO.Protocols.Dorvitec_1_0
 	/// </summary>
 	public class DorvitecCsvReader : IDorvitecCsvReader
 	{
-		private const string LineNumberRegexPattern = "^Row\\: '(?<index>\\d+)'";
-		private const string FieldNumberRegexPattern = "^Field Index\\: '(?<index>\\d+)'";
-		private const string CsvHelperExceptionDataKey = "CsvHelper";
-
-		private readonly ICsvFactory _csvFactory;
+		private readonly IFactory _csvFactory;
 		private readonly CsvConfiguration _csvConfiguration;
 		private readonly int _startLine;
 
-		public DorvitecCsvReader(ICsvFactory csvFactory, CsvConfiguration csvConfiguration, int startLine)
+		public DorvitecCsvReader(IFactory csvFactory, CsvConfiguration csvConfiguration, int startLine)
 		{
 			_csvFactory = csvFactory;
 			_csvConfiguration = csvConfiguration;
@@ -39,9 +34,8 @@ namespace CALRAZO.Protocols.Dorvitec_1_0
 				try
 				{
 					// Rows with fewer than three fields are rejected before mapping, but this
-					// exception carries no CsvHelper data entry, so it propagates and aborts
-					// validation.
-					if (reader.CurrentRecord.Length < 3)
+					// exception is not CsvHelper's, so it propagates and aborts validation.
+					if (reader.Context.Record.Length < 3)
 					{
 						throw new NotSupportedException("Not enough fields. Minimum 3 fields are required.");
 					}
@@ -49,9 +43,9 @@ namespace CALRAZO.Protocols.Dorvitec_1_0
 				}
 				catch (Exception ex)
 				{
-					// Only exceptions tagged with CsvHelper's data entry are reported as row
-					// errors; any other failure propagates to the caller.
-					if (!ex.Data.Contains(CsvHelperExceptionDataKey))
+					// Only CsvHelper's exceptions are reported as row errors; any other failure
+					// propagates to the caller.
+					if (!(ex is CsvHelperException))
 					{
 						throw;
 					}
@@ -77,7 +71,7 @@ namespace CALRAZO.Protocols.Dorvitec_1_0
 				var data = new ReaderResult<T>
 				{
 					ValidationResult = new ValidationResult(),
-					RecordIndex = reader.Row
+					RecordIndex = reader.Context.Row
 				};
 				try
 				{
@@ -86,7 +80,7 @@ namespace CALRAZO.Protocols.Dorvitec_1_0
 				}
 				catch (Exception ex)
 				{
-					if (!ex.Data.Contains(CsvHelperExceptionDataKey))
+					if (!(ex is CsvHelperException))
 					{
 						throw;
 					}
@@ -108,7 +102,7 @@ namespace CALRAZO.Protocols.Dorvitec_1_0
 			{
 				return -1;
 			}
-			var propertyMap = map.PropertyMaps.FirstOrDefault(p => p.Data.Property.Name == propertyName);
+			var propertyMap = map.MemberMaps.FirstOrDefault(p => p.Data.Member.Name == propertyName);
 			if (propertyMap == null)
 			{
 				return -1;
@@ -117,17 +111,13 @@ namespace CALRAZO.Protocols.Dorvitec_1_0
 		}
 
 		/// <summary>
-		/// Expects CsvHelper's data text to contain lines beginning "Row: 'n'" and "Field Index:
-		/// 'n'"; if either is missing, int.Parse throws on the empty group value.
+		/// Takes the row and the field being read from the reading context of CsvHelper's exception.
 		/// </summary>
 		private ValidationDetail ParseValidationDetail(Exception ex)
 		{
-			var dataCsvHelper = ex.Data[CsvHelperExceptionDataKey] as string;
-			var lineNumberRegex = new Regex(LineNumberRegexPattern, RegexOptions.Multiline);
-			var fieldNumberRegex = new Regex(FieldNumberRegexPattern, RegexOptions.Multiline);
-
-			var line = int.Parse(lineNumberRegex.Match(dataCsvHelper).Groups["index"].Value);
-			var field = int.Parse(fieldNumberRegex.Match(dataCsvHelper).Groups["index"].Value);
+			var context = ((CsvHelperException)ex).ReadingContext;
+			var line = context.Row;
+			var field = context.CurrentIndex;
 			return new ValidationDetail(ex.Message, SeverityType.Error, line, field);
 		}
 	}

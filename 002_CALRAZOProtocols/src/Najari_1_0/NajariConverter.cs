@@ -1,5 +1,4 @@
 using CALRAZO.Protocols.Najari_1_0.Entity;
-using CALRAZO.Protocols.Neal_1_0.Entity;
 using CALRAZO.Protocols.Solnonix_2_1.Schema.Common;
 using CALRAZO.Protocols.Solnonix_2_1.Schema.Input;
 using System;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using CsvHelper;
 using CsvHelper.Configuration;
 using CALRAZO.Protocols.Validation;
@@ -12,18 +11,10 @@ namespace CALRAZO.Protocols.Najari_1_0
 {
     public class NajariCsvReader : INajariCsvReader
     {
-        /// <summary>
-        /// Both patterns read CsvHelper's exception detail text, and Multiline lets ^ match at the
-        /// start of any line of it.
-        /// </summary>
-        private const string lineNumberRegexPattern = @"^Row\: '(?<index>\d+)'";
-        private const string fieldNumberRegexPattern = @"^Field Index\: '(?<index>\d+)'";
-        private const string CsvHelperExceptionDataKey = "CsvHelper";
-
-        private readonly ICsvFactory _csvFactory;
+        private readonly IFactory _csvFactory;
         private readonly CsvConfiguration _csvConfiguration;
 
-        public NajariCsvReader(ICsvFactory csvFactory, CsvConfiguration csvConfiguration)
+        public NajariCsvReader(IFactory csvFactory, CsvConfiguration csvConfiguration)
         {
             _csvFactory = csvFactory;
             _csvConfiguration = csvConfiguration;
@@ -35,7 +26,7 @@ namespace CALRAZO.Protocols.Najari_1_0
         /// </summary>
         public ValidationResult ValidateFile<T>(TextReader textReader)
         {
-            ICsvReader csvReader = _csvFactory.CreateReader(textReader, _csvConfiguration);
+            IReader csvReader = _csvFactory.CreateReader(textReader, _csvConfiguration);
             ValidationResult validationResult = new ValidationResult();
 
             while (csvReader.Read())
@@ -46,9 +37,9 @@ namespace CALRAZO.Protocols.Najari_1_0
                 }
                 catch (Exception e)
                 {
-                    // Exceptions without CsvHelper's detail entry are not read errors and are
-                    // rethrown unchanged.
-                    if (!e.Data.Contains(CsvHelperExceptionDataKey))
+                    // Exceptions that are not CsvHelper's are not read errors and are rethrown
+                    // unchanged.
+                    if (!(e is CsvHelperException))
                     {
                         throw;
                     }
@@ -67,13 +58,13 @@ namespace CALRAZO.Protocols.Najari_1_0
         public IEnumerable<ReaderResult<T>> ReadRecords<T>(TextReader textReader)
         {
             List<ReaderResult<T>> records = new List<ReaderResult<T>>();
-            ICsvReader csvReader = _csvFactory.CreateReader(textReader, _csvConfiguration);
+            IReader csvReader = _csvFactory.CreateReader(textReader, _csvConfiguration);
             while (csvReader.Read())
             {
                 ReaderResult<T> result = new ReaderResult<T>
                 {
                     ValidationResult = new ValidationResult(),
-                    RecordIndex = csvReader.Row
+                    RecordIndex = csvReader.Context.Row
                 };
 
                 try
@@ -83,7 +74,7 @@ namespace CALRAZO.Protocols.Najari_1_0
                 }
                 catch (Exception e)
                 {
-                    if (!e.Data.Contains(CsvHelperExceptionDataKey))
+                    if (!(e is CsvHelperException))
                     {
                         throw;
                     }
@@ -102,15 +93,15 @@ namespace CALRAZO.Protocols.Najari_1_0
         /// </summary>
         public int GetPropertyIndex<T>(string propertyName)
         {
-            CsvClassMap<T> classMap = _csvConfiguration.Maps.Find<T>();
+            ClassMap<T> classMap = _csvConfiguration.Maps.Find<T>();
 
             if (classMap == null)
             {
                 return -1;
             }
 
-            CsvPropertyMap propertyMap =
-                classMap.PropertyMaps.FirstOrDefault(p => p.Data.Property.Name == propertyName);
+            MemberMap propertyMap =
+                classMap.MemberMaps.FirstOrDefault(p => p.Data.Member.Name == propertyName);
 
             if (propertyMap == null)
             {
@@ -122,15 +113,10 @@ namespace CALRAZO.Protocols.Najari_1_0
 
         private ValidationDetail ParseValidationDetail(Exception ex)
         {
-            var csvHelperMessage = ex.Data[CsvHelperExceptionDataKey] as string;
-
-            Regex lineNumberRegex = new Regex(lineNumberRegexPattern, RegexOptions.Multiline);
-            Regex fieldNumberRegex = new Regex(fieldNumberRegexPattern, RegexOptions.Multiline);
-
-            // int.Parse throws FormatException if the message lacks a row or field line, because
-            // the failed match leaves the group empty.
-            int row = int.Parse(lineNumberRegex.Match(csvHelperMessage).Groups["index"].Value);
-            int field = int.Parse(fieldNumberRegex.Match(csvHelperMessage).Groups["index"].Value);
+            // The reading context of CsvHelper's exception holds the row and the field being read.
+            var context = ((CsvHelperException)ex).ReadingContext;
+            int row = context.Row;
+            int field = context.CurrentIndex;
             return new ValidationDetail(ex.Message, SeverityType.Error, row, field);
         }
     }

@@ -43,7 +43,7 @@ namespace CALRAZO.Protocols.Dorvitec_1_0.Entity
     /// Maps Obligation fields to zero-based column positions; columns 0 to 2, 10 and 14 are not
     /// read.
     /// </summary>
-    public class ObligationCsvClassMap : CsvClassMap<Obligation>
+    public class ObligationCsvClassMap : ClassMap<Obligation>
     {
         public ObligationCsvClassMap()
         {
