@@ -30,7 +30,9 @@ namespace CALRAZO.Tests.Protocols
             Assert.Equal("3.0", _factory.CreateProtocolByFile(Solnonix30Tests.Input, null).ProtocolInfo.Version);
             Assert.Equal("3.1", _factory.CreateProtocolByFile(Solnonix31Tests.Input, null).ProtocolInfo.Version);
             Assert.IsType<CALRAZO.Protocols.Norrilia_1_0.Protocol>(_factory.CreateProtocolByFile(Norrilia10Tests.Input, null));
-            Assert.Null(_factory.CreateProtocolByFile("a;b;c", null));
+            Assert.IsType<CALRAZO.Protocols.Najari_1_0.Protocol>(_factory.CreateProtocolByFile(NajariTests.Input, null));
+            Assert.IsType<CALRAZO.Protocols.Dorvitec_1_0.Protocol>(_factory.CreateProtocolByFile(DorvitecTests.Input, null));
+            Assert.Null(_factory.CreateProtocolByFile("a;b", null));
         }
 
         [Fact]
