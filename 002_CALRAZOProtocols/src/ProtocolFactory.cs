@@ -15,7 +15,10 @@ using CALRAZO.Protocols.Dorvitec_1_0;
 using CALRAZO.Protocols.Dorvitec_1_0.Validation;
 using CALRAZO.Protocols.Protocols.Najari_1_0.Resources;
 using CALRAZO.Protocols.Protocols.Dorvitec._1._0.Resources;
+using CALRAZO.Protocols.Lorbetec_3_0;
 using CALRAZO.Protocols.Norrilia_1_0;
+using CALRAZO.Protocols.Violet_1_0;
+using CALRAZO.Protocols.Warren_1_0;
 
 namespace CALRAZO.Protocols
 {
@@ -44,6 +47,12 @@ namespace CALRAZO.Protocols
 				}
 			},
 			{
+				"LORBETEC", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "3.0", p => new Lorbetec_3_0.Protocol(p) }
+				}
+			},
+			{
 				"NAJARI", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
 				{
 					{ "1.0", CreateNajariProtocol }
@@ -61,6 +70,18 @@ namespace CALRAZO.Protocols
 					{ "1.0", CreateDorvitecProtocol }
 				}
 			},
+			{
+				"VIOLET", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "1.0", p => new Violet_1_0.Protocol() }
+				}
+			},
+			{
+				"WARREN", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "1.0", p => new Warren_1_0.Protocol() }
+				}
+			}
 		};
 
 		#endregion
