@@ -10,6 +10,8 @@ using CALRAZO.Protocols.Solnonix_3_0;
 using CALRAZO.Protocols.Solnonix_3_1;
 using CALRAZO.Protocols.Solnonix_3_2;
 using CALRAZO.Protocols.Norrilia_1_0;
+using CALRAZO.Protocols.Dormelia_1_2;
+using CALRAZO.Protocols.Dormelia_2_0;
 
 namespace CALRAZO.Protocols
 {
@@ -35,6 +37,13 @@ namespace CALRAZO.Protocols
 					{ "3.0", p => new Solnonix_3_0.Protocol() },
 					{ "3.1", p => new Solnonix_3_1.Protocol() },
 					{ "3.2", p => new Solnonix_3_2.Protocol() }
+				}
+			},
+			{
+				"DORMELIA", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "1.2", p => new Dormelia_1_2.Protocol(p) },
+					{ "2.0", p => new Dormelia_2_0.Protocol(p) },
 				}
 			},
 			{

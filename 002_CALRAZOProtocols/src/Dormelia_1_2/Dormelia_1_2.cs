@@ -241,11 +241,14 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 					switch (operation)
 					{
 						case "A":
-							xw.WriteStartElement("AddCase");
-							xw.WriteStartElement("Case");
-							break;
 						case "U":
-							xw.WriteStartElement("UpdateCase");
+							xw.WriteStartElement(operation == "A" ? "AddCase" : "UpdateCase");
+							// The notification comes before the case, as the order's schema has it.
+							var notify = debtor.SendNotify;
+							if (notify != NotifyType.None)
+							{
+								WriteNotify(first, xw, notify);
+							}
 							xw.WriteStartElement("Case");
 							break;
 						case "R":
@@ -284,12 +287,6 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 						// Closes Case; the two end calls after the operation branches close the
 						// operation element and ServiceOrder.
 						xw.WriteEndElement();
-
-						var notify = debtor.SendNotify;
-						if (notify != NotifyType.None)
-						{
-							WriteNotify(first, xw, notify);
-						}
 					}
 
 					if (operation == "S" || operation == "P")
@@ -674,6 +671,19 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 		{
 			var m = Regex.Match(regon, @"\d{9}");
 			return m.Success;
+		}
+
+		/// <summary>
+		/// Dormelia 1.2 is only converted to Solnonix, not back.
+		/// </summary>
+		public void ConvertSolnonixToOutput(TextReader input, TextWriter output)
+		{
+			throw new NotSupportedException();
+		}
+
+		public string GetRepeatFile(TextReader input, TextReader output)
+		{
+			throw new NotSupportedException();
 		}
 
 		public ValidationResult ValidateInput(TextReader input)

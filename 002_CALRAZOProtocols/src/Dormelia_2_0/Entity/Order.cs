@@ -966,7 +966,7 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Entity
                 this._notifyAddress.Line4 != orderEntity.NotifyAddress4;
         }
 
-        private void SetAdditionalOperationsFlags(string specialOperations)
+        internal void SetAdditionalOperationsFlags(string specialOperations)
         {
             this.Verification = Entity.AdditionalOperation.GetVerificationFlag(specialOperations);
             this._freeze = Entity.AdditionalOperation.GetFreezeFlag(specialOperations);
