@@ -21,6 +21,8 @@ using CALRAZO.Protocols.Lorbetec_3_0;
 using CALRAZO.Protocols.Norrilia_1_0;
 using CALRAZO.Protocols.Violet_1_0;
 using CALRAZO.Protocols.Warren_1_0;
+using CALRAZO.Protocols.Dormelia_1_2;
+using CALRAZO.Protocols.Dormelia_2_0;
 using CALRAZO.Protocols.Dormelia_3_0;
 
 namespace CALRAZO.Protocols
@@ -65,6 +67,8 @@ namespace CALRAZO.Protocols
 			{
 				"DORMELIA", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
 				{
+					{ "1.2", p => new Dormelia_1_2.Protocol(p) },
+					{ "2.0", p => new Dormelia_2_0.Protocol(p) },
 					{ "3.0", p => new Dormelia_3_0.Protocol(p) },
 				}
 			},
