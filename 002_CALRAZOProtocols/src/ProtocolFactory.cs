@@ -11,6 +11,7 @@ using CALRAZO.Protocols.Najari_1_0.Validation;
 using CALRAZO.Protocols.Solnonix_3_0;
 using CALRAZO.Protocols.Solnonix_3_1;
 using CALRAZO.Protocols.Solnonix_3_2;
+using CALRAZO.Protocols.Kip_1_0;
 using CALRAZO.Protocols.Neal_1_0;
 using CALRAZO.Protocols.Dorvitec_1_0;
 using CALRAZO.Protocols.Dorvitec_1_0.Validation;
@@ -49,6 +50,12 @@ namespace CALRAZO.Protocols
 					{ "3.0", p => new Solnonix_3_0.Protocol() },
 					{ "3.1", p => new Solnonix_3_1.Protocol() },
 					{ "3.2", p => new Solnonix_3_2.Protocol() }
+				}
+			},
+			{
+				"KIP", new Dictionary<string, Func<IDictionary<string, string>, IProtocol>>()
+				{
+					{ "1.0", p => new Kip_1_0.Protocol(p) }
 				}
 			},
 			{

@@ -33,8 +33,8 @@ namespace CALRAZO.Protocols.Kip_1_0.Validation
 
             // The consumer payload is validated only when SubjectType is "01"; the cast yields
             // null for other payload types, which NotNull then reports.
-            RuleFor(o => o.SubjectTypeObject as ConsumerDataType).SetValidator(new ConsumerDataTypeValidator()).WithPropertyName("ConsumerDataType").NotNull().When(o => o.SubjectType == "01");
-            RuleFor(o => o.DataTypeObject as ObligationDataType).SetValidator(new ObligationDataTypeValidator()).WithPropertyName("ObligationDataType").NotNull().When(o => o.DataType == "02");
+            RuleFor(o => o.SubjectTypeObject as ConsumerDataType).SetValidator(new ConsumerDataTypeValidator()).WithName("ConsumerDataType").NotNull().When(o => o.SubjectType == "01");
+            RuleFor(o => o.DataTypeObject as ObligationDataType).SetValidator(new ObligationDataTypeValidator()).WithName("ObligationDataType").NotNull().When(o => o.DataType == "02");
         }
     }
 }

@@ -155,9 +155,9 @@ namespace CALRAZO.Protocols.Kip_1_0.Resources {
             }
         }
         
-        public static string SubjectTypeObject_AddresCode {
+        public static string SubjectTypeObject_AddressCode {
             get {
-                return ResourceManager.GetString("SubjectTypeObject.AddresCode", resourceCulture);
+                return ResourceManager.GetString("SubjectTypeObject.AddressCode", resourceCulture);
             }
         }
         

@@ -4,7 +4,7 @@ using System.Linq;
 using CALRAZO.Protocols.Kip_1_0.Entity;
 using CALRAZO.Protocols.Solnonix_3_1.Schema.Common;
 using CALRAZO.Protocols.Solnonix_3_1.Schema.Output;
-using Resources = CALRAZO.Protocols.Resources.Errors;
+using Errors = CALRAZO.Protocols.Resources.Errors;
 
 namespace CALRAZO.Protocols.Kip_1_0.Converters.Solnonix
 {
@@ -91,7 +91,7 @@ namespace CALRAZO.Protocols.Kip_1_0.Converters.Solnonix
                     // The numeric code is cast to ErrorEnum and its name is used as the resource
                     // key. An undefined number yields a name with no resource entry, and so a null
                     // code.
-                    kipObject.ErrorCode = Resources.ResourceManager.GetString(c.ToString());
+                    kipObject.ErrorCode = Errors.ResourceManager.GetString(c.ToString());
                 }
             }
 
