@@ -1,0 +1,226 @@
+// Stand-in for the registry service that Sabar2 sends batches to: an HTTP server on 127.0.0.1 that
+// logs users in against users.txt, keeps their jobs in memory and builds each job's result with
+// CALRAZO.Protocols. It holds none of the registry's data, so it executes no order.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Web;
+using System.Xml.Linq;
+using CALRAZO.Protocols;
+
+namespace RegistryService
+{
+    public static class Program
+    {
+        private static readonly Dictionary<string, string> Sessions = new Dictionary<string, string>();
+        private static readonly List<Job> Jobs = new List<Job>();
+        private static Dictionary<string, string> _users;
+        private static TimeSpan _delay;
+
+        /// <summary>
+        /// Arguments: the port (8080 without one) and the seconds an uploaded job waits before it is
+        /// processed (5 without them).
+        /// </summary>
+        public static void Main(string[] args)
+        {
+            var port = args.Length > 0 ? args[0] : "8080";
+            _delay = TimeSpan.FromSeconds(args.Length > 1 ? int.Parse(args[1]) : 5);
+            _users = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "users.txt"))
+                .Select(line => line.Split(';')).Where(pair => pair.Length == 2).ToDictionary(pair => pair[0], pair => pair[1]);
+
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Prefixes.Add("http://localhost:" + port + "/");
+            listener.Start();
+            Console.WriteLine("Registry service stand-in at http://127.0.0.1:{0}/", port);
+            while (true)
+                Handle(listener.GetContext());
+        }
+
+        private static void Handle(HttpListenerContext context)
+        {
+            var request = context.Request;
+            var form = HttpUtility.ParseQueryString(new StreamReader(request.InputStream).ReadToEnd());
+            string user;
+            Sessions.TryGetValue(request.Headers["Session"] ?? "", out user);
+            try
+            {
+                var path = request.Url.AbsolutePath.Trim('/');
+                if (path == "login")
+                    Login(context, form["user"] ?? "", form["password"]);
+                else if (user == null)
+                    Reply(context, 401, "Użytkownik nie jest zalogowany");
+                else if (path == "upload")
+                    Upload(context, user, form);
+                else
+                {
+                    foreach (var job in Jobs.Where(j => j.StatusCode == 0 && DateTime.Now - j.Date >= _delay))
+                        Process(job);
+                    if (path == "jobs")
+                        Reply(context, 200, JobList(user).ToString());
+                    else
+                        Serve(context, path, Jobs.Single(j => j.LoginName == user && j.Id == new Guid(request.QueryString["id"])));
+                }
+            }
+            catch (Exception e)
+            {
+                Reply(context, 500, e.Message);
+            }
+        }
+
+        private static void Login(HttpListenerContext context, string user, string password)
+        {
+            string expected;
+            if (!_users.TryGetValue(user, out expected) || expected != password)
+            {
+                Reply(context, 403, "Niepoprawny login lub hasło");
+                return;
+            }
+
+            var session = Guid.NewGuid().ToString();
+            Sessions[session] = user;
+            Reply(context, 200, session);
+        }
+
+        private static void Upload(HttpListenerContext context, string user, System.Collections.Specialized.NameValueCollection form)
+        {
+            var job = new Job
+            {
+                Id = Guid.NewGuid(),
+                Number = Jobs.Count + 1,
+                Date = DateTime.Now,
+                LoginName = user,
+                Description = form["description"],
+                Document = form["document"],
+                Type = form["type"],
+                Version = form["version"],
+                Diff = bool.Parse(form["diff"]),
+                ExecuteDiff = bool.Parse(form["executeDiff"]),
+                Parameters = form.AllKeys.Where(k => k.StartsWith("parameter.")).ToDictionary(k => k.Substring("parameter.".Length), k => form[k]),
+                StatusCode = 0,
+                Status = "Oczekuje na przetworzenie"
+            };
+            Jobs.Add(job);
+            Reply(context, 200, job.Number.ToString());
+        }
+
+        private static XElement JobList(string user)
+        {
+            var waiting = Jobs.Where(j => j.StatusCode == 0).ToList();
+            return new XElement("JobsDataset", Jobs.Where(j => j.LoginName == user).Select(j => new XElement("Queue",
+                new XElement("id", j.Id),
+                new XElement("number", j.Number),
+                new XElement("date", j.Date),
+                new XElement("statusCode", j.StatusCode),
+                new XElement("status", j.Status),
+                new XElement("progress", j.StatusCode == 2 ? 1 : 0),
+                j.StatusCode == 0 ? new XElement("queueNumber", waiting.IndexOf(j) + 1) : null,
+                new XElement("loginName", j.LoginName),
+                new XElement("description", j.Description))));
+        }
+
+        private static void Serve(HttpListenerContext context, string path, Job job)
+        {
+            if (path == "cancel" && job.StatusCode == 0)
+            {
+                job.StatusCode = -1;
+                job.Status = "Anulowane";
+                Reply(context, 200, "");
+            }
+            else if (path == "cancel")
+                Reply(context, 409, "Zlecenie nie oczekuje na przetworzenie");
+            else if (job.StatusCode != 2)
+                Reply(context, 409, "Zlecenie nie zostało zrealizowane");
+            else if (path == "download")
+            {
+                context.Response.Headers["Protocol-Type"] = job.Type;
+                context.Response.Headers["Protocol-Version"] = job.Version;
+                Reply(context, 200, job.Result);
+            }
+            else if (path == "repeat")
+                Reply(context, 200, CreateProtocol(job).GetRepeatFile(new StringReader(job.Document), new StringReader(job.Result)));
+            else
+                Reply(context, 404, "Nieznana operacja");
+        }
+
+        /// <summary>
+        /// The result is the output that the job's protocol creates for its input. As no order is
+        /// executed, it answers none and counts every order as failed.
+        /// </summary>
+        private static void Process(Job job)
+        {
+            try
+            {
+                dynamic protocol = CreateProtocol(job);
+                var output = protocol.CreateOutput(protocol.DeserializeInput(new StringReader(job.Document), false), "RegistryService");
+                int orderCount = protocol.GetInputProtocolReport(new StringReader(job.Document)).OrderCount;
+                foreach (var property in ((object)output).GetType().GetProperties())
+                {
+                    if (property.Name == "OrderCount" || property.Name == "FailCount")
+                        property.SetValue(output, orderCount);
+                    else if (property.PropertyType.IsArray && property.GetValue(output) == null)
+                        property.SetValue(output, Array.CreateInstance(property.PropertyType.GetElementType(), 0));
+                }
+
+                var writer = new Utf8StringWriter();
+                protocol.SerializeOutput(writer, output);
+                job.Result = writer.ToString();
+                job.StatusCode = 2;
+                job.Status = "Zrealizowane";
+            }
+            catch (Exception e)
+            {
+                job.StatusCode = -2;
+                job.Status = "Błąd przetwarzania: " + e.Message;
+            }
+        }
+
+        /// <summary>
+        /// The protocol by the names Sabar2 sends: "Solnonix" and "Version32" give SOLNONIX 3.2.
+        /// </summary>
+        private static IProtocol CreateProtocol(Job job)
+        {
+            var version = new string(job.Version.Where(char.IsDigit).ToArray()).Insert(1, ".");
+            return new ProtocolFactory().CreateProtocol(job.Type.ToUpperInvariant(), version, job.Parameters);
+        }
+
+        private static void Reply(HttpListenerContext context, int status, string text)
+        {
+            var bytes = Encoding.UTF8.GetBytes(text);
+            context.Response.StatusCode = status;
+            context.Response.ContentType = "text/plain; charset=utf-8";
+            context.Response.ContentLength64 = bytes.Length;
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
+        }
+
+        private class Job
+        {
+            public Guid Id;
+            public int Number;
+            public DateTime Date;
+            public string LoginName;
+            public string Description;
+            public string Document;
+            public string Type;
+            public string Version;
+            public bool Diff;
+            public bool ExecuteDiff;
+            public Dictionary<string, string> Parameters;
+            public int StatusCode;
+            public string Status;
+            public string Result;
+        }
+
+        private class Utf8StringWriter : StringWriter
+        {
+            public override Encoding Encoding
+            {
+                get { return Encoding.UTF8; }
+            }
+        }
+    }
+}
