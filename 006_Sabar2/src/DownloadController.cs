@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using IProtocol = Sabar2.Protocols.IProtocol;
 
 namespace Sabar2
 {
@@ -14,9 +15,9 @@ namespace Sabar2
     {
         #region Zmienne prywatne
 
-        private Belrotor.Proxy.DataTypes.ProtocolEnum _protocolType;
+        private Siddin.Proxy.DataTypes.ProtocolEnum _protocolType;
 
-        private Belrotor.Proxy.DataTypes.ProtocolVersionEnum _protocolVersion;
+        private Siddin.Proxy.DataTypes.ProtocolVersionEnum _protocolVersion;
 
         private IProtocol _protocol = null;
 
@@ -38,12 +39,12 @@ namespace Sabar2
 
         public Guid JobId { get; set; }
 
-        public Belrotor.Proxy.DataTypes.ProtocolVersionEnum ProtocolVersion
+        public Siddin.Proxy.DataTypes.ProtocolVersionEnum ProtocolVersion
         {
             get { return _protocolVersion; }
         }
 
-        public Belrotor.Proxy.DataTypes.ProtocolEnum ProtocolType
+        public Siddin.Proxy.DataTypes.ProtocolEnum ProtocolType
         {
             get { return _protocolType; }
         }
@@ -118,7 +119,7 @@ namespace Sabar2
                 document = null;
 
                 GC.Collect();
-                GC.WaitForFullGCComplete();
+                GC.WaitForPendingFinalizers();
                 GC.Collect();
             }
             catch (Exception ex)
@@ -130,7 +131,7 @@ namespace Sabar2
                 document = null;
 
                 GC.Collect();
-                GC.WaitForFullGCComplete();
+                GC.WaitForPendingFinalizers();
                 GC.Collect();
             }
         }
@@ -154,7 +155,7 @@ namespace Sabar2
             _document = ConvertToString(ref sb);
 
             GC.Collect();
-            GC.WaitForFullGCComplete();
+            GC.WaitForPendingFinalizers();
             GC.Collect();
 
             // Built from the converted text, so later calls use this instance. It stays null until
@@ -195,7 +196,7 @@ namespace Sabar2
                 // Forces a full collection after the reference is dropped, before the next piece
                 // is copied.
                 GC.Collect();
-                GC.WaitForFullGCComplete();
+                GC.WaitForPendingFinalizers();
                 GC.Collect();
 
                 sb = remaining;
@@ -204,7 +205,7 @@ namespace Sabar2
             sb = null;
 
             GC.Collect();
-            GC.WaitForFullGCComplete();
+            GC.WaitForPendingFinalizers();
             GC.Collect();
 
             return result;
@@ -219,8 +220,8 @@ namespace Sabar2
         }
 
         /// <summary>
-        /// Drops the document and the protocol so their memory can be reclaimed. Waits at most 1000
-        /// ms for the full collection.
+        /// Drops the document and the protocol so their memory can be reclaimed, and waits for the
+        /// finalizers of the collection.
         /// </summary>
         public void CleanUp()
         {
@@ -232,7 +233,7 @@ namespace Sabar2
             }
 
             GC.Collect();
-            GC.WaitForFullGCComplete(1000);
+            GC.WaitForPendingFinalizers();
             GC.Collect();
         }
 

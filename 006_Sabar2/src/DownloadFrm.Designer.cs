@@ -301,7 +301,6 @@ namespace Sabar2 {
             this.bindingSource1.DataMember = "Queue";
             this.bindingSource1.DataSource = this.jobsDataset1;
             this.bindingSource1.Filter = "statusCode=2";
-            this.bindingSource1.Sort = "number DESC";
             this.bindingSource1.CurrentChanged += new System.EventHandler(this.bindingSource1_CurrentChanged);
             // 
             // jobsDataset1
@@ -809,6 +808,7 @@ namespace Sabar2 {
             this.groupBox5.ResumeLayout(false);
             this.groupBox5.PerformLayout();
             this.ResumeLayout(false);
+            this.bindingSource1.Sort = "number DESC";
         }
 
         #endregion

@@ -206,7 +206,7 @@ namespace Sabar2 {
             report = null;
 
             GC.Collect();
-            GC.WaitForFullGCComplete(1000);
+            GC.WaitForPendingFinalizers();
             GC.Collect();
         }
 
@@ -390,7 +390,7 @@ namespace Sabar2 {
             Program.Settings.Save();
 
             GC.Collect();
-            GC.WaitForFullGCComplete();
+            GC.WaitForPendingFinalizers();
             GC.Collect();
         }
 
@@ -519,7 +519,7 @@ namespace Sabar2 {
         private void DownloadFrm_FormClosing(object sender, FormClosingEventArgs e) {
             if(_controller != null) _controller.CleanUp();
             GC.Collect();
-            GC.WaitForFullGCComplete(1000);
+            GC.WaitForPendingFinalizers();
             GC.Collect();
 
             // Closing is refused while the background download runs. Filter settings are saved

@@ -4,14 +4,7 @@ using System.Windows.Forms;
 using CALRAZO.Common;
 using CALRAZO.Protocols;
 using Sabar2.DataComponents;
-using Siddin.Proxy;
 using Siddin.Proxy.DataTypes;
-using Siddin.Proxy.DataTypes.Exceptions;
-using Siddin.Proxy.DataTypes.Primitive;
-using Siddin.Proxy.Internal;
-using Siddin.Proxy.Internal.Wan;
-using Siddin.Proxy.Protocol;
-using Siddin.Proxy.Utilities;
 
 namespace Sabar2
 {

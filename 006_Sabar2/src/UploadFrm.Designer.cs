@@ -20,6 +20,7 @@ namespace Sabar2
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UploadFrm));
             this.OpenBtn = new System.Windows.Forms.Button();
+            this.InputOpenBtn = new System.Windows.Forms.Button();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.FileEdt = new System.Windows.Forms.TextBox();
             this.InputViewBtn = new System.Windows.Forms.Button();
@@ -73,10 +74,24 @@ namespace Sabar2
             this.OpenBtn.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.OpenBtn.Click += new System.EventHandler(this.OpenBtn_Click);
             // 
+            // InputOpenBtn
+            // 
+            this.InputOpenBtn.Enabled = false;
+            this.InputOpenBtn.Image = global::Sabar2.Properties.Resources.XMLFileHS;
+            this.InputOpenBtn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.InputOpenBtn.Location = new System.Drawing.Point(406, 53);
+            this.InputOpenBtn.Name = "InputOpenBtn";
+            this.InputOpenBtn.Size = new System.Drawing.Size(93, 23);
+            this.InputOpenBtn.TabIndex = 2;
+            this.InputOpenBtn.Text = "&Otwórz";
+            this.InputOpenBtn.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.InputOpenBtn.Click += new System.EventHandler(this.InputOpenBtn_Click);
+            // 
             // groupBox3
             // 
             this.groupBox3.Controls.Add(this.FileEdt);
             this.groupBox3.Controls.Add(this.OpenBtn);
+            this.groupBox3.Controls.Add(this.InputOpenBtn);
             this.groupBox3.Location = new System.Drawing.Point(7, 2);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(612, 82);
@@ -453,6 +468,7 @@ namespace Sabar2
         private System.Windows.Forms.ProgressBar progressBar;
         private System.Windows.Forms.Label ServiceLbl;
         private System.Windows.Forms.Button OpenBtn;
+        private System.Windows.Forms.Button InputOpenBtn;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Button InputValidateBtn;
         private System.Windows.Forms.Label label1;

@@ -8,13 +8,9 @@ using System.Windows.Forms;
 using Crownwood.Magic.Controls;
 using CALRAZO.Protocols.Validation;
 using Sabar2.Exceptions;
-using Sabar2.Protocol.Tables;
 using Sabar2.Protocols;
 using Sabar2.Utilities;
 using Siddin.Proxy.DataTypes;
-using VotingQuery;
-using VotingQuery.comon.Extension;
-using VotingQuery.Forms.Templates;
 
 
 namespace Sabar2
@@ -223,7 +219,7 @@ namespace Sabar2
             Activate();
 
             Wizard.NextButton.Enabled = protocol.ValidationResult.IsValid;
-            InputValidateBtn.Enabled = protocol != null;
+            InputOpenBtn.Enabled = InputValidateBtn.Enabled = protocol != null;
             InputViewBtn.Enabled = protocol.ValidationResult.IsValid && protocol.SolnonixDataSet != null;
 
             // The diff options appear only for a valid Debts V21 protocol. For NAJARI or DORVITEC
@@ -576,7 +572,7 @@ namespace Sabar2
                 protocol.CleanUp();
 
             GC.Collect();
-            GC.WaitForFullGCComplete(1000);
+            GC.WaitForPendingFinalizers();
             GC.Collect();
             Program.Settings.Save();
         }

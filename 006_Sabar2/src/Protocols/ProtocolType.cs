@@ -3,7 +3,6 @@ using CALRAZO.Common;
 using CALRAZO.Protocols;
 using CALRAZO.Protocols.Validation;
 using Siddin.Proxy.DataTypes;
-using Siddin.Proxy.Utilities;
 
 namespace Sabar2.Protocols
 {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Sabar2.Controls.Settings
@@ -115,7 +116,8 @@ namespace Sabar2.Controls.Settings
 
         /// <summary>
         /// A disabled container drops the error marks of its direct children, since their fields
-        /// are no longer checked.
+        /// are no longer checked. The children are listed first, as Mono's ErrorProvider adds its
+        /// marks to the container.
         /// </summary>
         private void Panel_EnabledChanged(object sender, EventArgs e)
         {
@@ -123,7 +125,7 @@ namespace Sabar2.Controls.Settings
             {
                 if (!ctrl.Enabled)
                 {
-                    foreach (Control control in ctrl.Controls)
+                    foreach (Control control in ctrl.Controls.Cast<Control>().ToList())
                     {
                         errorProvider1.SetError(control, "");
                     }

@@ -1,0 +1,141 @@
+using System.Data;
+using System.IO;
+using System.Linq;
+using CALRAZO.Protocols;
+using CALRAZO.Protocols.Validation;
+using Siddin.Proxy.DataTypes;
+
+namespace Sabar2.Protocols
+{
+    /// <summary>
+    /// A document in a format and version of ProtocolFactory's table, read by the CALRAZO protocol
+    /// of that format and, for a format that is converted before sending, converted by it to the
+    /// Solnonix protocol of the table.
+    /// </summary>
+    public class CalrazoProtocol : IProtocol
+    {
+        private readonly ProtocolRow _row;
+        private string _input;
+
+        internal CalrazoProtocol(ProtocolRow row, string document)
+        {
+            _row = row;
+            _input = document;
+            Protocol = row.Create();
+            if (row.CalrazoType == "SOLNONIX")
+                SolnonixProtocol = Protocol;
+            else if (row.SolnonixVersion != null)
+                SolnonixProtocol = new CALRAZO.Protocols.ProtocolFactory().CreateProtocol("SOLNONIX", row.SolnonixVersion, ProtocolFactory.Parameters);
+            ShouldConvert = SolnonixProtocol != null && SolnonixProtocol != Protocol;
+            Document = ShouldConvert ? null : document;
+            ValidationResult = new ValidationResult();
+        }
+
+        public CALRAZO.Protocols.IProtocol Protocol { get; private set; }
+
+        public CALRAZO.Protocols.IProtocol SolnonixProtocol { get; private set; }
+
+        public bool ShouldConvert { get; set; }
+
+        public string FileName { get; set; }
+
+        /// <summary>
+        /// The document that is sent: the one read, or for a converted format its Solnonix
+        /// conversion, which Process makes.
+        /// </summary>
+        public string Document { get; private set; }
+
+        public string XmlDocument
+        {
+            get { return Document; }
+        }
+
+        public DataSet SolnonixDataSet { get; private set; }
+
+        public ValidationResult ValidationResult { get; private set; }
+
+        public ProtocolsEnum ProtocolType
+        {
+            get { return _row.Type; }
+        }
+
+        public ProtocolEnum SendingProtocolType
+        {
+            get { return _row.SendingType; }
+        }
+
+        public ProtocolVersionEnum ProtocolVersion
+        {
+            get { return _row.SendingVersion; }
+        }
+
+        /// <summary>
+        /// The formats that share this one's Solnonix version, or this format alone when it is
+        /// sent as it is read.
+        /// </summary>
+        public ProtocolsEnum[] SupportedProtocols
+        {
+            get
+            {
+                return _row.SolnonixVersion == null
+                    ? new[] { _row.Type }
+                    : ProtocolFactory.Table.Where(r => r.SolnonixVersion == _row.SolnonixVersion).Select(r => r.Type).Distinct().ToArray();
+            }
+        }
+
+        public bool CanRead()
+        {
+            return _row.CanRead(_input);
+        }
+
+        /// <summary>
+        /// A document that cannot be read at all throws, and leaves the result invalid.
+        /// </summary>
+        public ValidationResult Validate()
+        {
+            ValidationResult = new ValidationResult();
+            ValidationResult.Add(new ValidationDetail("Nie udało się odczytać pliku"));
+            using (var reader = new StringReader(_input))
+                ValidationResult = Protocol.ValidateInput(reader);
+            return ValidationResult;
+        }
+
+        public void Process()
+        {
+            using (var reader = new StringReader(_input))
+            using (var writer = new StringWriter())
+            {
+                Protocol.ConvertInputToSolnonix(reader, writer);
+                Document = writer.ToString();
+            }
+
+            using (var reader = new StringReader(Document))
+                ValidationResult = SolnonixProtocol.ValidateInput(reader);
+            SolnonixDataSet = new DataSet();
+            SolnonixDataSet.ReadXml(new StringReader(Document));
+        }
+
+        /// <summary>
+        /// Writes the Solnonix result that this protocol holds in its own format.
+        /// </summary>
+        public void SaveToFile(string fileName, ProtocolsEnum protocolType)
+        {
+            using (var reader = new StringReader(_input))
+            using (var writer = new StreamWriter(fileName))
+                Protocol.ConvertSolnonixToOutput(reader, writer);
+        }
+
+        public ProtocolReport GetOrderReport()
+        {
+            using (var reader = new StringReader(_input))
+                return Protocol.GetOutputProtocolReport(reader);
+        }
+
+        public void CleanUp()
+        {
+            _input = null;
+            Document = null;
+            SolnonixDataSet = null;
+        }
+    }
+}
