@@ -1,0 +1,86 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CALRAZO.Tests.Protocols;
+using Sabar2;
+using Sabar2.Protocols;
+using Siddin.Proxy.DataTypes;
+using Xunit;
+
+namespace CALRAZO.Tests.Sabar2
+{
+    [Collection("Sabar2")]
+    public class JobQueueTests
+    {
+        private static DataRow Upload(string description)
+        {
+            var protocol = ProtocolFactory.CreateProtocol(Solnonix32Tests.Input);
+            Program.Service.Upload(protocol.Document, description, false, false, protocol.SendingProtocolType, protocol.ProtocolVersion, ProtocolFactory.Parameters, new BackgroundWorker { WorkerReportsProgress = true });
+            return Job(description);
+        }
+
+        private static DataRow Job(string description)
+        {
+            return new DownloadController().GetJobs().Queue.Rows.Cast<DataRow>().Single(row => row["description"].Equals(description));
+        }
+
+        [Fact]
+        public void QueueCancelsAWaitingJobAndDownloadsADoneOne()
+        {
+            var cancelled = Upload("Do anulowania " + Guid.NewGuid());
+            var done = Upload("Do pobrania " + Guid.NewGuid());
+            var controller = new DownloadController { JobId = (Guid)cancelled["id"] };
+            controller.Cancel();
+            Assert.Equal(-1, Job((string)cancelled["description"])["statusCode"]);
+
+            for (var end = DateTime.Now.AddSeconds(10); !Job((string)done["description"])["statusCode"].Equals(2); System.Threading.Thread.Sleep(200))
+                Assert.True(DateTime.Now < end);
+            controller.JobId = (Guid)done["id"];
+            controller.Download(new BackgroundWorker { WorkerReportsProgress = true });
+            var report = controller.GetOrderReport();
+            Assert.Equal(new int?[] { 3, 0, 3 }, new[] { report.OrderCount, report.SuccessCount, report.FailCount });
+
+            // no order was done, so the repeat batch holds them all
+            var repeat = controller.GetRepeat(null);
+            Assert.Equal(3, new CALRAZO.Protocols.Solnonix_3_2.Protocol().GetInputProtocolReport(new StringReader(repeat)).OrderCount);
+
+            var path = Path.GetTempFileName();
+            ProtocolFactory.CreateProtocol(ProtocolsEnum.SOLNONIX, controller.Document).SaveToFile(path, ProtocolsEnum.SOLNONIX);
+            Assert.Equal(controller.Document, File.ReadAllText(path));
+
+            Assert.Throws<InvalidOperationException>(() => ProtocolFactory.CreateProtocol(controller.Document, ProtocolEnum.EDS, ProtocolVersionEnum.EDS_VER_101W));
+        }
+
+        [Fact]
+        public void QueueWindowShowsTheDescriptionRefreshesAndFilters()
+        {
+            var first = "Opis " + Guid.NewGuid();
+            var second = "Opis " + Guid.NewGuid();
+            Upload(first);
+            Ui.Run(ui =>
+            {
+                var queue = ui.Show(new DownloadFrm());
+                var grid = Ui.Find<DataGridView>(queue, "JobsGrid");
+                Func<bool> listed = () => grid.Rows.Cast<DataGridViewRow>().Any(row => ((DataRowView)row.DataBoundItem)["description"].Equals(second));
+
+                // the newest job is selected first
+                Ui.Find<Button>(queue, "showDetailsBtn").PerformClick();
+                Assert.Equal(first, Ui.Find<TextBox>(queue, "descriptionTxb").Text);
+
+                Upload(second);
+                Assert.False(listed());
+                Ui.Find<Button>(queue, "refreshBtn").PerformClick();
+                Assert.True(listed());
+
+                Ui.Find<CheckBox>(queue, "cbDownloadFilterWaitingJobs").Checked = false;
+                Assert.False(listed());
+                Ui.Find<CheckBox>(queue, "cbDownloadFilterWaitingJobs").Checked = true;
+                Ui.Find<DateTimePicker>(queue, "dtpDownloadFilterDateFrom").Value = DateTime.Today.AddDays(1);
+                Assert.Empty(grid.Rows);
+            });
+        }
+    }
+}
