@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 
 namespace Sabar2
@@ -60,7 +59,7 @@ namespace Sabar2
                 else
                     MessageBox.Show(this, "Niepoprawny login lub hasło.", "Błąd logowania", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            catch (WebException ex)
+            catch (Exception ex)
             {
                 MessageBox.Show(this, ex.Message, "Błąd połączenia", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

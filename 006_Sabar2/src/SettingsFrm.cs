@@ -14,21 +14,24 @@ namespace Sabar2
         public SettingsFrm()
         {
             Text = "Ustawienia";
-            ClientSize = new Size(540, 285);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
 
-            var panels = new FlowLayoutPanel { Location = new Point(0, 0), Size = new Size(540, 240) };
+            var panels = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
             panels.Controls.AddRange(_panels);
-            var saveBtn = new Button { Text = "&Zapisz", Location = new Point(364, 250), Enabled = false };
-            var cancelBtn = new Button { Text = "Anuluj", Location = new Point(448, 250), DialogResult = DialogResult.Cancel };
+            var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+            var saveBtn = new Button { Text = "&Zapisz", Enabled = false };
+            var cancelBtn = new Button { Text = "Anuluj", DialogResult = DialogResult.Cancel };
+            buttons.Controls.AddRange(new Control[] { cancelBtn, saveBtn });
             saveBtn.Click += (sender, e) => Save();
             foreach (var panel in _panels)
                 panel.PropertyChanged += (sender, e) => saveBtn.Enabled = true;
-            Controls.AddRange(new Control[] { panels, saveBtn, cancelBtn });
+            Controls.AddRange(new Control[] { panels, buttons });
             CancelButton = cancelBtn;
+            // The panels scale to the font, so the window takes their size once they are shown.
+            Load += (sender, e) => ClientSize = new Size(panels.Width, panels.Height + buttons.Height);
         }
 
         private void Save()

@@ -60,7 +60,7 @@ namespace CALRAZO.Tests.Sabar2
                     Ui.Find<TextBox>(settings, "ProxyEdt").Text = "127.0.0.1";
                     Ui.Find<NumericUpDown>(settings, "ProxyPortNum").Value = ((IPEndPoint)proxy.LocalEndpoint).Port;
                     Ui.Find<ComboBox>(settings, "defaultProtocolVersionCmb").SelectedItem = "1.1";
-                    settings.Controls.OfType<Button>().Single(b => b.Text == "&Zapisz").PerformClick();
+                    settings.Controls.OfType<FlowLayoutPanel>().SelectMany(panel => panel.Controls.OfType<Button>()).Single(b => b.Text == "&Zapisz").PerformClick();
                     Assert.Equal(DialogResult.OK, settings.DialogResult);
                 });
                 // a document that no format reads is taken as the default protocol, and refused
