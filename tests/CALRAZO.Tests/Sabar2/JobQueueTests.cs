@@ -3,8 +3,10 @@ using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using CALRAZO.Tests.Protocols;
+using Crownwood.Magic.Controls;
 using Sabar2;
 using Sabar2.Protocols;
 using Siddin.Proxy.DataTypes;
@@ -27,6 +29,17 @@ namespace CALRAZO.Tests.Sabar2
             return new DownloadController().GetJobs().Queue.Rows.Cast<DataRow>().Single(row => row["description"].Equals(description));
         }
 
+        private static DataRow Done(string description)
+        {
+            for (var end = DateTime.Now.AddSeconds(10); ; Thread.Sleep(200))
+            {
+                var job = Job(description);
+                if (job["statusCode"].Equals(2))
+                    return job;
+                Assert.True(DateTime.Now < end);
+            }
+        }
+
         [Fact]
         public void QueueCancelsAWaitingJobAndDownloadsADoneOne()
         {
@@ -36,9 +49,7 @@ namespace CALRAZO.Tests.Sabar2
             controller.Cancel();
             Assert.Equal(-1, Job((string)cancelled["description"])["statusCode"]);
 
-            for (var end = DateTime.Now.AddSeconds(10); !Job((string)done["description"])["statusCode"].Equals(2); System.Threading.Thread.Sleep(200))
-                Assert.True(DateTime.Now < end);
-            controller.JobId = (Guid)done["id"];
+            controller.JobId = (Guid)Done((string)done["description"])["id"];
             controller.Download(new BackgroundWorker { WorkerReportsProgress = true });
             var report = controller.GetOrderReport();
             Assert.Equal(new int?[] { 3, 0, 3 }, new[] { report.OrderCount, report.SuccessCount, report.FailCount });
@@ -55,20 +66,30 @@ namespace CALRAZO.Tests.Sabar2
         }
 
         [Fact]
-        public void QueueWindowShowsTheDescriptionRefreshesAndFilters()
+        public void QueueWindowDownloadsAJobRefreshesAndFilters()
         {
             var first = "Opis " + Guid.NewGuid();
             var second = "Opis " + Guid.NewGuid();
             Upload(first);
+            Done(first);
             Ui.Run(ui =>
             {
                 var queue = ui.Show(new DownloadFrm());
                 var grid = Ui.Find<DataGridView>(queue, "JobsGrid");
                 Func<bool> listed = () => grid.Rows.Cast<DataGridViewRow>().Any(row => ((DataRowView)row.DataBoundItem)["description"].Equals(second));
 
-                // the newest job is selected first
+                // the newest job is selected first: its description is shown, its result downloaded, counted and shown
                 Ui.Find<Button>(queue, "showDetailsBtn").PerformClick();
                 Assert.Equal(first, Ui.Find<TextBox>(queue, "descriptionTxb").Text);
+                var wizard = (WizardControl)queue.Controls[0];
+                wizard.NextButton.PerformClick();
+                ui.WaitFor(() => wizard.SelectedIndex == 2);
+                Assert.Equal("Ilość zleconych: 3", Ui.Find<Label>(queue, "CountLbl").Text);
+                Assert.Equal("Ilość błędnych: 3", Ui.Find<Label>(queue, "FailLbl").Text);
+                Ui.Find<Button>(queue, "InputOpenBtn").PerformClick();
+                Assert.Contains(ui.Seen, s => s.StartsWith("FileViewFrm: Nie zapisany lines: 7"));
+                wizard.BackButton.PerformClick();
+                Assert.Equal(0, wizard.SelectedIndex);
 
                 Upload(second);
                 Assert.False(listed());
