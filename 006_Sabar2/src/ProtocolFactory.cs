@@ -27,7 +27,13 @@ namespace Sabar2
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "2.1", "2.1", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version21),
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.0", "3.0", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version30),
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.1", "3.1", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version31),
-            new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.2", "3.2", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version32)
+            new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.2", "3.2", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version32),
+            // A CSV format reads any file whose codes it knows, so these go from the fewest codes
+            // to the most (1-3, 1-7, 1-10): each file is taken as the first that knows its codes.
+            new ProtocolRow(ProtocolsEnum.VIOLET, "VIOLET", "1.0", null, ProtocolEnum.Violet, ProtocolVersionEnum.Version10),
+            new ProtocolRow(ProtocolsEnum.WARREN, "WARREN", "1.0", null, ProtocolEnum.Warren, ProtocolVersionEnum.Version10),
+            new ProtocolRow(ProtocolsEnum.NEAL, "NEAL", "1.0", null, ProtocolEnum.Neal, ProtocolVersionEnum.Version10),
+            new ProtocolRow(ProtocolsEnum.LORBETEC3, "LORBETEC", "3.0", null, ProtocolEnum.Lorbetec, ProtocolVersionEnum.Version30)
         };
 
         /// <summary>

@@ -10,6 +10,10 @@ using System.Text;
 using System.Web;
 using System.Xml.Linq;
 using CALRAZO.Protocols;
+using Lorbetec = CALRAZO.Protocols.Lorbetec_3_0.Entity;
+using Neal = CALRAZO.Protocols.Neal_1_0.Entity;
+using Violet = CALRAZO.Protocols.Violet_1_0.Entity;
+using Warren = CALRAZO.Protocols.Warren_1_0.Entity;
 
 namespace RegistryService
 {
@@ -155,12 +159,13 @@ namespace RegistryService
             try
             {
                 dynamic protocol = CreateProtocol(job);
-                var output = protocol.CreateOutput(protocol.DeserializeInput(new StringReader(job.Document), false), "RegistryService");
-                int orderCount = protocol.GetInputProtocolReport(new StringReader(job.Document)).OrderCount;
+                var input = protocol.DeserializeInput(new StringReader(job.Document), false);
+                var output = protocol.CreateOutput(input, "RegistryService");
+                Fail((object)output, (object)input);
                 foreach (var property in ((object)output).GetType().GetProperties())
                 {
                     if (property.Name == "OrderCount" || property.Name == "FailCount")
-                        property.SetValue(output, orderCount);
+                        property.SetValue(output, (int)protocol.GetInputProtocolReport(new StringReader(job.Document)).OrderCount);
                     else if (property.PropertyType.IsArray && property.GetValue(output) == null)
                         property.SetValue(output, Array.CreateInstance(property.PropertyType.GetElementType(), 0));
                 }
@@ -176,6 +181,22 @@ namespace RegistryService
                 job.StatusCode = -2;
                 job.Status = "Błąd przetwarzania: " + e.Message;
             }
+        }
+
+        /// <summary>
+        /// Fails every order of a CSV output. NEAL's output holds no order lines, so it takes the
+        /// input's.
+        /// </summary>
+        private static void Fail(object output, object input)
+        {
+            (output as List<Lorbetec.OutputOrder>)?.ForEach(order => order.Order.Status = Lorbetec.StatusCode.Error);
+            (output as List<Violet.OutputMonitoring>)?.ForEach(order => order.Monitoring.Status = Violet.StatusCode.Error);
+            foreach (var order in (output as Warren.OutputWaitingRoomCase)?.Cases ?? new Warren.WaitingRoomCase[0])
+                order.Status = Warren.StatusCode.Error;
+            var neal = output as List<Neal.OutputOrder>;
+            for (var i = 0; neal != null && i < neal.Count; i++)
+                foreach (var line in neal[i].Orders = ((List<Neal.InputOrder>)input)[i].Orders)
+                    line.Status = Neal.StatusCode.Error;
         }
 
         /// <summary>

@@ -116,10 +116,17 @@ namespace Sabar2.Protocols
         }
 
         /// <summary>
-        /// Writes the Solnonix result that this protocol holds in its own format.
+        /// Writes the Solnonix result that this protocol holds in its own format; a format sent as
+        /// it is read comes back in that format, and is written as it is.
         /// </summary>
         public void SaveToFile(string fileName, ProtocolsEnum protocolType)
         {
+            if (_row.SolnonixVersion == null)
+            {
+                File.WriteAllText(fileName, _input);
+                return;
+            }
+
             using (var reader = new StringReader(_input))
             using (var writer = new StreamWriter(fileName))
                 Protocol.ConvertSolnonixToOutput(reader, writer);

@@ -5,7 +5,7 @@ namespace Siddin.Proxy.DataTypes
     /// </summary>
     public enum ProtocolEnum
     {
-        Debts, EDS, Solnonix, Kip, Neal
+        Debts, EDS, Solnonix, Kip, Neal, Lorbetec, Violet, Warren
     }
 
     public enum ProtocolVersionEnum

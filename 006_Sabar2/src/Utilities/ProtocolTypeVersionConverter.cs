@@ -50,6 +50,15 @@ namespace Sabar2.Utilities
                 case ProtocolEnum.Neal:
                     return "NEAL";
 
+                case ProtocolEnum.Lorbetec:
+                    return "LORBETEC";
+
+                case ProtocolEnum.Violet:
+                    return "VIOLET";
+
+                case ProtocolEnum.Warren:
+                    return "WARREN";
+
                 default:
                     return null;
             }
