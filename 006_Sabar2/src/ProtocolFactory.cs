@@ -27,7 +27,9 @@ namespace Sabar2
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "2.1", "2.1", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version21),
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.0", "3.0", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version30),
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.1", "3.1", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version31),
-            new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.2", "3.2", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version32)
+            new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.2", "3.2", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version32),
+            new ProtocolRow(ProtocolsEnum.DORMELIA3, "DORMELIA", "3.0", "3.1", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version31),
+            new ProtocolRow(ProtocolsEnum.KIP, "KIP", "1.0", "3.1", ProtocolEnum.Kip, ProtocolVersionEnum.Version10)
         };
 
         /// <summary>

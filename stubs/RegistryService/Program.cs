@@ -157,11 +157,13 @@ namespace RegistryService
                 dynamic protocol = CreateProtocol(job);
                 var output = protocol.CreateOutput(protocol.DeserializeInput(new StringReader(job.Document), false), "RegistryService");
                 int orderCount = protocol.GetInputProtocolReport(new StringReader(job.Document)).OrderCount;
+                // the result answers the section of the batch (InformationManagement, ...) alone
+                var section = XDocument.Parse(job.Document).Root.Elements().First().Name.LocalName;
                 foreach (var property in ((object)output).GetType().GetProperties())
                 {
                     if (property.Name == "OrderCount" || property.Name == "FailCount")
                         property.SetValue(output, orderCount);
-                    else if (property.PropertyType.IsArray && property.GetValue(output) == null)
+                    else if (property.Name == section && property.PropertyType.IsArray && property.GetValue(output) == null)
                         property.SetValue(output, Array.CreateInstance(property.PropertyType.GetElementType(), 0));
                 }
 
@@ -180,9 +182,12 @@ namespace RegistryService
 
         /// <summary>
         /// The protocol by the names Sabar2 sends: "Solnonix" and "Version32" give SOLNONIX 3.2.
+        /// A Kip batch comes converted to Solnonix, in the version that its document names.
         /// </summary>
         private static IProtocol CreateProtocol(Job job)
         {
+            if (job.Type == "Kip")
+                return new ProtocolFactory().CreateProtocol("SOLNONIX", XDocument.Parse(job.Document).Root.Attribute("version").Value, job.Parameters);
             var version = new string(job.Version.Where(char.IsDigit).ToArray()).Insert(1, ".");
             return new ProtocolFactory().CreateProtocol(job.Type.ToUpperInvariant(), version, job.Parameters);
         }

@@ -125,10 +125,14 @@ namespace Sabar2.Protocols
                 Protocol.ConvertSolnonixToOutput(reader, writer);
         }
 
+        /// <summary>
+        /// The counts of a result, which the service writes in the Solnonix version that the batch
+        /// was sent in, or in the format itself when it is sent as it is read.
+        /// </summary>
         public ProtocolReport GetOrderReport()
         {
             using (var reader = new StringReader(_input))
-                return Protocol.GetOutputProtocolReport(reader);
+                return (SolnonixProtocol ?? Protocol).GetOutputProtocolReport(reader);
         }
 
         public void CleanUp()

@@ -29,7 +29,7 @@ namespace CALRAZO.Tests.Sabar2
             return new DownloadController().GetJobs().Queue.Rows.Cast<DataRow>().Single(row => row["description"].Equals(description));
         }
 
-        private static DataRow Done(string description)
+        internal static DataRow Done(string description)
         {
             for (var end = DateTime.Now.AddSeconds(10); ; Thread.Sleep(200))
             {
@@ -87,7 +87,7 @@ namespace CALRAZO.Tests.Sabar2
                 Assert.Equal("Ilość zleconych: 3", Ui.Find<Label>(queue, "CountLbl").Text);
                 Assert.Equal("Ilość błędnych: 3", Ui.Find<Label>(queue, "FailLbl").Text);
                 Ui.Find<Button>(queue, "InputOpenBtn").PerformClick();
-                Assert.Contains(ui.Seen, s => s.StartsWith("FileViewFrm: Nie zapisany lines: 7"));
+                Assert.Contains(ui.Seen, s => s.StartsWith("FileViewFrm: Nie zapisany lines: 4"));
                 wizard.BackButton.PerformClick();
                 Assert.Equal(0, wizard.SelectedIndex);
 
