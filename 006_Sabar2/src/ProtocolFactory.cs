@@ -28,6 +28,8 @@ namespace Sabar2
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.0", "3.0", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version30),
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.1", "3.1", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version31),
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.2", "3.2", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version32),
+            new ProtocolRow(ProtocolsEnum.DORMELIA3, "DORMELIA", "3.0", "3.1", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version31),
+            new ProtocolRow(ProtocolsEnum.KIP, "KIP", "1.0", "3.1", ProtocolEnum.Kip, ProtocolVersionEnum.Version10),
             // A CSV format reads any file whose codes it knows, so these go from the fewest codes
             // to the most (1-3, 1-7, 1-10): each file is taken as the first that knows its codes.
             new ProtocolRow(ProtocolsEnum.VIOLET, "VIOLET", "1.0", null, ProtocolEnum.Violet, ProtocolVersionEnum.Version10),

@@ -166,7 +166,9 @@ namespace RegistryService
                 {
                     if (property.Name == "OrderCount" || property.Name == "FailCount")
                         property.SetValue(output, (int)protocol.GetInputProtocolReport(new StringReader(job.Document)).OrderCount);
-                    else if (property.PropertyType.IsArray && property.GetValue(output) == null)
+                    // the result answers the section of the batch (InformationManagement, ...) alone
+                    else if (property.PropertyType.IsArray && property.GetValue(output) == null
+                             && property.Name == XDocument.Parse(job.Document).Root.Elements().First().Name.LocalName)
                         property.SetValue(output, Array.CreateInstance(property.PropertyType.GetElementType(), 0));
                 }
 
@@ -201,9 +203,12 @@ namespace RegistryService
 
         /// <summary>
         /// The protocol by the names Sabar2 sends: "Solnonix" and "Version32" give SOLNONIX 3.2.
+        /// A Kip batch comes converted to Solnonix, in the version that its document names.
         /// </summary>
         private static IProtocol CreateProtocol(Job job)
         {
+            if (job.Type == "Kip")
+                return new ProtocolFactory().CreateProtocol("SOLNONIX", XDocument.Parse(job.Document).Root.Attribute("version").Value, job.Parameters);
             var version = new string(job.Version.Where(char.IsDigit).ToArray()).Insert(1, ".");
             return new ProtocolFactory().CreateProtocol(job.Type.ToUpperInvariant(), version, job.Parameters);
         }

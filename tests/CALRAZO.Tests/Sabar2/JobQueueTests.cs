@@ -87,7 +87,7 @@ namespace CALRAZO.Tests.Sabar2
                 Assert.Equal("Ilość zleconych: 3", Ui.Find<Label>(queue, "CountLbl").Text);
                 Assert.Equal("Ilość błędnych: 3", Ui.Find<Label>(queue, "FailLbl").Text);
                 Ui.Find<Button>(queue, "InputOpenBtn").PerformClick();
-                Assert.Contains(ui.Seen, s => s.StartsWith("FileViewFrm: Nie zapisany lines: 7"));
+                Assert.Contains(ui.Seen, s => s.StartsWith("FileViewFrm: Nie zapisany lines: 4"));
                 wizard.BackButton.PerformClick();
                 Assert.Equal(0, wizard.SelectedIndex);
 
