@@ -24,7 +24,7 @@ namespace Sabar2
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "1.1", "1.1", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version11),
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "1.2", "1.2", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version12),
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "2.0", "2.0", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version20),
-            new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "2.1", "2.1", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version21),
+            new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "2.1", "2.1", ProtocolEnum.Debts, ProtocolVersionEnum.V21),
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.0", "3.0", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version30),
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.1", "3.1", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version31),
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.2", "3.2", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version32)

@@ -1,6 +1,7 @@
 // Stand-in for the registry service that Sabar2 sends batches to: an HTTP server on 127.0.0.1 that
-// logs users in against users.txt, keeps their jobs in memory and builds each job's result with
-// CALRAZO.Protocols. It holds none of the registry's data, so it executes no order.
+// logs users in against users.txt, keeps their jobs and their last Solnonix 2.1 snapshots in memory
+// and builds each job's result with CALRAZO.Protocols. It holds none of the registry's data, so it
+// executes no order.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,6 +18,7 @@ namespace RegistryService
     {
         private static readonly Dictionary<string, string> Sessions = new Dictionary<string, string>();
         private static readonly List<Job> Jobs = new List<Job>();
+        private static readonly Dictionary<string, string> Snapshots = new Dictionary<string, string>();
         private static Dictionary<string, string> _users;
         private static TimeSpan _delay;
 
@@ -148,13 +150,31 @@ namespace RegistryService
 
         /// <summary>
         /// The result is the output that the job's protocol creates for its input. As no order is
-        /// executed, it answers none and counts every order as failed.
+        /// executed, it counts every order as failed, and in Solnonix 2.x answers each as failed.
+        /// A Solnonix 2.1 batch becomes its user's snapshot; with the differential flag, the job's
+        /// batch is first made the differential batch from the user's last snapshot, and that batch
+        /// is the result unless the execute flag is on too.
         /// </summary>
         private static void Process(Job job)
         {
             try
             {
                 dynamic protocol = CreateProtocol(job);
+                if (protocol is CALRAZO.Protocols.Solnonix_2_1.Protocol)
+                {
+                    var batch = job.Document;
+                    if (job.Diff)
+                    {
+                        string snapshot;
+                        Snapshots.TryGetValue(job.LoginName, out snapshot);
+                        var comparer = new CALRAZO.Protocols.Solnonix_2_1.XmlComparer(batch);
+                        comparer.GetSnapshot(snapshot ?? "<Input />");
+                        job.Document = comparer.XmlDocument.OuterXml;
+                    }
+
+                    Snapshots[job.LoginName] = batch;
+                }
+
                 var output = protocol.CreateOutput(protocol.DeserializeInput(new StringReader(job.Document), false), "RegistryService");
                 int orderCount = protocol.GetInputProtocolReport(new StringReader(job.Document)).OrderCount;
                 foreach (var property in ((object)output).GetType().GetProperties())
@@ -168,6 +188,20 @@ namespace RegistryService
                 var writer = new Utf8StringWriter();
                 protocol.SerializeOutput(writer, output);
                 job.Result = writer.ToString();
+                // Solnonix 2.x: each ServiceOrders/ServiceOrder/AddCase gets a ServiceResponses/ServiceResponse/AddCase
+                var result = XDocument.Parse(job.Result);
+                var header = result.Root.Element("Header");
+                if (header != null)
+                {
+                    header.AddAfterSelf(
+                        new XElement("Response", new XElement("OrderCount", orderCount), new XElement("Success", 0), new XElement("Fail", orderCount)),
+                        XDocument.Parse(job.Document).Root.Elements().Where(orders => orders.Name.LocalName.EndsWith("Orders")).Select(orders => new XElement(orders.Name.LocalName.Replace("Order", "Response"),
+                            orders.Elements().Select(order => new XElement(order.Name.LocalName.Replace("Order", "Response"),
+                                order.Elements().Select(item => new XElement(item.Name, item.Element("OrderID"), new XElement("Fail", new XElement("ErrorCode", "0"), new XElement("ErrorMessage", "Zlecenie nie zostało wykonane")))))))));
+                    job.Result = result.Declaration + Environment.NewLine + result;
+                }
+
+                job.Result = job.Diff && !job.ExecuteDiff ? job.Document : job.Result;
                 job.StatusCode = 2;
                 job.Status = "Zrealizowane";
             }
@@ -179,12 +213,13 @@ namespace RegistryService
         }
 
         /// <summary>
-        /// The protocol by the names Sabar2 sends: "Solnonix" and "Version32" give SOLNONIX 3.2.
+        /// The protocol by the names Sabar2 sends: "Solnonix" and "Version32" give SOLNONIX 3.2,
+        /// "Debts" and "V21" SOLNONIX 2.1.
         /// </summary>
         private static IProtocol CreateProtocol(Job job)
         {
             var version = new string(job.Version.Where(char.IsDigit).ToArray()).Insert(1, ".");
-            return new ProtocolFactory().CreateProtocol(job.Type.ToUpperInvariant(), version, job.Parameters);
+            return new ProtocolFactory().CreateProtocol(job.Type == "Debts" ? "SOLNONIX" : job.Type.ToUpperInvariant(), version, job.Parameters);
         }
 
         private static void Reply(HttpListenerContext context, int status, string text)

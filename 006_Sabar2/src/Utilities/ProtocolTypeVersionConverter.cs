@@ -20,6 +20,7 @@ namespace Sabar2.Utilities
                 case ProtocolVersionEnum.Version20:
                     return "2.0";
 
+                case ProtocolVersionEnum.V21:
                 case ProtocolVersionEnum.Version21:
                     return "2.1";
 
@@ -41,6 +42,7 @@ namespace Sabar2.Utilities
         {
             switch (protocolEnum)
             {
+                case ProtocolEnum.Debts:
                 case ProtocolEnum.Solnonix:
                     return "SOLNONIX";
 

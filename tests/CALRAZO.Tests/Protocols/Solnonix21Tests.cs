@@ -89,14 +89,14 @@ namespace CALRAZO.Tests.Protocols
             Assert.Equal(CALRAZO.Protocols.Solnonix_2_1.Schema.Common.MonitorNotificationType.mnOwner, monitor.MailTo);
         }
 
-        private static string Case(string id, string obligation)
+        internal static string Case(string id, string obligation)
         {
             return "<ServiceOrder><AddCase><OrderID>o-" + id + "</OrderID><Case><ID>" + id + "</ID>"
                 + "<Debtor><Consumer><FirstName>Jan</FirstName><Surname>Nowak</Surname><Pesel>44051401358</Pesel></Consumer></Debtor>"
                 + "<CaseObligations>" + obligation + "</CaseObligations></Case></AddCase></ServiceOrder>";
         }
 
-        private static string Batch(params string[] cases)
+        internal static string Batch(params string[] cases)
         {
             return "<Input><Header><Date>2024-05-06</Date><Version>2.1</Version></Header><ServiceOrders>" + string.Concat(cases) + "</ServiceOrders></Input>";
         }

@@ -29,7 +29,7 @@ namespace CALRAZO.Tests.Sabar2
             return new DownloadController().GetJobs().Queue.Rows.Cast<DataRow>().Single(row => row["description"].Equals(description));
         }
 
-        private static DataRow Done(string description)
+        internal static DataRow Done(string description)
         {
             for (var end = DateTime.Now.AddSeconds(10); ; Thread.Sleep(200))
             {
