@@ -45,6 +45,14 @@ namespace CALRAZO.Tests.Sabar2
         }
 
         [Fact]
+        public void Solnonix31FileUploadsAndItsResultDownloadsWithItsCounts()
+        {
+            var report = UploadAndDownload(Solnonix31Tests.Input, false).GetOrderReport();
+
+            Assert.Equal(new int?[] { 3, 0, 3 }, new[] { report.OrderCount, report.SuccessCount, report.FailCount });
+        }
+
+        [Fact]
         public void Solnonix21FileUploadsAndItsResultDownloadsWithItsCountsAndRepeatBatch()
         {
             var controller = UploadAndDownload(Solnonix21Tests.Input, false);
