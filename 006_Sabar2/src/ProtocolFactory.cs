@@ -28,8 +28,11 @@ namespace Sabar2
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.0", "3.0", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version30),
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.1", "3.1", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version31),
             new ProtocolRow(ProtocolsEnum.SOLNONIX, "SOLNONIX", "3.2", "3.2", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version32),
+            new ProtocolRow(ProtocolsEnum.DORMELIA, "DORMELIA", "1.2", "1.2", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version12),
+            new ProtocolRow(ProtocolsEnum.DORMELIA, "DORMELIA", "2.0", "2.1", ProtocolEnum.Debts, ProtocolVersionEnum.V21),
             new ProtocolRow(ProtocolsEnum.DORMELIA3, "DORMELIA", "3.0", "3.1", ProtocolEnum.Solnonix, ProtocolVersionEnum.Version31),
             new ProtocolRow(ProtocolsEnum.KIP, "KIP", "1.0", "3.1", ProtocolEnum.Kip, ProtocolVersionEnum.Version10),
+            new ProtocolRow(ProtocolsEnum.LORBETEC, "LORBETEC", "1.0", "2.1", ProtocolEnum.Debts, ProtocolVersionEnum.V21),
             // A CSV format reads any file whose codes it knows, so these go from the fewest codes
             // to the most (1-3, 1-7, 1-10): each file is taken as the first that knows its codes.
             new ProtocolRow(ProtocolsEnum.VIOLET, "VIOLET", "1.0", null, ProtocolEnum.Violet, ProtocolVersionEnum.Version10),
@@ -61,13 +64,15 @@ namespace Sabar2
         }
 
         /// <summary>
-        /// The version of the format that reads the document, else the default version of the
+        /// The version of the format that reads the document, else the one that converts from the
+        /// Solnonix version of a result to be saved in the format, else the default version of the
         /// settings, else the format's last.
         /// </summary>
         public static IProtocol CreateProtocol(ProtocolsEnum type, string document)
         {
             var rows = Table.Where(r => r.Type == type).ToList();
             var row = rows.FirstOrDefault(r => r.CanRead(document))
+                ?? rows.FirstOrDefault(r => r.SolnonixVersion != null && r.CreateSolnonix().CanRead(new StringReader(document)))
                 ?? rows.FirstOrDefault(r => r.Type.ToString() == Program.Settings.DefaultProtocol && r.Version == Program.Settings.DefaultProtocolVersion)
                 ?? rows.Last();
             return new CalrazoProtocol(row, document);
@@ -159,6 +164,11 @@ namespace Sabar2
         public CALRAZO.Protocols.IProtocol Create()
         {
             return new CALRAZO.Protocols.ProtocolFactory().CreateProtocol(CalrazoType, Version, ProtocolFactory.Parameters);
+        }
+
+        public CALRAZO.Protocols.IProtocol CreateSolnonix()
+        {
+            return new CALRAZO.Protocols.ProtocolFactory().CreateProtocol("SOLNONIX", SolnonixVersion, ProtocolFactory.Parameters);
         }
 
         public bool CanRead(string document)

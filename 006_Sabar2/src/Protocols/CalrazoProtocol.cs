@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -25,7 +26,7 @@ namespace Sabar2.Protocols
             if (row.CalrazoType == "SOLNONIX")
                 SolnonixProtocol = Protocol;
             else if (row.SolnonixVersion != null)
-                SolnonixProtocol = new CALRAZO.Protocols.ProtocolFactory().CreateProtocol("SOLNONIX", row.SolnonixVersion, ProtocolFactory.Parameters);
+                SolnonixProtocol = row.CreateSolnonix();
             ShouldConvert = SolnonixProtocol != null && SolnonixProtocol != Protocol;
             Document = ShouldConvert ? null : document;
             ValidationResult = new ValidationResult();
@@ -71,7 +72,7 @@ namespace Sabar2.Protocols
 
         /// <summary>
         /// The formats that share this one's Solnonix version, or this format alone when it is
-        /// sent as it is read.
+        /// sent as it is read. DORMELIA 1.2 is read only: nothing converts Solnonix back to it.
         /// </summary>
         public ProtocolsEnum[] SupportedProtocols
         {
@@ -79,7 +80,7 @@ namespace Sabar2.Protocols
             {
                 return _row.SolnonixVersion == null
                     ? new[] { _row.Type }
-                    : ProtocolFactory.Table.Where(r => r.SolnonixVersion == _row.SolnonixVersion).Select(r => r.Type).Distinct().ToArray();
+                    : ProtocolFactory.Table.Where(r => r.SolnonixVersion == _row.SolnonixVersion && !(r.Type == ProtocolsEnum.DORMELIA && r.Version == "1.2")).Select(r => r.Type).Distinct().ToArray();
             }
         }
 
@@ -117,7 +118,10 @@ namespace Sabar2.Protocols
 
         /// <summary>
         /// Writes the Solnonix result that this protocol holds in its own format; a format sent as
-        /// it is read comes back in that format, and is written as it is.
+        /// it is read comes back in that format, and is written as it is. DORMELIA asks with
+        /// DormeliaFrm for the operation, such as "UPD^V", that the cases of a GetCases response
+        /// are written as: its code and its flags become the CsvGetCasesResponseOperation
+        /// parameters.
         /// </summary>
         public void SaveToFile(string fileName, ProtocolsEnum protocolType)
         {
@@ -127,9 +131,20 @@ namespace Sabar2.Protocols
                 return;
             }
 
+            var protocol = Protocol;
+            if (_row.Type == ProtocolsEnum.DORMELIA)
+            {
+                var operation = DormeliaFrm.GetOperationType();
+                Program.Settings.DormeliaOperation = operation;
+                var parameters = new Dictionary<string, string>(ProtocolFactory.Parameters);
+                parameters[CsvProtocol.CsvGetCasesResponseOperation] = operation.Substring(0, 3);
+                parameters[CsvProtocol.CsvGetCasesResponseOperationExtension] = operation.Substring(3);
+                protocol = new CALRAZO.Protocols.ProtocolFactory().CreateProtocol(_row.CalrazoType, _row.Version, parameters);
+            }
+
             using (var reader = new StringReader(_input))
             using (var writer = new StreamWriter(fileName))
-                Protocol.ConvertSolnonixToOutput(reader, writer);
+                protocol.ConvertSolnonixToOutput(reader, writer);
         }
 
         /// <summary>

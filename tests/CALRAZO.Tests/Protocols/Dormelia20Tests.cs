@@ -18,7 +18,7 @@ namespace CALRAZO.Tests.Protocols
         // 41 columns: operation, debtor kind, case id, debtor, obligation id (26) ... suspension date (35)
         private const string Consumer = "{0};CM;{1};;;;;;;;;;;Jan;;Kowalski;;ul. Długa 1;00-950 Warszawa;;;;44051401358;;;;{2};Faktura;100.50;50;PLN;2024-01-10;;;2024-02-01;{3};;;;;";
 
-        private static readonly string Input = Lines("#header",
+        internal static readonly string Input = Lines("#header",
             Row("ADD", "c1", "o1"), Row("ADD", "c1", "o2"), Row("UPD^V", "c2", "o3"), Row("RMV", "c3", ""),
             Row("SSP", "c4", "o4", "2030-01-31"), Row("USP", "c4", "o4"), Row("ADO", "c5", "o5"), Row("UPO", "c5", "o6"), Row("RMO^R", "c5", "o7"), Row("GAC", "", ""));
 
@@ -30,7 +30,7 @@ namespace CALRAZO.Tests.Protocols
   <ServiceResponse><AddCaseObligation><OrderID>3</OrderID><ID>9f1c</ID><Success>9f1c</Success></AddCaseObligation></ServiceResponse>
 </ServiceResponses></Output>";
 
-        private const string CasesOutput = @"<Output><Header><Date>2024-05-07</Date><Version>2.1</Version></Header><ManagementResponses><ManagementResponse><GetCases><OrderID>9</OrderID><Success>
+        internal const string CasesOutput = @"<Output><Header><Date>2024-05-07</Date><Version>2.1</Version></Header><ManagementResponses><ManagementResponse><GetCases><OrderID>9</OrderID><Success>
   <Case><ID>s1</ID><IDProperty>c1</IDProperty><Debtor><LegalPerson><Name>ACME</Name><Nip>5260001252</Nip><SeatAddress><Line>ul. Długa 1</Line><Line>00-950 Warszawa</Line></SeatAddress></LegalPerson></Debtor><CaseObligations>
     <CaseObligation><ID>s2</ID><IDProperty>o1</IDProperty><Title>Faktura</Title><PaymentDate>2024-01-10</PaymentDate><CallSent>2024-02-01</CallSent><Arrears><Amount>50</Amount></Arrears></CaseObligation>
     <CaseObligation><ID>s3</ID><Title>Umowa</Title><PaymentDate>2024-01-10</PaymentDate><CallSent>2024-02-01</CallSent><Arrears><Amount>7</Amount></Arrears></CaseObligation></CaseObligations></Case>

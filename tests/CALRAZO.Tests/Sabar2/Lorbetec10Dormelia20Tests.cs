@@ -1,0 +1,111 @@
+using System;
+using System.ComponentModel;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CALRAZO.Tests.Protocols;
+using Sabar2;
+using Sabar2.Protocols;
+using Siddin.Proxy.DataTypes;
+using Xunit;
+
+namespace CALRAZO.Tests.Sabar2
+{
+    /// <summary>
+    /// Dormelia 2.0 is read and written in the Polish culture.
+    /// </summary>
+    [Collection("Sabar2")]
+    public class Lorbetec10Dormelia20Tests
+    {
+        /// <summary>
+        /// Each file is taken as its format, converted to Solnonix 2.1, validated and uploaded as
+        /// Debts V21; its result downloads with its counts, and Lorbetec's saves as LORBETEC.
+        /// </summary>
+        [Fact]
+        public void Lorbetec10AndDormelia20FilesConvertValidateAndUpload()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
+            try
+            {
+                foreach (var batch in new[] { Tuple.Create(Lorbetec10Tests.Input, ProtocolsEnum.LORBETEC, 3), Tuple.Create(Dormelia20Tests.Input, ProtocolsEnum.DORMELIA, 9) })
+                {
+                    var protocol = ProtocolFactory.CreateProtocol(batch.Item1);
+                    Assert.Equal(batch.Item2, protocol.ProtocolType);
+                    Assert.True(protocol.Validate().IsValid);
+                    protocol.Process();
+                    Assert.True(protocol.ValidationResult.IsValid);
+                    Assert.NotEmpty(protocol.SolnonixDataSet.Tables);
+
+                    var description = batch.Item2 + " " + Guid.NewGuid();
+                    Program.Service.Upload(protocol.Document, description, false, false, protocol.SendingProtocolType, protocol.ProtocolVersion, ProtocolFactory.Parameters, new BackgroundWorker { WorkerReportsProgress = true });
+                    var controller = new DownloadController { JobId = (Guid)JobQueueTests.Done(description)["id"] };
+                    controller.Download(new BackgroundWorker { WorkerReportsProgress = true });
+                    Assert.Equal(ProtocolEnum.Debts, controller.ProtocolType);
+                    var report = controller.GetOrderReport();
+                    Assert.Equal(new int?[] { batch.Item3, 0, batch.Item3 }, new[] { report.OrderCount, report.SuccessCount, report.FailCount });
+
+                    if (batch.Item2 == ProtocolsEnum.LORBETEC)
+                    {
+                        var path = Path.GetTempFileName();
+                        ProtocolFactory.CreateProtocol(ProtocolsEnum.LORBETEC, controller.Document).SaveToFile(path, ProtocolsEnum.LORBETEC);
+                        var csv = new StringWriter();
+                        new CALRAZO.Protocols.Lorbetec_1_0.Protocol(null).ConvertSolnonixToOutput(new StringReader(controller.Document), csv);
+                        Assert.Equal(csv.ToString(), File.ReadAllText(path));
+                    }
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+        }
+
+        /// <summary>
+        /// A 2.1 result saves as LORBETEC or DORMELIA (not DORMELIA 1.2, which is read only, even
+        /// when it is the default version); DORMELIA writes the cases of a GetCases response as the
+        /// operation chosen in DormeliaFrm.
+        /// </summary>
+        [Fact]
+        public void Solnonix21ResultSavesAsDormeliaThroughDormeliaFrm()
+        {
+            var result = ProtocolFactory.CreateProtocol(Dormelia20Tests.CasesOutput, ProtocolEnum.Debts, ProtocolVersionEnum.V21);
+            Assert.Equal(new[] { ProtocolsEnum.SOLNONIX, ProtocolsEnum.DORMELIA, ProtocolsEnum.LORBETEC }, result.SupportedProtocols);
+            Assert.Equal(new[] { ProtocolsEnum.SOLNONIX }, ProtocolFactory.CreateProtocol(Solnonix12Tests.Output, ProtocolEnum.Solnonix, ProtocolVersionEnum.Version12).SupportedProtocols);
+
+            var path = Path.GetTempFileName();
+            var defaults = new[] { Program.Settings.DefaultProtocol, Program.Settings.DefaultProtocolVersion };
+            Program.Settings.DefaultProtocol = "DORMELIA";
+            Program.Settings.DefaultProtocolVersion = "1.2";
+            try
+            {
+                Ui.Run(ui =>
+                {
+                    var culture = CultureInfo.CurrentCulture;
+                    CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
+                    ui.Answer = form =>
+                    {
+                        var dormelia = form as DormeliaFrm;
+                        if (dormelia == null)
+                            return false;
+                        Ui.Find<ComboBox>(dormelia, "OperationCmb").SelectedValue = "UPD";
+                        Ui.Find<CheckBox>(dormelia, "VerificationChb").Checked = true;
+                        dormelia.AcceptButton.PerformClick();
+                        return true;
+                    };
+                    ProtocolFactory.CreateProtocol(ProtocolsEnum.DORMELIA, Dormelia20Tests.CasesOutput).SaveToFile(path, ProtocolsEnum.DORMELIA);
+                    CultureInfo.CurrentCulture = culture;
+                    Assert.Contains(ui.Seen, s => s.StartsWith("DormeliaFrm"));
+                });
+            }
+            finally
+            {
+                Program.Settings.DefaultProtocol = defaults[0];
+                Program.Settings.DefaultProtocolVersion = defaults[1];
+            }
+
+            Assert.Equal(new[] { "UPD^V;LP;c1;ACME", "UPD^V;;c1;" }, File.ReadAllLines(path).Skip(1).Select(line => string.Join(";", line.Split(';').Take(4))).ToArray());
+        }
+    }
+}
