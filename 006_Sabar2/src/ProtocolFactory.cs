@@ -35,7 +35,10 @@ namespace Sabar2
             new ProtocolRow(ProtocolsEnum.VIOLET, "VIOLET", "1.0", null, ProtocolEnum.Violet, ProtocolVersionEnum.Version10),
             new ProtocolRow(ProtocolsEnum.WARREN, "WARREN", "1.0", null, ProtocolEnum.Warren, ProtocolVersionEnum.Version10),
             new ProtocolRow(ProtocolsEnum.NEAL, "NEAL", "1.0", null, ProtocolEnum.Neal, ProtocolVersionEnum.Version10),
-            new ProtocolRow(ProtocolsEnum.LORBETEC3, "LORBETEC", "3.0", null, ProtocolEnum.Lorbetec, ProtocolVersionEnum.Version30)
+            new ProtocolRow(ProtocolsEnum.LORBETEC3, "LORBETEC", "3.0", null, ProtocolEnum.Lorbetec, ProtocolVersionEnum.Version30),
+            new ProtocolRow(ProtocolsEnum.NAJARI, "NAJARI", "1.0", "2.1", ProtocolEnum.Debts, ProtocolVersionEnum.V21),
+            // DORVITEC reads most CSV files, so it comes after every other CSV format
+            new ProtocolRow(ProtocolsEnum.DORVITEC, "DORVITEC", "1.0", "2.1", ProtocolEnum.Debts, ProtocolVersionEnum.V21)
         };
 
         /// <summary>

@@ -71,7 +71,8 @@ namespace Sabar2.Protocols
 
         /// <summary>
         /// The formats that share this one's Solnonix version, or this format alone when it is
-        /// sent as it is read.
+        /// sent as it is read. NAJARI and DORVITEC are read only: nothing converts Solnonix back
+        /// to them.
         /// </summary>
         public ProtocolsEnum[] SupportedProtocols
         {
@@ -79,7 +80,7 @@ namespace Sabar2.Protocols
             {
                 return _row.SolnonixVersion == null
                     ? new[] { _row.Type }
-                    : ProtocolFactory.Table.Where(r => r.SolnonixVersion == _row.SolnonixVersion).Select(r => r.Type).Distinct().ToArray();
+                    : ProtocolFactory.Table.Where(r => r.SolnonixVersion == _row.SolnonixVersion && r.Type != ProtocolsEnum.NAJARI && r.Type != ProtocolsEnum.DORVITEC).Select(r => r.Type).Distinct().ToArray();
             }
         }
 
