@@ -72,7 +72,8 @@ namespace Sabar2.Protocols
 
         /// <summary>
         /// The formats that share this one's Solnonix version, or this format alone when it is
-        /// sent as it is read. DORMELIA 1.2 is read only: nothing converts Solnonix back to it.
+        /// sent as it is read. NAJARI, DORVITEC and DORMELIA 1.2 are read only: nothing converts
+        /// Solnonix back to them.
         /// </summary>
         public ProtocolsEnum[] SupportedProtocols
         {
@@ -80,7 +81,7 @@ namespace Sabar2.Protocols
             {
                 return _row.SolnonixVersion == null
                     ? new[] { _row.Type }
-                    : ProtocolFactory.Table.Where(r => r.SolnonixVersion == _row.SolnonixVersion && !(r.Type == ProtocolsEnum.DORMELIA && r.Version == "1.2")).Select(r => r.Type).Distinct().ToArray();
+                    : ProtocolFactory.Table.Where(r => r.SolnonixVersion == _row.SolnonixVersion && r.Type != ProtocolsEnum.NAJARI && r.Type != ProtocolsEnum.DORVITEC && !(r.Type == ProtocolsEnum.DORMELIA && r.Version == "1.2")).Select(r => r.Type).Distinct().ToArray();
             }
         }
 
