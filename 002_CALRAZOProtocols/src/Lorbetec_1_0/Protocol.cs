@@ -166,24 +166,27 @@ namespace CALRAZO.Protocols.Lorbetec_1_0
             this._lines = new string[protocol.SearchResponses.Length];
             for (int i = 0; i < protocol.SearchResponses.Length; i++)
             {
-                // The status goes to index 11, an absolute index, so with StartColumn above 0 it
-                // can overwrite a data column. A fail message goes to index ColumnCount.
+                // The status goes to the RESULT column; a failed search's message goes to the ERROR
+                // column after it.
                 string[] values = new string[ColumnCount + StartColumn];
                 try
                 {
                     Solnonix_2_1.Schema.Output.SearchResponseType response = protocol.SearchResponses[i];
+                    var report = response.Item as Solnonix_2_1.Schema.Output.DisclosureReportResponseType;
                     // Only disclosure reports produce a line; other items leave their entry null.
-                    if (response.Item is Solnonix_2_1.Schema.Output.DisclosureReportResponseType)
+                    if (report != null && !(report.Item is Solnonix_2_1.Schema.Output.FailType))
                     {
                         var oryg = SearchOrder.Parse(protocol.SearchResponses[i]);
                         oryg.FillCSVValues(values, StartColumn);
-                        values[11] = "S";
+                        values[StartColumn + (int)ColumnsEnum.RESULT] = "S";
                         this._lines[i] = string.Join(new string(Separator, 1), values);
                     }
-                    else if (response.Item is Solnonix_2_1.Schema.Output.FailType)
+                    else if (report != null)
                     {
-                        values[11] = "F";
-                        values[ColumnCount] = (response.Item as Solnonix_2_1.Schema.Output.FailType).ErrorMessage;
+                        Array.Resize(ref values, values.Length + 1);
+                        values[StartColumn + (int)ColumnsEnum.RESULT] = "F";
+                        values[StartColumn + (int)ColumnsEnum.ERROR] = (report.Item as Solnonix_2_1.Schema.Output.FailType).ErrorMessage;
+                        this._lines[i] = string.Join(new string(Separator, 1), values);
                     }
                 }
                 catch (Exception e)

@@ -20,6 +20,7 @@ namespace CALRAZO.Tests.Protocols
       <Summary><InformationCount>2</InformationCount><ObligationCount>3</ObligationCount><DebtorsCount>1</DebtorsCount><CreditorsCount>2</CreditorsCount><TotalArrears><Amount>1500.50</Amount></TotalArrears></Summary></Success></SearchLegalPerson></SearchResponse>
     <SearchResponse><SearchConsumer><OrderID>2</OrderID><Success><Created>2024-05-07</Created><SearchCriterion><Pesel>44051401358</Pesel><AuthorizationDate>2024-05-02</AuthorizationDate></SearchCriterion>
       <Summary><InformationCount>0</InformationCount><ObligationCount>0</ObligationCount><DebtorsCount>0</DebtorsCount><CreditorsCount>0</CreditorsCount><TotalArrears><Amount>0</Amount></TotalArrears></Summary></Success></SearchConsumer></SearchResponse>
+    <SearchResponse><SearchMe><OrderID>3</OrderID><Fail><ErrorCode>9</ErrorCode><ErrorMessage>Brak upoważnienia</ErrorMessage></Fail></SearchMe></SearchResponse>
   </SearchResponses>
 </Output>";
 
@@ -65,7 +66,8 @@ namespace CALRAZO.Tests.Protocols
             {
                 "#OPERATION_TYPE;INFORMATION_TYPE;NIP;PESEL;AUTHORIZATION_DATE;ACTAUTHORIZATION_DATE;INFORMATION_COUNT;OBLIGATION_COUNT;CREDITOR_COUNT;DEBTOR_COUNT;TOTAL_ARREARS;RESULT",
                 "SCH;LP;5260001252;;;;2;3;2;1;1500.50;S",
-                "SCH;CM;;44051401358;2024-05-02;;0;0;0;0;0;S"
+                "SCH;CM;;44051401358;2024-05-02;;0;0;0;0;0;S",
+                ";;;;;;;;;;;F;Brak upoważnienia"
             }, csv.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
         }
     }
