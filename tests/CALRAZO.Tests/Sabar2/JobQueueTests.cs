@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using CALRAZO.Tests.Protocols;
@@ -76,7 +77,8 @@ namespace CALRAZO.Tests.Sabar2
             {
                 var queue = ui.Show(new DownloadFrm());
                 var grid = Ui.Find<DataGridView>(queue, "JobsGrid");
-                Func<bool> listed = () => grid.Rows.Cast<DataGridViewRow>().Any(row => ((DataRowView)row.DataBoundItem)["description"].Equals(second));
+                Func<string, bool> isListed = description => grid.Rows.Cast<DataGridViewRow>().Any(row => ((DataRowView)row.DataBoundItem)["description"].Equals(description));
+                Func<bool> listed = () => isListed(second);
 
                 // the newest job is selected first: its description is shown, its result downloaded, counted and shown
                 Ui.Find<Button>(queue, "showDetailsBtn").PerformClick();
@@ -95,6 +97,16 @@ namespace CALRAZO.Tests.Sabar2
                 Assert.False(listed());
                 Ui.Find<Button>(queue, "refreshBtn").PerformClick();
                 Assert.True(listed());
+
+                // with auto refresh on, the timer runs and its tick refreshes the list
+                var third = "Opis " + Guid.NewGuid();
+                Upload(third);
+                Ui.Find<CheckBox>(queue, "autoRefreshChb").Checked = true;
+                var timer = (System.Windows.Forms.Timer)typeof(DownloadFrm).GetField("timer1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(queue);
+                Assert.True(timer.Enabled);
+                typeof(DownloadFrm).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(queue, new object[] { timer, EventArgs.Empty });
+                Assert.True(isListed(third));
+                Ui.Find<CheckBox>(queue, "autoRefreshChb").Checked = false;
 
                 Ui.Find<CheckBox>(queue, "cbDownloadFilterWaitingJobs").Checked = false;
                 Assert.False(listed());
