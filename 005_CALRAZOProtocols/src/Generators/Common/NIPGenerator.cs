@@ -4,24 +4,30 @@ using System.Linq;
 namespace CALRAZO.Protocols.Generators.Common
 {
     /// <summary>
-    /// Builds random Polish NIP numbers (ten digits, no prefix) with the checksum that
-    /// CALRAZO.Validators.TaxIdValidator checks, and no zero as the first or third digit.
+    /// Builds random Polish NIP numbers (ten digits, no prefix) that CALRAZO.Validators'
+    /// TaxIdValidator accepts with its checksum and additional validation: the control digit is
+    /// the one it takes, and no zero stands first or third.
     /// </summary>
     public static class NIPGenerator
     {
         private static Random _random = new Random();
-        private static readonly int[] Weights = { 6, 5, 7, 2, 3, 4, 5, 6, 7 };
+        private static readonly CALRAZO.Validators.TaxIdValidator Validator = new CALRAZO.Validators.TaxIdValidator
+        {
+            CountryCode = CALRAZO.Entity.CountryCode.PL,
+            CheckSum = true,
+            AdditionalValidation = true
+        };
 
         public static string Generate()
         {
             while (true)
             {
-                int[] digits = Enumerable.Range(0, 9).Select(i => i == 0 || i == 2 ? _random.Next(1, 10) : _random.Next(10)).ToArray();
-                int control = Weights.Select((w, i) => w * digits[i]).Sum() % 11;
-                // A control of 10 has no digit, and a NIP of one repeated digit is refused.
-                if (control < 10 && digits.Any(d => d != control))
+                string digits = string.Concat(Enumerable.Range(0, 9).Select(i => i == 0 || i == 2 ? _random.Next(1, 10) : _random.Next(10)));
+                // Nine digits whose checksum is 10 take no control digit; they are drawn again.
+                string nip = Enumerable.Range(0, 10).Select(control => digits + control).FirstOrDefault(n => Validator.GetValidateErrorTagForTaxID(n) == null);
+                if (nip != null)
                 {
-                    return string.Concat(digits) + control;
+                    return nip;
                 }
             }
         }
