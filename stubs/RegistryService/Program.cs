@@ -182,13 +182,15 @@ namespace RegistryService
                 var input = protocol.DeserializeInput(new StringReader(job.Document), false);
                 var output = protocol.CreateOutput(input, "RegistryService");
                 Fail((object)output, (object)input);
+                // read only when needed: WARREN has no input report, and a CSV batch is no XML
+                var orderCount = new Lazy<int>(() => (int)protocol.GetInputProtocolReport(new StringReader(job.Document)).OrderCount);
+                var section = new Lazy<string>(() => XDocument.Parse(job.Document).Root.Elements().First().Name.LocalName);
                 foreach (var property in ((object)output).GetType().GetProperties())
                 {
                     if (property.Name == "OrderCount" || property.Name == "FailCount")
-                        property.SetValue(output, (int)protocol.GetInputProtocolReport(new StringReader(job.Document)).OrderCount);
+                        property.SetValue(output, orderCount.Value);
                     // the result answers the section of the batch (InformationManagement, ...) alone
-                    else if (property.PropertyType.IsArray && property.GetValue(output) == null
-                             && property.Name == XDocument.Parse(job.Document).Root.Elements().First().Name.LocalName)
+                    else if (property.PropertyType.IsArray && property.GetValue(output) == null && property.Name == section.Value)
                         property.SetValue(output, Array.CreateInstance(property.PropertyType.GetElementType(), 0));
                 }
 
@@ -199,10 +201,8 @@ namespace RegistryService
                 var result = protocol is CALRAZO.Protocols.Solnonix_2_0.Protocol || protocol is CALRAZO.Protocols.Solnonix_2_1.Protocol ? XDocument.Parse(job.Result) : null;
                 if (result != null)
                 {
-                    var header = result.Root.Element("Header");
-                    int orderCount = protocol.GetInputProtocolReport(new StringReader(job.Document)).OrderCount;
-                    header.AddAfterSelf(
-                        new XElement("Response", new XElement("OrderCount", orderCount), new XElement("Success", 0), new XElement("Fail", orderCount)),
+                    result.Root.Element("Header").AddAfterSelf(
+                        new XElement("Response", new XElement("OrderCount", orderCount.Value), new XElement("Success", 0), new XElement("Fail", orderCount.Value)),
                         XDocument.Parse(job.Document).Root.Elements().Where(orders => orders.Name.LocalName.EndsWith("Orders")).Select(orders => new XElement(orders.Name.LocalName.Replace("Order", "Response"),
                             orders.Elements().Select(order => new XElement(order.Name.LocalName.Replace("Order", "Response"),
                                 order.Elements().Select(item => new XElement(item.Name, item.Element("OrderID"), new XElement("Fail", new XElement("ErrorCode", "0"), new XElement("ErrorMessage", "Zlecenie nie zostało wykonane")))))))));
