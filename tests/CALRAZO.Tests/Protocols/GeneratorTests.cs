@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using CALRAZO.Protocols;
 using CALRAZO.Protocols.Common;
 using CALRAZO.Protocols.Generators.Common;
@@ -74,13 +75,15 @@ namespace CALRAZO.Tests.Protocols
         public void Solnonix21FullInputAndOutputAreValid()
         {
             var protocol = new CALRAZO.Protocols.Solnonix_2_1.Protocol();
+            var input = Write(w => protocol.SerializeInput(w, G21.GenerateFullInput()));
 
-            var reports = ValidateAndRead(protocol,
-                Write(w => protocol.SerializeInput(w, G21.GenerateFullInput())),
+            var reports = ValidateAndRead(protocol, input,
                 Write(w => protocol.SerializeOutput(w, G21.GenerateFullOutput())));
 
             Assert.Equal(48, reports.Input.OrderCount);
             Assert.Equal("666", reports.Output.Error.Code);
+            Assert.Equal(new[] { "GetDisclosureReports", "GetDisclosureReport", "GetCases", "GetInformations", "GetMonitorConditions", "GetCaseValidationEvents", "GetInformationValidationEvents", "ChangeInformationOwner", "ChangeInformationOwner", "ChangeCaseOwner", "ChangeCaseOwner" },
+                XDocument.Parse(input).Descendants("ManagementOrder").Select(e => e.Elements().Single().Name.LocalName));
         }
 
         [Fact]

@@ -2135,7 +2135,8 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Generators
             };
             return new ManagementOrderType
                 {
-                    Item = request
+                    Item = request,
+                    ItemElementName = ManagementOrderChoiceType.GetInformationValidationEvents
                 };
             
         }
@@ -2148,7 +2149,8 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Generators
             };
             return new ManagementOrderType
                 {
-                    Item = request
+                    Item = request,
+                    ItemElementName = ManagementOrderChoiceType.GetCaseValidationEvents
                 };
             
         }
@@ -2243,7 +2245,8 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Generators
             GetInformationsType data = finished;
             return new ManagementOrderType()
             {
-                Item = data
+                Item = data,
+                ItemElementName = ManagementOrderChoiceType.GetInformations
             };
         }
 
@@ -2252,7 +2255,8 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Generators
             GetCasesType data = GenerateGetCasesType();
             return new ManagementOrderType()
             {
-                Item = data
+                Item = data,
+                ItemElementName = ManagementOrderChoiceType.GetCases
             };
         }
 
@@ -2266,7 +2270,8 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Generators
             GetDisclosureReportType data = finished;
             return new ManagementOrderType()
             {
-                Item = data
+                Item = data,
+                ItemElementName = ManagementOrderChoiceType.GetDisclosureReport
             };
         }
 
@@ -2284,7 +2289,8 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Generators
             GetDisclosureReportsType data = finished;
             return new ManagementOrderType()
             {
-                Item = data
+                Item = data,
+                ItemElementName = ManagementOrderChoiceType.GetDisclosureReports
             };
         }
 
@@ -2294,11 +2300,13 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Generators
             {
                 new ManagementOrderType
                 {
-                    Item = GenerateChangeOwnerTypeWithId()
+                    Item = GenerateChangeOwnerTypeWithId<ChangeInformationOwnerType>(),
+                    ItemElementName = ManagementOrderChoiceType.ChangeInformationOwner
                 },
                 new ManagementOrderType
                 {
-                    Item = GenerateChangeOwnerTypeWithIdProperty()
+                    Item = GenerateChangeOwnerTypeWithIdProperty<ChangeInformationOwnerType>(),
+                    ItemElementName = ManagementOrderChoiceType.ChangeInformationOwner
                 }
             }.ToArray();
         }
@@ -2309,17 +2317,19 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Generators
             {
                 new ManagementOrderType
                 {
-                    Item = GenerateChangeOwnerTypeWithId()
+                    Item = GenerateChangeOwnerTypeWithId<ChangeCaseOwnerType>(),
+                    ItemElementName = ManagementOrderChoiceType.ChangeCaseOwner
                 },
                 new ManagementOrderType
                 {
-                    Item = GenerateChangeOwnerTypeWithIdProperty()
+                    Item = GenerateChangeOwnerTypeWithIdProperty<ChangeCaseOwnerType>(),
+                    ItemElementName = ManagementOrderChoiceType.ChangeCaseOwner
                 }
             }.ToArray();
         }
-        private static ChangeOwnerType GenerateChangeOwnerTypeWithId()
+        private static ChangeOwnerType GenerateChangeOwnerTypeWithId<T>() where T : ChangeOwnerType, new()
         {
-            ChangeOwnerType finished = new ChangeOwnerType()
+            ChangeOwnerType finished = new T()
             {
                 ID = Guid.NewGuid().ToString(),
                 LoginName = StringGenerator.Generate(256),
@@ -2328,9 +2338,9 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Generators
             ChangeOwnerType changeOwner = finished;
             return changeOwner;
         }
-        private static ChangeOwnerType GenerateChangeOwnerTypeWithIdProperty()
+        private static ChangeOwnerType GenerateChangeOwnerTypeWithIdProperty<T>() where T : ChangeOwnerType, new()
         {
-            ChangeOwnerType finished = new ChangeOwnerType()
+            ChangeOwnerType finished = new T()
             {
                 IDProperty = Guid.NewGuid().ToString(),
                 LoginName = StringGenerator.Generate(256),
