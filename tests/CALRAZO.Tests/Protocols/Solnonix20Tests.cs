@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using CALRAZO.Protocols;
 using CALRAZO.Protocols.Solnonix_2_0.Schema.Input;
 using Xunit;
@@ -89,6 +90,19 @@ namespace CALRAZO.Tests.Protocols
             Assert.IsType<SearchMeType>(Assert.Single(repeat.SearchOrders).Item);
             Assert.Empty(repeat.ManagementOrders);
             Assert.Equal("ACME", repeat.Header.ClientID);
+        }
+
+        [Fact]
+        public void RepeatFileOfAnInputWithoutASectionKeepsTheFailedOrders()
+        {
+            var input = XElement.Parse(Input);
+            input.Element("ManagementOrders").Remove();
+            var repeatFile = _protocol.GetRepeatFile(new StringReader(input.ToString()), new StringReader(Output));
+            var repeat = _protocol.DeserializeInput(new StringReader(repeatFile));
+
+            Assert.True(_protocol.ValidateInput(new StringReader(repeatFile)).IsValid);
+            Assert.Equal("i2", ((SuspendInformationType)Assert.Single(repeat.ServiceOrders).Item).ID);
+            Assert.IsType<SearchMeType>(Assert.Single(repeat.SearchOrders).Item);
         }
     }
 }

@@ -3,20 +3,21 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Schema.Input {
     
     /// <summary>
     /// Root element named Input in no namespace. Each order list is wrapped in its own element, and
-    /// a null list leaves out its wrapper.
+    /// a null list leaves out its wrapper. The lists start empty, so a section that the document
+    /// leaves out reads as no orders, as the protocol's callers assume.
     /// </summary>
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public class Input {
         public Schema.Common.HeaderType Header;
         
         [System.Xml.Serialization.XmlArrayItemAttribute("ServiceOrder", IsNullable=false)]
-        public ServiceOrderType[] ServiceOrders;
+        public ServiceOrderType[] ServiceOrders = new ServiceOrderType[0];
         
         [System.Xml.Serialization.XmlArrayItemAttribute("ManagementOrder", IsNullable=false)]
-        public ManagementOrderType[] ManagementOrders;
+        public ManagementOrderType[] ManagementOrders = new ManagementOrderType[0];
         
         [System.Xml.Serialization.XmlArrayItemAttribute("SearchOrder", IsNullable=false)]
-        public SearchOrderType[] SearchOrders;
+        public SearchOrderType[] SearchOrders = new SearchOrderType[0];
     }
     
     
