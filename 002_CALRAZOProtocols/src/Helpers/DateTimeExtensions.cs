@@ -5,12 +5,12 @@ namespace CALRAZO.Protocols.Helpers
     public static class DateTimeExtensions
     {
         /// <summary>
-        /// The short date of the current culture, or an empty string for the default date that
-        /// stands for a date not given.
+        /// The date as yyyy-MM-dd, or an empty string for the default date that stands for a date
+        /// not given.
         /// </summary>
         public static string ToShortDateStringWithIgnoreDefaultDate(this DateTime value)
         {
-            return value == default(DateTime) ? string.Empty : value.ToShortDateString();
+            return value == default(DateTime) ? string.Empty : value.ToString("yyyy-MM-dd");
         }
     }
 }

@@ -151,6 +151,19 @@ namespace CALRAZO.Tests.Protocols
         }
 
         [Fact]
+        public void ReadsBackTheCasesOfGetCasesItWrote()
+        {
+            var protocol = new ProtocolFactory().CreateProtocol("DORMELIA", "2.0", new Dictionary<string, string> { { CsvProtocol.CsvGetCasesResponseOperation, "UPD" } });
+            // the obligation without the client's id is written with only its ids, which don't read back
+            var cases = XDocument.Parse(CasesOutput);
+            cases.Descendants("CaseObligation").Last().Remove();
+
+            var result = protocol.ValidateInput(new StringReader(string.Join(Environment.NewLine, Output(protocol, cases.ToString()))));
+
+            Assert.True(result.IsValid, result.ToString());
+        }
+
+        [Fact]
         public void WritesTheCaseOrdersOfASolnonixInput()
         {
             var input = @"<Input><Header><Date>2024-05-06</Date></Header><ServiceOrders><ServiceOrder><RemoveCase><IDProperty>c3</IDProperty></RemoveCase></ServiceOrder>
