@@ -205,7 +205,7 @@ namespace RegistryService
                         new XElement("Response", new XElement("OrderCount", orderCount.Value), new XElement("Success", 0), new XElement("Fail", orderCount.Value)),
                         XDocument.Parse(job.Document).Root.Elements().Where(orders => orders.Name.LocalName.EndsWith("Orders")).Select(orders => new XElement(orders.Name.LocalName.Replace("Order", "Response"),
                             orders.Elements().Select(order => new XElement(order.Name.LocalName.Replace("Order", "Response"),
-                                order.Elements().Select(item => new XElement(item.Name, item.Element("OrderID"), new XElement("Fail", new XElement("ErrorCode", "0"), new XElement("ErrorMessage", "Zlecenie nie zostało wykonane")))))))));
+                                order.Elements().Select(item => new XElement(item.Name, Ids(item), new XElement("Fail", new XElement("ErrorCode", "0"), new XElement("ErrorMessage", "Zlecenie nie zostało wykonane")))))))));
                     job.Result = result.Declaration + Environment.NewLine + result;
                 }
 
@@ -218,6 +218,20 @@ namespace RegistryService
                 job.StatusCode = -2;
                 job.Status = "Błąd przetwarzania: " + e.Message;
             }
+        }
+
+        /// <summary>
+        /// The elements of an order that its output schema gives its response: its OrderID, a monitor
+        /// condition's NIP, and the ID and IDProperty of the other service orders and of the owner
+        /// changes, taken from the case, obligation or information that an order adds or updates.
+        /// </summary>
+        private static IEnumerable<XElement> Ids(XElement order)
+        {
+            var names = order.Name.LocalName.EndsWith("MonitorCondition") ? new[] { "Nip" }
+                : order.Parent.Name.LocalName == "ServiceOrder" || order.Name.LocalName.StartsWith("Change") ? new[] { "ID", "IDProperty" } : new string[0];
+            var holder = order.Elements().Any(e => names.Contains(e.Name.LocalName)) ? order
+                : order.Elements().LastOrDefault(e => e.Elements().Any(id => names.Contains(id.Name.LocalName))) ?? order;
+            return order.Elements("OrderID").Concat(holder.Elements().Where(e => names.Contains(e.Name.LocalName)));
         }
 
         /// <summary>

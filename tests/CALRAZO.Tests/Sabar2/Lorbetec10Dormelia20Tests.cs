@@ -20,7 +20,7 @@ namespace CALRAZO.Tests.Sabar2
     {
         /// <summary>
         /// Each file is taken as its format, converted to Solnonix 2.1, validated and uploaded as
-        /// Debts V21; its result downloads with its counts, and Lorbetec's saves as LORBETEC.
+        /// Debts V21; its result downloads with its counts, and saves as LORBETEC or DORMELIA.
         /// </summary>
         [Fact]
         public void Lorbetec10AndDormelia20FilesConvertValidateAndUpload()
@@ -53,6 +53,14 @@ namespace CALRAZO.Tests.Sabar2
                         var csv = new StringWriter();
                         new CALRAZO.Protocols.Lorbetec_1_0.Protocol(null).ConvertSolnonixToOutput(new StringReader(controller.Document), csv);
                         Assert.Equal(csv.ToString(), File.ReadAllText(path));
+                    }
+                    else
+                    {
+                        var path = Path.GetTempFileName();
+                        Ui.Run(ui => ProtocolFactory.CreateProtocol(ProtocolsEnum.DORMELIA, controller.Document).SaveToFile(path, ProtocolsEnum.DORMELIA));
+                        // each response names its order, so each service order saves as its failed line (the failed GetCases holds no case)
+                        Assert.Equal(new[] { "ADD c1 F", "UPD c2 F", "RMV c3 F", "SSP o4 F", "USP o4 F", "ADO o5 F", "UPO o6 F", "RMO o7 F" },
+                            File.ReadAllLines(path).Skip(1).Select(line => line.Split(';')).Select(columns => columns[0] + " " + columns[2] + columns[26] + " " + columns[41]));
                     }
                 }
             }
