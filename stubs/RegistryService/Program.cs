@@ -154,7 +154,7 @@ namespace RegistryService
 
         /// <summary>
         /// The result is the output that the job's protocol creates for its input. As no order is
-        /// executed, it counts every order as failed, and in Solnonix 2.x answers each as failed.
+        /// executed, it counts every order as failed, and in Solnonix 1.x and 2.x answers each as failed.
         /// A Solnonix 2.1 batch becomes its user's snapshot; with the differential flag, the job's
         /// batch is first made the differential batch from the user's last snapshot, and that batch
         /// is the result unless the execute flag is on too.
@@ -197,15 +197,24 @@ namespace RegistryService
                 var writer = new Utf8StringWriter();
                 protocol.SerializeOutput(writer, output);
                 job.Result = writer.ToString();
-                // Solnonix 2.x: each ServiceOrders/ServiceOrder/AddCase gets a ServiceResponses/ServiceResponse/AddCase
-                var result = protocol is CALRAZO.Protocols.Solnonix_2_0.Protocol || protocol is CALRAZO.Protocols.Solnonix_2_1.Protocol ? XDocument.Parse(job.Result) : null;
+                // Solnonix 1.x and 2.x: each ServiceOrders/ServiceOrder/AddCase (1.x: File/Input/ServiceOrder/AddCase) gets a
+                // ServiceResponses/ServiceResponse/AddCase (1.x: File/Output/ServiceResponse/AddCase), after the counts
+                // that all but 1.1, which counts the responses, write
+                var solnonix11 = protocol is CALRAZO.Protocols.Solnonix_1_1.Protocol;
+                var result = solnonix11 || protocol is CALRAZO.Protocols.Solnonix_1_2.Protocol || protocol is CALRAZO.Protocols.Solnonix_2_0.Protocol || protocol is CALRAZO.Protocols.Solnonix_2_1.Protocol ? XDocument.Parse(job.Result) : null;
                 if (result != null)
                 {
-                    result.Root.Element("Header").AddAfterSelf(
-                        new XElement("Response", new XElement("OrderCount", orderCount.Value), new XElement("Success", 0), new XElement("Fail", orderCount.Value)),
-                        XDocument.Parse(job.Document).Root.Elements().Where(orders => orders.Name.LocalName.EndsWith("Orders")).Select(orders => new XElement(orders.Name.LocalName.Replace("Order", "Response"),
-                            orders.Elements().Select(order => new XElement(order.Name.LocalName.Replace("Order", "Response"),
-                                order.Elements().Select(item => new XElement(item.Name, Ids(item), new XElement("Fail", new XElement("ErrorCode", "0"), new XElement("ErrorMessage", "Zlecenie nie zostało wykonane")))))))));
+                    var ns = result.Root.Name.Namespace;
+                    var document = XDocument.Parse(job.Document).Root;
+                    var responses = new object[]
+                    {
+                        solnonix11 ? null : new XElement(ns + "Response", new XElement(ns + "OrderCount", orderCount.Value), new XElement(ns + "Success", 0), new XElement(ns + "Fail", orderCount.Value)),
+                        (document.Element("Input") ?? document).Elements().Where(orders => orders.Name.LocalName.Contains("Order")).Select(orders => Answer(orders, ns, solnonix11 ? "errorCode" : "ErrorCode"))
+                    };
+                    if (document.Element("Input") != null)
+                        result.Root.Add(new XElement(ns + "Output", responses));
+                    else
+                        result.Root.Element("Header").AddAfterSelf(responses);
                     job.Result = result.Declaration + Environment.NewLine + result;
                 }
 
@@ -221,13 +230,26 @@ namespace RegistryService
         }
 
         /// <summary>
-        /// The elements of an order that its output schema gives its response: its OrderID, a monitor
-        /// condition's NIP, and the ID and IDProperty of the other service orders and of the owner
-        /// changes, taken from the case, obligation or information that an order adds or updates.
+        /// Answers orders (ServiceOrders, ServiceOrder, ... with ServiceResponses, ServiceResponse, ...) in the
+        /// output's namespace, each order as failed, with the elements that name it.
+        /// </summary>
+        private static XElement Answer(XElement orders, XNamespace ns, string errorCode)
+        {
+            var name = orders.Name.LocalName.Replace("Order", "Response");
+            if (name != orders.Name.LocalName)
+                return new XElement(ns + name, orders.Elements().Select(order => Answer(order, ns, errorCode)));
+            return new XElement(ns + name, Ids(orders).Select(id => new XElement(ns + id.Name.LocalName, id.Value)),
+                new XElement(ns + "Fail", new XElement(ns + errorCode, "0"), new XElement(ns + errorCode.Replace("Code", "Message"), "Zlecenie nie zostało wykonane")));
+        }
+
+        /// <summary>
+        /// The elements of an order that its output schema gives its response: its OrderID (2.x), a monitor
+        /// condition's NIP (1.x: and REGON), and the ID and IDProperty of the other service orders and of the
+        /// owner changes, taken from the case, obligation or information that an order adds or updates.
         /// </summary>
         private static IEnumerable<XElement> Ids(XElement order)
         {
-            var names = order.Name.LocalName.EndsWith("MonitorCondition") ? new[] { "Nip" }
+            var names = order.Name.LocalName.EndsWith("MonitorCondition") ? new[] { "Nip", "nip", "Regon", "regon" }
                 : order.Parent.Name.LocalName == "ServiceOrder" || order.Name.LocalName.StartsWith("Change") ? new[] { "ID", "IDProperty" } : new string[0];
             var holder = order.Elements().Any(e => names.Contains(e.Name.LocalName)) ? order
                 : order.Elements().LastOrDefault(e => e.Elements().Any(id => names.Contains(id.Name.LocalName))) ?? order;

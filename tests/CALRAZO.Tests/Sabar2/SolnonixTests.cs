@@ -52,14 +52,20 @@ namespace CALRAZO.Tests.Sabar2
             Assert.Equal(new int?[] { 3, 0, 3 }, new[] { report.OrderCount, report.SuccessCount, report.FailCount });
         }
 
+        /// <summary>
+        /// Solnonix 1.1 counts the responses, 1.2 and 2.1 read the counts that the result writes.
+        /// </summary>
         [Fact]
-        public void Solnonix21FileUploadsAndItsResultDownloadsWithItsCountsAndRepeatBatch()
+        public void Solnonix11To21FilesUploadAndTheirResultsDownloadWithTheirCountsAndRepeatBatches()
         {
-            var controller = UploadAndDownload(Solnonix21Tests.Input, false);
-            var report = controller.GetOrderReport();
+            foreach (var batch in new[] { Tuple.Create(Solnonix11Tests.Input, "1.1"), Tuple.Create(Solnonix12Tests.Input, "1.2"), Tuple.Create(Solnonix21Tests.Input, "2.1") })
+            {
+                var controller = UploadAndDownload(batch.Item1, false);
+                var report = controller.GetOrderReport();
 
-            Assert.Equal(new int?[] { 3, 0, 3 }, new[] { report.OrderCount, report.SuccessCount, report.FailCount });
-            Assert.Equal(3, new CALRAZO.Protocols.Solnonix_2_1.Protocol().GetInputProtocolReport(new StringReader(controller.GetRepeat(null))).OrderCount);
+                Assert.Equal(new int?[] { 3, 0, 3 }, new[] { report.OrderCount, report.SuccessCount, report.FailCount });
+                Assert.Equal(3, new CALRAZO.Protocols.ProtocolFactory().CreateProtocol("SOLNONIX", batch.Item2, null).GetInputProtocolReport(new StringReader(controller.GetRepeat(null))).OrderCount);
+            }
         }
 
         [Fact]
