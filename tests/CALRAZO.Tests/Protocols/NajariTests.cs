@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using CALRAZO.Protocols;
@@ -8,13 +10,28 @@ using Xunit;
 
 namespace CALRAZO.Tests.Protocols
 {
-    public class NajariTests
+    /// <summary>
+    /// Run in the Polish culture that the protocol's amounts are read in.
+    /// </summary>
+    public class NajariTests : IDisposable
     {
         // document; client; NIP; name; zip code; city; street; house; unit; balance; currency; payment date; call date
         public const string Input =
             "FV/1;K1;5260001252;Alfa Sp. z o.o.;00-950;Warszawa;Prosta;12;0;1500;PLN;2024-01-10;2024-02-10\n" +
             "FV/2;K1;5260001252;Alfa Sp. z o.o.;00-950;Warszawa;Prosta;12;0;250;PLN;2024-01-20;2024-02-20\n" +
             "FV/3;K2;123-456-78-90;Beta;30-001;Krakow;Dluga;5;3;99;PLN;2024-03-01;2024-04-01\n";
+
+        private readonly CultureInfo _culture = CultureInfo.CurrentCulture;
+
+        public NajariTests()
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
+        }
+
+        public void Dispose()
+        {
+            CultureInfo.CurrentCulture = _culture;
+        }
 
         private static IProtocol Create(IDictionary<string, string> parameters = null)
         {
@@ -52,13 +69,14 @@ namespace CALRAZO.Tests.Protocols
         public void ConvertsOneCasePerClientIntoSolnonix21()
         {
             var output = new StringWriter();
-            Create().ConvertInputToSolnonix(new StringReader(Input), output);
+            Create().ConvertInputToSolnonix(new StringReader(Input.Replace(";250;", ";120,50;")), output);
 
             var solnonix = new CALRAZO.Protocols.Solnonix_2_1.Protocol();
             Assert.True(solnonix.ValidateInput(new StringReader(output.ToString())).IsValid);
             var cases = solnonix.DeserializeInput(new StringReader(output.ToString()), true).ServiceOrders.Select(o => ((AddCaseType)o.Item).Case).ToArray();
             Assert.Equal(new[] { "K1", "K2" }, cases.Select(c => c.IDProperty).ToArray());
             Assert.Equal(new[] { "FV/1", "FV/2" }, cases[0].CaseObligations.Items.Cast<CaseObligationsTypeCaseObligation>().Select(o => o.IDProperty).ToArray());
+            Assert.Equal(120.50m, ((CaseObligationsTypeCaseObligation)cases[0].CaseObligations.Items[1]).Arrears.Amount);
             Assert.Equal(new[] { "00-950 Warszawa", "Prosta 12" }, ((LegalPersonType)cases[0].Debtor.Item).SeatAddress.Lines.ToArray());
             Assert.Equal(new[] { "30-001 Krakow", "Dluga 5 / 3" }, ((LegalPersonType)cases[1].Debtor.Item).SeatAddress.Lines.ToArray());
         }

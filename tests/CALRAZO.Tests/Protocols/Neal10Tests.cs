@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using CALRAZO.Protocols;
@@ -6,7 +7,10 @@ using Xunit;
 
 namespace CALRAZO.Tests.Protocols
 {
-    public class Neal10Tests
+    /// <summary>
+    /// Run in the Polish culture that the protocol's amounts are read in.
+    /// </summary>
+    public class Neal10Tests : IDisposable
     {
         private static readonly string Due = DateTime.Today.AddDays(-20).ToString("yyyy-MM-dd");
         private static readonly string Paid = DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd");
@@ -28,6 +32,18 @@ namespace CALRAZO.Tests.Protocols
         private readonly CALRAZO.Protocols.Neal_1_0.Protocol _protocol =
             (CALRAZO.Protocols.Neal_1_0.Protocol)new ProtocolFactory().CreateProtocol("NEAL", "1.0", null);
 
+        private readonly CultureInfo _culture = CultureInfo.CurrentCulture;
+
+        public Neal10Tests()
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
+        }
+
+        public void Dispose()
+        {
+            CultureInfo.CurrentCulture = _culture;
+        }
+
         [Fact]
         public void CanReadItsLinesOnly()
         {
@@ -46,6 +62,9 @@ namespace CALRAZO.Tests.Protocols
             Assert.False(result.IsValid);
             Assert.Equal(new[] { "2:18", "2:17" }, result.Details.Select(d => d.LineNumber + ":" + d.ColumnNumber).ToArray());
             Assert.Equal("The PESEL must have 11 digits. Field: The identification number of the debtor. This field is required in case of a private person.", result.Details[1].Message);
+            // the debt amount 120,50 reads as 120.50: no more than a total debt of 120.5, more than one of 120.49
+            Assert.Empty(_protocol.ValidateInput(new StringReader(Line("1", "c1", "o1").Replace("100.00;150.00", "120,50;120.5"))).Details);
+            Assert.Equal(35, Assert.Single(_protocol.ValidateInput(new StringReader(Line("1", "c1", "o1").Replace("100.00;150.00", "120,50;120.49"))).Details).ColumnNumber);
         }
 
         [Fact]
