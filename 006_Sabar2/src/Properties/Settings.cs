@@ -43,6 +43,9 @@ namespace Sabar2.Properties
         public override void Save()
         {
             ProxyConnectionString = Proxy.ToString();
+            // Mono writes a setting still at its default as an empty value, so each is set to itself and written as it is
+            foreach (System.Configuration.SettingsPropertyValue value in PropertyValues)
+                value.PropertyValue = value.PropertyValue;
             base.Save();
         }
 

@@ -83,6 +83,28 @@ namespace CALRAZO.Tests.Sabar2
             }
         }
 
+        /// <summary>
+        /// Saved where no settings were before, the settings left untouched are read after a restart as their defaults.
+        /// </summary>
+        [Fact]
+        public void SavedSettingsKeepTheUntouchedOnesAtTheirDefaults()
+        {
+            var data = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", path);
+            try
+            {
+                new global::Sabar2.Properties.Settings { UseProxy = true }.Save();
+                var restarted = new global::Sabar2.Properties.Settings();
+                Assert.Equal(new[] { "http://localhost:8080/", "ADD" }, new[] { restarted.ServiceUrl, restarted.DormeliaOperation });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+                Directory.Delete(path, true);
+            }
+        }
+
         [Fact]
         public void UploadWizardValidatesShowsTheFileLogsInAndUploads()
         {
