@@ -84,6 +84,24 @@ namespace CALRAZO.Tests.Sabar2
         }
 
         /// <summary>
+        /// A saved proxy that asks for no log-in leaves the settings dialog valid.
+        /// </summary>
+        [Fact]
+        public void SettingsDialogTakesASavedProxyWithoutLogIn()
+        {
+            var settings = Program.Settings;
+            Program.Settings = new global::Sabar2.Properties.Settings { UseProxy = true, ProxyConnectionString = "Server=127.0.0.1;Port=8080" };
+            try
+            {
+                Ui.Run(ui => Assert.True(ui.Show(new SettingsFrm()).ValidateChildren()));
+            }
+            finally
+            {
+                Program.Settings = settings;
+            }
+        }
+
+        /// <summary>
         /// Saved where no settings were before, the settings left untouched are read after a restart as their defaults.
         /// </summary>
         [Fact]

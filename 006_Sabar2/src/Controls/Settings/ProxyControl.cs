@@ -94,7 +94,7 @@ namespace Sabar2.Controls.Settings
 
                 // Name and password are required only without Windows login; the domain is never
                 // required.
-                if (!SspiChb.Checked)
+                if (ProxyLoginChb.Checked && !SspiChb.Checked)
                 {
                     if (ProxyLoginEdt.Text.Length == 0)
                     {
