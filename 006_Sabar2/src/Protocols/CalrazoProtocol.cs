@@ -146,6 +146,10 @@ namespace Sabar2.Protocols
             using (var reader = new StringReader(_input))
             using (var writer = new StreamWriter(fileName))
                 protocol.ConvertSolnonixToOutput(reader, writer);
+            // DORMELIA's and LORBETEC's output validation reads the result as their conversion does, and tells what it leaves out
+            if (_row.Type == ProtocolsEnum.DORMELIA || _row.Type == ProtocolsEnum.LORBETEC)
+                using (var reader = new StringReader(_input))
+                    ValidationResult = protocol.ValidateOutput(reader);
         }
 
         /// <summary>

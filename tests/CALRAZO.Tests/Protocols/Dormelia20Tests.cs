@@ -22,7 +22,7 @@ namespace CALRAZO.Tests.Protocols
             Row("ADD", "c1", "o1"), Row("ADD", "c1", "o2"), Row("UPD^V", "c2", "o3"), Row("RMV", "c3", ""),
             Row("SSP", "c4", "o4", "2030-01-31"), Row("USP", "c4", "o4"), Row("ADO", "c5", "o5"), Row("UPO", "c5", "o6"), Row("RMO^R", "c5", "o7"), Row("GAC", "", ""));
 
-        private const string ServiceOutput = @"<Output><Header><Date>2024-05-07</Date><Version>2.1</Version></Header><ServiceResponses>
+        internal const string ServiceOutput = @"<Output><Header><Date>2024-05-07</Date><Version>2.1</Version></Header><ServiceResponses>
   <ServiceResponse><AddCase><OrderID>1</OrderID><VerifyResult><Case><IDProperty>c1</IDProperty><Debtor><Consumer><FirstName>Jan</FirstName><Surname>Kowalski</Surname><Pesel>44051401358</Pesel></Consumer></Debtor>
     <CaseObligations><CaseObligation><IDProperty>o1</IDProperty><Title>Faktura</Title><PaymentDate>2024-01-10</PaymentDate><CallSent>2024-02-01</CallSent><Arrears><Amount>50</Amount></Arrears></CaseObligation></CaseObligations></Case></VerifyResult>
     <IDProperty>c1</IDProperty><Success>c1</Success></AddCase></ServiceResponse>

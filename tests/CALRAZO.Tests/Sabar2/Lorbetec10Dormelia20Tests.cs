@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CALRAZO.Tests.Protocols;
 using Sabar2;
@@ -60,6 +61,35 @@ namespace CALRAZO.Tests.Sabar2
             {
                 CultureInfo.CurrentCulture = culture;
             }
+        }
+
+        /// <summary>
+        /// Saved from the job queue as DORMELIA, a result's orders that DORMELIA leaves out are
+        /// shown in the save's warning.
+        /// </summary>
+        [Fact]
+        public void DormeliaSaveWarnsOfTheOrdersLeftOut()
+        {
+            var controller = new DownloadController();
+            typeof(DownloadController).GetField("_protocol", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(controller, ProtocolFactory.CreateProtocol(Dormelia20Tests.ServiceOutput, ProtocolEnum.Debts, ProtocolVersionEnum.V21));
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            Ui.Run(ui =>
+            {
+                // the save dialog is answered with DORMELIA, the second type, and a new file
+                ui.Answer = form =>
+                {
+                    if (form.Text != "Zapisz transzę")
+                        return false;
+                    var boxes = form.Controls.OfType<ComboBox>().ToList();
+                    boxes[0].SelectedIndex = 1;
+                    boxes[1].Text = path;
+                    form.AcceptButton.PerformClick();
+                    return true;
+                };
+                controller.SaveFile(ui.Show(new Form()), Dormelia20Tests.ServiceOutput);
+                Assert.Contains(ui.Seen, s => s.StartsWith("DialogFrm") && s.Contains("Podczas zapisu pliku pojawiły się") && s.Contains("Zlecenie z identyfikatorem ID (GUID) nie jest obsługiwane."));
+            });
+            Assert.Equal(3, File.ReadAllLines(path).Length);
         }
 
         /// <summary>
