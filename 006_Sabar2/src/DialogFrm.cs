@@ -27,6 +27,11 @@ namespace Sabar2
 
         public static void ShowWarning(IWin32Window owner, string caption, string message, List<string> details, MessageBoxIcon icon)
         {
+            if (owner is Control control && control.InvokeRequired)
+            {
+                control.Invoke(new System.Action(() => ShowWarning(owner, caption, message, details, icon)));
+                return;
+            }
             using (var form = new DialogFrm())
             {
                 form.Text = caption;

@@ -27,6 +27,8 @@ namespace Sabar2
 
         public static DialogResult ShowDialog(IWin32Window owner, string caption, string message, string details)
         {
+            if (owner is Control control && control.InvokeRequired)
+                return (DialogResult)control.Invoke(new System.Func<DialogResult>(() => ShowDialog(owner, caption, message, details)));
             using (var dialog = new ErrorDialog { Text = caption, ErrorText = message, ErrorDetails = details })
                 return dialog.ShowDialog(owner);
         }

@@ -120,6 +120,8 @@ namespace Sabar2
         /// </summary>
         public static ProtocolsEnum? GetProtocolTypeForSave(IWin32Window owner, string document, IProtocol protocol)
         {
+            if (owner is Control control && control.InvokeRequired)
+                return (ProtocolsEnum?)control.Invoke(new Func<ProtocolsEnum?>(() => GetProtocolTypeForSave(owner, document, protocol)));
             var types = protocol.SupportedProtocols.ToList();
             using (var dialog = new SaveFileDialog { Title = "Zapisz transzę", Filter = Filter(types) })
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
@@ -18,9 +19,9 @@ namespace CALRAZO.Tests.Sabar2
     [Collection("Sabar2")]
     public class JobQueueTests
     {
-        private static DataRow Upload(string description)
+        private static DataRow Upload(string description, string input = Solnonix32Tests.Input)
         {
-            var protocol = ProtocolFactory.CreateProtocol(Solnonix32Tests.Input);
+            var protocol = ProtocolFactory.CreateProtocol(input);
             Program.Service.Upload(protocol.Document, description, false, false, protocol.SendingProtocolType, protocol.ProtocolVersion, ProtocolFactory.Parameters, new BackgroundWorker { WorkerReportsProgress = true });
             return Job(description);
         }
@@ -114,6 +115,50 @@ namespace CALRAZO.Tests.Sabar2
                 Ui.Find<DateTimePicker>(queue, "dtpDownloadFilterDateFrom").Value = DateTime.Today.AddDays(1);
                 Assert.Empty(grid.Rows);
             });
+        }
+
+        [Fact]
+        public void RepeatBatchesOfThreeJobsSaveInARowThroughTheSaveDialog()
+        {
+            // the last is a Solnonix 2.1 batch, whose repeat batch saves as DORMELIA
+            var inputs = new[] { Solnonix32Tests.Input, Solnonix32Tests.Input, Solnonix21Tests.Batch(Solnonix21Tests.Case("c9", "<CaseObligation><ID>o9</ID><PaymentDate>2024-01-10</PaymentDate><CallSent>2024-02-10</CallSent><Arrears><Amount>10</Amount></Arrears></CaseObligation>")) };
+            var descriptions = inputs.Select(input => (string)Upload("Powtórka " + Guid.NewGuid(), input)["description"]).ToList();
+            descriptions.ForEach(description => Done(description));
+            var paths = descriptions.Select(description => Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml")).ToList();
+            Ui.Run(ui =>
+            {
+                var saved = new Queue<string>(paths);
+                var offThread = false;
+                // every dialog of the repeat batches opens on the window's thread; the save dialog is given the file name
+                ui.Answer = form =>
+                {
+                    offThread |= form.InvokeRequired;
+                    if (form.Text != "Zapisz transzę")
+                        return false;
+                    var types = form.Controls.OfType<ComboBox>().Single(box => box.FindString("SOLNONIX") >= 0);
+                    types.SelectedIndex = Math.Max(0, types.FindString("DORMELIA"));
+                    form.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = saved.Dequeue();
+                    form.Controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
+                    return true;
+                };
+                var queue = ui.Show(new DownloadFrm());
+                var grid = Ui.Find<DataGridView>(queue, "JobsGrid");
+                var wizard = (WizardControl)queue.Controls[0];
+                foreach (var description in descriptions)
+                {
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(row => ((DataRowView)row.DataBoundItem)["description"].Equals(description)).Cells[0];
+                    wizard.NextButton.PerformClick();
+                    ui.WaitFor(() => wizard.SelectedIndex == 2);
+                    typeof(DownloadFrm).GetMethod("BtnGetRepeat_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(queue, new object[] { null, null });
+                    wizard.BackButton.PerformClick();
+                }
+
+                Assert.False(offThread);
+                Assert.Contains(ui.Seen, s => s.StartsWith("DormeliaFrm"));
+            });
+            // no order was done, so each repeat batch holds them all
+            Assert.All(paths.Take(2), path => Assert.Equal(3, new CALRAZO.Protocols.Solnonix_3_2.Protocol().GetInputProtocolReport(new StringReader(File.ReadAllText(path))).OrderCount));
+            Assert.StartsWith("#OperationType;", File.ReadAllText(paths[2]));
         }
     }
 }
