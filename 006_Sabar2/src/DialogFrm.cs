@@ -10,7 +10,7 @@ namespace Sabar2
     public class DialogFrm : Form
     {
         protected readonly PictureBox IconBox = new PictureBox { Location = new Point(12, 12), Size = new Size(32, 32) };
-        protected readonly Label MessageLbl = new Label { Location = new Point(56, 12), Size = new Size(390, 40) };
+        protected readonly Label MessageLbl = new Label { Location = new Point(56, 12), Size = new Size(390, 48) };
         protected readonly TextBox DetailsTxb = new TextBox { Location = new Point(12, 60), Size = new Size(436, 190), Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both };
 
         public DialogFrm()

@@ -129,10 +129,14 @@ namespace CALRAZO.Tests.Sabar2
             {
                 var saved = new Queue<string>(paths);
                 var offThread = false;
-                // every dialog of the repeat batches opens on the window's thread; the save dialog is given the file name
+                var cut = false;
+                // every dialog of the repeat batches opens on the window's thread, and the DORMELIA warning's label holds
+                // its whole message; the save dialog is given the file name
                 ui.Answer = form =>
                 {
                     offThread |= form.InvokeRequired;
+                    var message = form.Controls.OfType<Label>().FirstOrDefault();
+                    cut |= form is DialogFrm && message.GetPreferredSize(new System.Drawing.Size(message.Width, 0)).Height > message.Height;
                     if (form.Text != "Zapisz transzę")
                         return false;
                     var types = form.Controls.OfType<ComboBox>().Single(box => box.FindString("SOLNONIX") >= 0);
@@ -154,6 +158,7 @@ namespace CALRAZO.Tests.Sabar2
                 }
 
                 Assert.False(offThread);
+                Assert.False(cut);
                 Assert.Contains(ui.Seen, s => s.StartsWith("DormeliaFrm"));
             });
             // no order was done, so each repeat batch holds them all
