@@ -20,9 +20,6 @@ namespace Sabar2
 
         public static string GetOperationType()
         {
-            // A save on WaitForm's worker opens the form on the thread of WaitForm, shown meanwhile.
-            if (Program.WaitForm.InvokeRequired)
-                return (string)Program.WaitForm.Invoke(new Func<string>(GetOperationType));
             using (DormeliaFrm frm = new DormeliaFrm())
             {
                 // The choice is returned however the dialog was closed, since DialogResult is not

@@ -135,7 +135,8 @@ namespace Sabar2.Protocols
             var protocol = Protocol;
             if (_row.Type == ProtocolsEnum.DORMELIA)
             {
-                var operation = DormeliaFrm.GetOperationType();
+                // A save on WaitForm's worker opens the form on the thread of WaitForm, shown meanwhile
+                var operation = Program.WaitForm.InvokeRequired ? (string)Program.WaitForm.Invoke(new System.Func<string>(DormeliaFrm.GetOperationType)) : DormeliaFrm.GetOperationType();
                 Program.Settings.DormeliaOperation = operation;
                 var parameters = new Dictionary<string, string>(ProtocolFactory.Parameters);
                 parameters[CsvProtocol.CsvGetCasesResponseOperation] = operation.Substring(0, 3);
