@@ -85,6 +85,32 @@ namespace CALRAZO.Tests.Sabar2
         }
 
         /// <summary>
+        /// Choosing only another default protocol enables Save, and the saved choice is the program's.
+        /// </summary>
+        [Fact]
+        public void SettingsDialogSavesADefaultProtocolChosenAlone()
+        {
+            try
+            {
+                Ui.Run(ui =>
+                {
+                    var settings = ui.Show(new SettingsFrm());
+                    var save = settings.Controls.OfType<FlowLayoutPanel>().SelectMany(panel => panel.Controls.OfType<Button>()).Single(b => b.Text == "&Zapisz");
+                    Ui.Find<ComboBox>(settings, "defaultProtocolCmb").SelectedItem = "DORMELIA";
+                    Assert.True(save.Enabled);
+                    save.PerformClick();
+                });
+                Assert.Equal("DORMELIA", Program.Settings.DefaultProtocol);
+                Assert.Contains(Program.Settings.DefaultProtocolVersion, ProtocolFactory.Protocols["DORMELIA"]);
+            }
+            finally
+            {
+                Program.Settings.DefaultProtocol = "SOLNONIX";
+                Program.Settings.DefaultProtocolVersion = "3.2";
+            }
+        }
+
+        /// <summary>
         /// A saved proxy that asks for no log-in leaves the settings dialog valid.
         /// </summary>
         [Fact]

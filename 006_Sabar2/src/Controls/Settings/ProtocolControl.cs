@@ -40,7 +40,7 @@ namespace Sabar2.Controls.Settings
         }
 
         /// <summary>
-        /// Raised for text changes in either box, so both a protocol and a version change mark the
+        /// Raised for selection changes in either box, so both a protocol and a version change mark the
         /// panel as changed.
         /// </summary>
         private void SelectedIndexChanged(object sender, EventArgs e)
@@ -111,7 +111,7 @@ namespace Sabar2.Controls.Settings
             defaultProtocolVersionCmb.Size = new System.Drawing.Size(193, 21);
             defaultProtocolVersionCmb.TabIndex = 7;
             toolTip1.SetToolTip(defaultProtocolVersionCmb, "Wybierz protokół dla zapisywanych plików.");
-            defaultProtocolVersionCmb.TextChanged += SelectedIndexChanged;
+            defaultProtocolVersionCmb.SelectedIndexChanged += SelectedIndexChanged;
 
             defaultProtocolCmb.DropDownStyle = ComboBoxStyle.DropDownList;
             defaultProtocolCmb.FormattingEnabled = true;
@@ -120,7 +120,7 @@ namespace Sabar2.Controls.Settings
             defaultProtocolCmb.Size = new System.Drawing.Size(193, 21);
             defaultProtocolCmb.TabIndex = 6;
             toolTip1.SetToolTip(defaultProtocolCmb, "Wybierz protokół dla wysyłanych plików.");
-            defaultProtocolCmb.TextChanged += SelectedIndexChanged;
+            defaultProtocolCmb.SelectedIndexChanged += SelectedIndexChanged;
 
             label2.AutoSize = true;
             label2.Location = new System.Drawing.Point(28, 83);
