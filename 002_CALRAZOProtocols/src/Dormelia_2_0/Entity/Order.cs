@@ -650,7 +650,7 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Entity
                     this._debtorAddress = this.GetAddress(lp.Address, false, false);
                     // DateTime.MinValue stands for an absent birthday and is written as an empty
                     // string.
-                    this._debtorBirthday = lp.Birthday == DateTime.MinValue ? string.Empty : lp.Birthday.ToString("yyyy-MM-dd");
+                    this._debtorBirthday = lp.Birthday.ToShortDateStringWithIgnoreDefaultDate();
                     this._debtorPESEL = lp.Pesel;
                     this._debtorDocumentType = lp.DocumentType;
                     this._debtorDocumentSeries = lp.DocumentSeries;
@@ -672,7 +672,7 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Entity
                     this._debtorSurname = c.Surname;
                     this._debtorCitizenship = c.Citizenship;
                     this._debtorAddress = this.GetAddress(c.Address, false, false);
-                    this._debtorBirthday = c.Birthday == DateTime.MinValue ? string.Empty : c.Birthday.ToString("yyyy-MM-dd");
+                    this._debtorBirthday = c.Birthday.ToShortDateStringWithIgnoreDefaultDate();
                     this._debtorPESEL = c.Pesel;
                     this._debtorDocumentType = c.DocumentType;
                     this._debtorDocumentSeries = c.DocumentSeries;
@@ -728,7 +728,7 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Entity
                     this._debtorSurname = lp.Surname;
                     this._debtorCitizenship = lp.Citizenship;
                     this._debtorAddress = this.GetAddress(lp.Address, false, false);
-                    this._debtorBirthday = lp.Birthday == DateTime.MinValue ? string.Empty : lp.Birthday.ToString("yyyy-MM-dd");
+                    this._debtorBirthday = lp.Birthday.ToShortDateStringWithIgnoreDefaultDate();
                     this._debtorPESEL = lp.Pesel;
                     this._debtorDocumentType = lp.DocumentType;
                     this._debtorDocumentSeries = lp.DocumentSeries;
@@ -750,7 +750,7 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Entity
                     this._debtorSurname = c.Surname;
                     this._debtorCitizenship = c.Citizenship;
                     this._debtorAddress = this.GetAddress(c.Address, false, false);
-                    this._debtorBirthday = c.Birthday == DateTime.MinValue ? string.Empty : c.Birthday.ToString("yyyy-MM-dd");
+                    this._debtorBirthday = c.Birthday.ToShortDateStringWithIgnoreDefaultDate();
                     this._debtorPESEL = c.Pesel;
                     this._debtorDocumentType = c.DocumentType;
                     this._debtorDocumentSeries = c.DocumentSeries;
@@ -800,7 +800,7 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Entity
                     this._debtorSurname = lp.Surname;
                     this._debtorCitizenship = lp.Citizenship;
                     this._debtorAddress = this.GetAddress(lp.Address, false, false);
-                    this._debtorBirthday = lp.Birthday == DateTime.MinValue ? string.Empty : lp.Birthday.ToString("yyyy-MM-dd");
+                    this._debtorBirthday = lp.Birthday.ToShortDateStringWithIgnoreDefaultDate();
                     this._debtorPESEL = lp.Pesel;
                     this._debtorDocumentType = lp.DocumentType;
                     this._debtorDocumentSeries = lp.DocumentSeries;
@@ -824,7 +824,7 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Entity
                     // For a consumer the address is passed as required here, unlike the other case
                     // conversions.
                     this._debtorAddress = this.GetAddress(c.Address, true, false);
-                    this._debtorBirthday = c.Birthday == DateTime.MinValue ? string.Empty : c.Birthday.ToString("yyyy-MM-dd");
+                    this._debtorBirthday = c.Birthday.ToShortDateStringWithIgnoreDefaultDate();
                     this._debtorPESEL = c.Pesel;
                     this._debtorDocumentType = c.DocumentType;
                     this._debtorDocumentSeries = c.DocumentSeries;
@@ -1858,7 +1858,7 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Entity
                         SolnoNix.Common.CaseObligationsTypeExecutiveObligation eo = ob as SolnoNix.Common.CaseObligationsTypeExecutiveObligation;
                         o.SetExecutiveObligation(eo.IDProperty, eo.ExecutiveType, eo.Signature, eo.ExecutiveObligationDate.ToString("yyyy-MM-dd"), eo.DecidingAuthority, eo.Debt != null ? eo.Debt.Amount.ToString() : null,
                             eo.Arrears.Amount.ToString(), eo.Arrears.Currency, eo.PaymentDate.ToString("yyyy-MM-dd"), eo.Objections, eo.Proceedings, eo.CallSent.ToString("yyyy-MM-dd"), 
-                            eo.SuspendedTo == DateTime.MinValue ? string.Empty : eo.SuspendedTo.ToString("yyyy-MM-dd"), false, string.Empty, string.Empty, string.Empty, string.Empty, 
+                            eo.SuspendedTo.ToShortDateStringWithIgnoreDefaultDate(), false, string.Empty, string.Empty, string.Empty, string.Empty, 
                             string.Empty, null, null);
                         obligationList.Add(o);
                         properties = eo.Properties;
@@ -1872,7 +1872,7 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Entity
                         // whichever is set.
                         o.SetObligation(co.IDProperty, co.Title == null ? co.Type : (co.Type == null ? co.Title : co.Type + " " + co.Title), co.Debt != null ? co.Debt.Amount.ToString() : null, co.Arrears.Amount.ToString(), co.Arrears.Currency, 
                             co.PaymentDate.ToString("yyyy-MM-dd"), co.Objections, co.Proceedings, co.CallSent.ToString("yyyy-MM-dd"), 
-                            co.SuspendedTo == DateTime.MinValue ? string.Empty : co.SuspendedTo.ToString("yyyy-MM-dd"), false, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, null, null);
+                            co.SuspendedTo.ToShortDateStringWithIgnoreDefaultDate(), false, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, null, null);
                         obligationList.Add(o);
                         properties = co.Properties;
                     }
@@ -1881,7 +1881,7 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Entity
                         SolnoNix.Common.CaseObligationsTypeAlimonyObligation co = ob as SolnoNix.Common.CaseObligationsTypeAlimonyObligation;
                         o.SetObligation(string.IsNullOrEmpty(co.ID) ? co.IDProperty : co.ID, co.Title, co.Debt != null ? co.Debt.Amount.ToString() : null, co.Arrears.Amount.ToString(), co.Arrears.Currency, 
                             co.PaymentDate.ToString("yyyy-MM-dd"), co.Objections, co.Proceedings, co.CallSent.ToString("yyyy-MM-dd"), 
-                            co.SuspendedTo == DateTime.MinValue ? string.Empty : co.SuspendedTo.ToString("yyyy-MM-dd"), false, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, null, null);
+                            co.SuspendedTo.ToShortDateStringWithIgnoreDefaultDate(), false, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, null, null);
                         obligationList.Add(o);
                         properties = co.Properties;
                         this._debtorKind = "AL";
@@ -1893,7 +1893,7 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Entity
                         // sent date is passed.
                         o.SetObligation(string.IsNullOrEmpty(co.ID) ? co.IDProperty : co.ID, co.AsForSpecified ? co.AsFor.ToString("yyyy-MM-dd") : null, co.Debt != null ? co.Debt.Amount.ToString() : null, 
                             co.Arrears.Amount.ToString(), co.Arrears.Currency, co.PaymentDate.ToString("yyyy-MM-dd"), co.Objections, co.Proceedings, null, 
-                            co.SuspendedTo == DateTime.MinValue ? string.Empty : co.SuspendedTo.ToString("yyyy-MM-dd"), false, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, null, null);
+                            co.SuspendedTo.ToShortDateStringWithIgnoreDefaultDate(), false, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, null, null);
                         obligationList.Add(o);
                         properties = co.Properties;
                         this._debtorKind = "SC";
@@ -1936,14 +1936,14 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Entity
                     o.SetExecutiveObligation(ob.IDProperty, eo.ExecutiveType, eo.Signature, eo.ExecutiveObligationDate.ToShortDateStringWithIgnoreDefaultDate(), eo.DecidingAuthority, 
                         ob.Debt != null ? ob.Debt.Amount.ToString() : null, ob.Arrears.Amount.ToString(), ob.Arrears.Currency, ob.PaymentDate.ToShortDateStringWithIgnoreDefaultDate(), 
                         ob.Objections, ob.Proceedings, ob.CallSent.ToShortDateStringWithIgnoreDefaultDate(), 
-                        ob.SuspendedTo == DateTime.MinValue ? string.Empty : ob.SuspendedTo.ToString("yyyy-MM-dd"), false, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, ob.SystemId, ob.NotSupportedData);
+                        ob.SuspendedTo.ToShortDateStringWithIgnoreDefaultDate(), false, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, ob.SystemId, ob.NotSupportedData);
                     this.ExecutiveObligation = true;
                 }
                 else
                 {
                     o.SetObligation(ob.IDProperty, ob.Title == null ? ob.Type : (ob.Type == null ? ob.Title : ob.Type + " " + ob.Title), ob.Debt != null ? ob.Debt.Amount.ToString() : null, ob.Arrears.Amount.ToString(), ob.Arrears.Currency, 
                         ob.PaymentDate.ToShortDateStringWithIgnoreDefaultDate(), ob.Objections, ob.Proceedings, ob.CallSent.ToShortDateStringWithIgnoreDefaultDate(), 
-                        ob.SuspendedTo == DateTime.MinValue ? string.Empty : ob.SuspendedTo.ToString("yyyy-MM-dd"), false, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, ob.SystemId, ob.NotSupportedData);
+                        ob.SuspendedTo.ToShortDateStringWithIgnoreDefaultDate(), false, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, ob.SystemId, ob.NotSupportedData);
                 }
 
                 // Checked after the executive branch, so an alimony or substitute care obligation
