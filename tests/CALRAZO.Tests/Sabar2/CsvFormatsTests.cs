@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using CALRAZO.Tests.Protocols;
@@ -30,14 +29,13 @@ namespace CALRAZO.Tests.Sabar2
             {
                 Assert.True(protocol.Validate().IsValid);
                 var description = protocol.ProtocolType + " " + Guid.NewGuid();
-                Program.Service.Upload(protocol.Document, description, false, false, protocol.SendingProtocolType, protocol.ProtocolVersion, ProtocolFactory.Parameters, new BackgroundWorker { WorkerReportsProgress = true });
+                JobQueueTests.Upload(protocol, description);
                 return description;
             }).ToList();
 
             for (var i = 0; i < protocols.Length; i++)
             {
-                var controller = new DownloadController { JobId = (Guid)JobQueueTests.Done(descriptions[i])["id"] };
-                controller.Download(new BackgroundWorker { WorkerReportsProgress = true });
+                var controller = JobQueueTests.Download(descriptions[i]);
                 Assert.Equal(protocols[i].SendingProtocolType, controller.ProtocolType);
                 var report = controller.GetOrderReport();
                 Assert.Equal(new int?[] { 3, 0, 3 }, new[] { report.OrderCount, report.SuccessCount, report.FailCount });

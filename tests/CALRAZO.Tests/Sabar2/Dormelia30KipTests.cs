@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.IO;
 using CALRAZO.Tests.Protocols;
 using Sabar2;
@@ -29,9 +28,8 @@ namespace CALRAZO.Tests.Sabar2
                 Assert.NotEmpty(protocol.SolnonixDataSet.Tables);
 
                 var description = batch.Item1 + " " + Guid.NewGuid();
-                Program.Service.Upload(protocol.Document, description, false, false, protocol.SendingProtocolType, protocol.ProtocolVersion, ProtocolFactory.Parameters, new BackgroundWorker { WorkerReportsProgress = true });
-                var controller = new DownloadController { JobId = (Guid)JobQueueTests.Done(description)["id"] };
-                controller.Download(new BackgroundWorker { WorkerReportsProgress = true });
+                JobQueueTests.Upload(protocol, description);
+                var controller = JobQueueTests.Download(description);
                 Assert.Equal(batch.Item3, controller.ProtocolType);
                 var report = controller.GetOrderReport();
                 Assert.Equal(new int?[] { batch.Item4, 0, batch.Item4 }, new[] { report.OrderCount, report.SuccessCount, report.FailCount });

@@ -21,9 +21,13 @@ namespace CALRAZO.Tests.Sabar2
     {
         private static DataRow Upload(string description, string input = Solnonix32Tests.Input)
         {
-            var protocol = ProtocolFactory.CreateProtocol(input);
-            Program.Service.Upload(protocol.Document, description, false, false, protocol.SendingProtocolType, protocol.ProtocolVersion, ProtocolFactory.Parameters, new BackgroundWorker { WorkerReportsProgress = true });
+            Upload(ProtocolFactory.CreateProtocol(input), description);
             return Job(description);
+        }
+
+        internal static void Upload(IProtocol protocol, string description)
+        {
+            Program.Service.Upload(protocol.Document, description, false, false, protocol.SendingProtocolType, protocol.ProtocolVersion, ProtocolFactory.Parameters, new BackgroundWorker { WorkerReportsProgress = true });
         }
 
         private static DataRow Job(string description)
@@ -42,6 +46,16 @@ namespace CALRAZO.Tests.Sabar2
             }
         }
 
+        /// <summary>
+        /// The result of the job, downloaded once it is done.
+        /// </summary>
+        internal static DownloadController Download(string description)
+        {
+            var controller = new DownloadController { JobId = (Guid)Done(description)["id"] };
+            controller.Download(new BackgroundWorker { WorkerReportsProgress = true });
+            return controller;
+        }
+
         [Fact]
         public void QueueCancelsAWaitingJobAndDownloadsADoneOne()
         {
@@ -51,8 +65,7 @@ namespace CALRAZO.Tests.Sabar2
             controller.Cancel();
             Assert.Equal(-1, Job((string)cancelled["description"])["statusCode"]);
 
-            controller.JobId = (Guid)Done((string)done["description"])["id"];
-            controller.Download(new BackgroundWorker { WorkerReportsProgress = true });
+            controller = Download((string)done["description"]);
             var report = controller.GetOrderReport();
             Assert.Equal(new int?[] { 3, 0, 3 }, new[] { report.OrderCount, report.SuccessCount, report.FailCount });
 

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -40,9 +39,8 @@ namespace CALRAZO.Tests.Sabar2
                     Assert.NotEmpty(protocol.SolnonixDataSet.Tables);
 
                     var description = batch.Item2 + " " + Guid.NewGuid();
-                    Program.Service.Upload(protocol.Document, description, false, false, protocol.SendingProtocolType, protocol.ProtocolVersion, ProtocolFactory.Parameters, new BackgroundWorker { WorkerReportsProgress = true });
-                    var controller = new DownloadController { JobId = (Guid)JobQueueTests.Done(description)["id"] };
-                    controller.Download(new BackgroundWorker { WorkerReportsProgress = true });
+                    JobQueueTests.Upload(protocol, description);
+                    var controller = JobQueueTests.Download(description);
                     Assert.Equal(ProtocolEnum.Debts, controller.ProtocolType);
                     var report = controller.GetOrderReport();
                     Assert.Equal(new int?[] { batch.Item3, 0, batch.Item3 }, new[] { report.OrderCount, report.SuccessCount, report.FailCount });

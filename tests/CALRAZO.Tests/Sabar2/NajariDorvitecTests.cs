@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -28,7 +27,7 @@ namespace CALRAZO.Tests.Sabar2
             {
                 // the user's last batch holds a case that the file lacks
                 var last = ProtocolFactory.CreateProtocol(Solnonix21Tests.Batch(Solnonix21Tests.Case("c9", "<CaseObligation><ID>o9</ID><PaymentDate>2024-01-10</PaymentDate><CallSent>2024-02-10</CallSent><Arrears><Amount>10</Amount></Arrears></CaseObligation>")));
-                Program.Service.Upload(last.Document, "Migawka " + Guid.NewGuid(), false, false, last.SendingProtocolType, last.ProtocolVersion, ProtocolFactory.Parameters, new BackgroundWorker { WorkerReportsProgress = true });
+                JobQueueTests.Upload(last, "Migawka " + Guid.NewGuid());
 
                 var description = "Transza " + Guid.NewGuid();
                 Ui.Run(ui =>
@@ -62,8 +61,7 @@ namespace CALRAZO.Tests.Sabar2
                     ui.WaitFor(() => wizard.ButtonFinishText == "OK");
                 });
 
-                var controller = new DownloadController { JobId = (Guid)JobQueueTests.Done(description)["id"] };
-                controller.Download(new BackgroundWorker { WorkerReportsProgress = true });
+                var controller = JobQueueTests.Download(description);
                 Assert.Equal(ProtocolEnum.Debts, controller.ProtocolType);
                 var report = controller.GetOrderReport();
                 Assert.Equal(new int?[] { 3, 0, 3 }, new[] { report.OrderCount, report.SuccessCount, report.FailCount });

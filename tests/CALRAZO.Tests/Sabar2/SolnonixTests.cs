@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -39,8 +38,7 @@ namespace CALRAZO.Tests.Sabar2
                 ui.WaitFor(() => wizard.ButtonFinishText == "OK");
             });
 
-            var controller = new DownloadController { JobId = (Guid)JobQueueTests.Done(description)["id"] };
-            controller.Download(new BackgroundWorker { WorkerReportsProgress = true });
+            var controller = JobQueueTests.Download(description);
             return controller;
         }
 
@@ -73,7 +71,7 @@ namespace CALRAZO.Tests.Sabar2
         {
             const string obligation = "<CaseObligation><ID>o-{0}</ID><PaymentDate>2024-01-10</PaymentDate><CallSent>2024-02-10</CallSent><Arrears><Amount>{1}</Amount></Arrears></CaseObligation>";
             var last = ProtocolFactory.CreateProtocol(Solnonix21Tests.Batch(Solnonix21Tests.Case("c1", string.Format(obligation, "c1", 100)), Solnonix21Tests.Case("c2", string.Format(obligation, "c2", 200))));
-            Program.Service.Upload(last.Document, "Migawka " + Guid.NewGuid(), false, false, last.SendingProtocolType, last.ProtocolVersion, ProtocolFactory.Parameters, new BackgroundWorker { WorkerReportsProgress = true });
+            JobQueueTests.Upload(last, "Migawka " + Guid.NewGuid());
 
             var controller = UploadAndDownload(Solnonix21Tests.Batch(Solnonix21Tests.Case("c1", string.Format(obligation, "c1", 150)), Solnonix21Tests.Case("c3", string.Format(obligation, "c3", 300))), true);
 
