@@ -184,7 +184,8 @@ namespace RegistryService
                 Fail((object)output, (object)input);
                 // read only when needed: WARREN has no input report, and a CSV batch is no XML
                 var orderCount = new Lazy<int>(() => (int)protocol.GetInputProtocolReport(new StringReader(job.Document)).OrderCount);
-                var section = new Lazy<string>(() => XDocument.Parse(job.Document).Root.Elements().First().Name.LocalName);
+                var root = new Lazy<XElement>(() => XDocument.Parse(job.Document).Root);
+                var section = new Lazy<string>(() => root.Value.Elements().First().Name.LocalName);
                 foreach (var property in ((object)output).GetType().GetProperties())
                 {
                     if (property.Name == "OrderCount" || property.Name == "FailCount")
@@ -205,7 +206,7 @@ namespace RegistryService
                 if (result != null)
                 {
                     var ns = result.Root.Name.Namespace;
-                    var document = XDocument.Parse(job.Document).Root;
+                    var document = root.Value;
                     var responses = new object[]
                     {
                         solnonix11 ? null : new XElement(ns + "Response", new XElement(ns + "OrderCount", orderCount.Value), new XElement(ns + "Success", 0), new XElement(ns + "Fail", orderCount.Value)),
