@@ -166,9 +166,9 @@ namespace Sabar2
         public ProtocolEnum SendingType { get; private set; }
         public ProtocolVersionEnum SendingVersion { get; private set; }
 
-        public CALRAZO.Protocols.IProtocol Create()
+        public CALRAZO.Protocols.IProtocol Create(IDictionary<string, string> parameters = null)
         {
-            return new CALRAZO.Protocols.ProtocolFactory().CreateProtocol(CalrazoType, Version, ProtocolFactory.Parameters);
+            return new CALRAZO.Protocols.ProtocolFactory().CreateProtocol(CalrazoType, Version, parameters ?? ProtocolFactory.Parameters);
         }
 
         public CALRAZO.Protocols.IProtocol CreateSolnonix()

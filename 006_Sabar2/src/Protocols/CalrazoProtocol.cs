@@ -141,7 +141,7 @@ namespace Sabar2.Protocols
                 var parameters = new Dictionary<string, string>(ProtocolFactory.Parameters);
                 parameters[CsvProtocol.CsvGetCasesResponseOperation] = operation.Substring(0, 3);
                 parameters[CsvProtocol.CsvGetCasesResponseOperationExtension] = operation.Substring(3);
-                protocol = new CALRAZO.Protocols.ProtocolFactory().CreateProtocol(_row.CalrazoType, _row.Version, parameters);
+                protocol = _row.Create(parameters);
             }
 
             using (var reader = new StringReader(_input))
