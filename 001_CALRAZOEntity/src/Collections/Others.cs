@@ -316,9 +316,15 @@ namespace CALRAZO.Entity.Collections
 
         public override int GetHashCode()
         {
-            // Reference hash of the inner dictionary, so two sets that are equal under Equals
-            // usually hash differently; do not key hash tables on Set<T>.
-            return _innerDict == null ? 0 : _innerDict.GetHashCode();
+            // Order-independent combination of the element hashes, so sets that are equal under
+            // Equals hash alike; do not change a set while it is used as a key.
+            if (_innerDict == null) return 0;
+            int hash = 0;
+            foreach (T item in _innerDict.Keys)
+            {
+                hash ^= _innerDict.Comparer.GetHashCode(item);
+            }
+            return hash;
         }
 
         public Set()
