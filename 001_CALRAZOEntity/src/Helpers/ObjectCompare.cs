@@ -65,7 +65,8 @@ namespace CALRAZO.Entity.Helpers
 				else if(obj1 == null && obj2 != null ||
 						obj1 != null && obj2 == null)
 					return "One of objects is null";
-				if(comparedObjects.Contains(obj1))
+				if(!(obj1 is string) && !obj1.GetType().IsValueType &&
+				   comparedObjects.Any(o => object.ReferenceEquals(o, obj1)))
 					return null;
 				comparedObjects.Add(obj1);
 				StringBuilder sb = new StringBuilder();
