@@ -75,10 +75,13 @@ namespace CALRAZO.Protocols
             var stringBuilder = new StringBuilder();
             var tmpWriter = new StringWriter(stringBuilder);
             SerlializeBaseOutputWithoutCommentLine(tmpWriter, output);
-            // RemoveEmptyEntries also drops the StartLine blank lines, so the leading offset does
-            // not reach the merged output.
+            // The comment lines are stored by their place among the non-blank lines after the
+            // StartLine lines, so they are merged into the data lines alone and the StartLine
+            // blank lines are written before them.
             var lines = stringBuilder.ToString().Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).ToList();
             reader.MergeWithCommentLines(lines);
+            for (int line = 0; line < StartLine; line++)
+                writer.WriteLine();
             lines.ForEach(x => writer.WriteLine(x));
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using CALRAZO.Protocols;
@@ -75,6 +76,19 @@ namespace CALRAZO.Tests.Protocols
             var lines = writer.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             Assert.Equal("#searches of May", lines[0]);
             Assert.Equal(112, lines[1].Split(';').Length);
+        }
+
+        [Fact]
+        public void OutputKeepsItsStartLinesBeforeTheCommentAndDataLines()
+        {
+            var protocol = (CALRAZO.Protocols.Lorbetec_3_0.Protocol)new ProtocolFactory().CreateProtocol("LORBETEC", "3.0", new Dictionary<string, string> { { "CsvStartLine", "1" } });
+            var output = "\n" + Output.Replace("\n3;", "\n#removed\n3;");
+            var writer = new StringWriter();
+            protocol.SerializeOutput(writer, protocol.DeserializeOutput(new StringReader(output), true));
+
+            var lines = writer.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+            Assert.Equal(new[] { "", "1", "5", "#removed", "3", "" }, lines.Select(l => l.Split(';')[0]));
+            Assert.Equal(3, protocol.GetOutputProtocolReport(new StringReader(writer.ToString())).OrderCount);
         }
     }
 }
