@@ -434,9 +434,9 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 
 					var found = false;
 
-					// The first debtor whose identity fields match gets the row; group order
-					// follows first appearance.
-					foreach (var o in debtors.Cast<object>().Where(debtor => (debtor as Debtor).DebtorEqual(data)))
+					// The first debtor whose identity fields match gets the row, except S and P rows,
+					// which each form their own group; group order follows first appearance.
+					foreach (var o in debtors.Cast<object>().Where(debtor => s[0] != "S" && s[0] != "P" && (debtor as Debtor).DebtorEqual(data)))
 					{
 						(o as Debtor).Append(data);
 						found = true;

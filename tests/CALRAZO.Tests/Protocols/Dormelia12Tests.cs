@@ -59,6 +59,19 @@ namespace CALRAZO.Tests.Protocols
         }
 
         [Fact]
+        public void EachSuspensionOfOneCaseIsAnOrderOfItsOwn()
+        {
+            var document = Convert(
+                Row(Consumer, "o1", "S", suspendedTo: "2030-01-31").Replace(";c2;", ";;"),
+                Row(Consumer, "o2", "S", suspendedTo: "2030-01-31").Replace(";c2;", ";;"),
+                Row(Consumer, "o3", "P").Replace(";c2;", ";;"),
+                Row(Consumer, "o4", "P").Replace(";c2;", ";;"));
+
+            var orders = XDocument.Parse(document).Root.Element("Input").Elements("ServiceOrder").Select(o => o.Elements().Single()).ToList();
+            Assert.Equal(new[] { "o1", "o2", "o3", "o4" }, orders.Select(o => o.Element("IDProperty").Value));
+        }
+
+        [Fact]
         public void AWrongNipOrAddressIsRejectedWithItsLineAndField()
         {
             var nip = Assert.Throws<IncorrectValueException>(() => Convert(Row(LegalPerson.Replace("5260001252", "52600"), "o1")));
