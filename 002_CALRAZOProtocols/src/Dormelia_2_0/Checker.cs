@@ -82,9 +82,8 @@ namespace CALRAZO.Protocols.Dormelia_2_0
         bool contains = false;
         while ((line = sr.ReadLine()) != null)
         {
-          // Only lines starting with '#' are skipped; an empty line goes on to the split and makes
-          // Substring throw.
-          if (line.StartsWith("#")) continue;
+          // Lines starting with '#' and blank lines are skipped, as Reader skips them.
+          if (line.StartsWith("#") || line.Trim().Length == 0) continue;
 
           string kod = line.Split(separator)[startColumn].Substring(0, 3);
           contains = pola.Contains(kod);
