@@ -135,10 +135,12 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Converters
                 consumer.SecondName = order.DebtorSecondName;
             consumer.Surname = order.DebtorSurname;
             consumer.Citizenship = order.DebtorCitizenship;
-            // A birthday string leaves BirthdaySpecified false and Birthday is never assigned for
-            // consumers.
+            // A birthday string is converted with the current culture and marks BirthdaySpecified.
             if (!string.IsNullOrEmpty(order.DebtorBirthday))
-                consumer.BirthdaySpecified = false;
+            {
+                consumer.Birthday = Convert.ToDateTime(order.DebtorBirthday);
+                consumer.BirthdaySpecified = true;
+            }
             if (!string.IsNullOrEmpty(order.DebtorPesel))
                 consumer.Pesel = order.DebtorPesel;
 
