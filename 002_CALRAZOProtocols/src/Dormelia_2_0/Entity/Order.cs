@@ -179,6 +179,13 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Entity
 
                 string[] operations = orderEntity.OperationType.Split('^');
 
+                // The obligation flags belong to the current line, so values left from an earlier
+                // merged line are cleared before this line's suffix is read; verification is the
+                // whole order's.
+                this._freeze = false;
+                this._unfreeze = false;
+                this.ExecutiveObligation = false;
+
                 if (operations.Length > 1)
                 {
                     // "ADD^" with nothing after the separator is treated as a malformed operation,
