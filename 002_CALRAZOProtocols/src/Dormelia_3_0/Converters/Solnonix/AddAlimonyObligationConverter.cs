@@ -34,12 +34,12 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
 
         public Order ToDormelia(AddAlimonyObligation solnonixObject)
         {
-            // The generated order has DataType "ST", while ToSolnonix and AddCaseConverter only pick
-            // alimony orders marked "AL".
+            // The generated order has DataType "AL", which ToSolnonix and AddCaseConverter use to pick
+            // alimony orders.
             return new Order
             {
                 Code = "OBL",
-                DataType = "ST",
+                DataType = "AL",
                 DataTypeObject = _obligationConverter.ToDormelia(solnonixObject),
                 Id = solnonixObject.UserId
             };
