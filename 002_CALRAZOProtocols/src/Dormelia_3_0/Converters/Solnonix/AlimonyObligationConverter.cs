@@ -35,9 +35,9 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
             result.Debt = _moneyConverter.ToSolnonix(dormeliaObject.Debt);
             if (result.Debt != null) result.Debt.Currency = currency;
 
-            // Objections must not be null; any value in the "no" word list sets NoObjections
+            // A null Objections or any value in the "no" word list sets NoObjections
             // instead of copying the text.
-            if (HasObjections(dormeliaObject.Objections)) result.Objections = dormeliaObject.Objections;
+            if (dormeliaObject.Objections != null && HasObjections(dormeliaObject.Objections)) result.Objections = dormeliaObject.Objections;
             else result.NoObjections = true;
             result.CallSent = dormeliaObject.CallSent.ToDate();
             // CallSent is flagged as present only when the source string is non-empty, so an empty
@@ -65,8 +65,8 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
                 CallSent = solnonixObject.CallSentSpecified ? solnonixObject.CallSent.ToString("yyyy-MM-dd") : null,
             };
             // This overwrites the converted Debt with a comma-decimal string, for example 1234.5
-            // becomes "1234,50"; Debt must be non-null here.
-            result.Debt = solnonixObject.Debt.Amount.ToString("0.00").Replace(".", ",");
+            // becomes "1234,50"; a missing Debt is left as converted.
+            if (solnonixObject.Debt != null) result.Debt = solnonixObject.Debt.Amount.ToString("0.00").Replace(".", ",");
 
             if (solnonixObject.NoObjections) result.Objections = null;
             else result.Objections = solnonixObject.Objections;
