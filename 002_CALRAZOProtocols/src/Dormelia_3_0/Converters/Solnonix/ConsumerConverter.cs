@@ -55,8 +55,8 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
                            SecondName = solnonixConsumer.SecondName,
                            Surname = solnonixConsumer.Surname
                            };
-            // IdentityNumber, Address and MailingAddress are dereferenced without null checks, so
-            // the partner consumer must supply all three.
+            // IdentityNumber is dereferenced without a null check, so the partner consumer must
+            // supply it; a missing Address or MailingAddress leaves the matching lines unset.
             ConvertIdentityNumberToDormelia(solnonixConsumer.IdentityNumber, result);
             ConvertAddressToDormelia(solnonixConsumer.Address, result);
             ConvertAddressForMailToDormelia(solnonixConsumer.MailingAddress, result);
@@ -113,6 +113,7 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
 
         private void ConvertAddressForMailToDormelia(Address addressForMail, ConsumerDataType dormeliaConsumer)
         {
+            if (addressForMail == null) return;
             // Only up to four lines are copied, and empty lines leave the matching field
             // unchanged.
             if (addressForMail.Line.Length > 0 && !string.IsNullOrEmpty(addressForMail.Line[0]))
@@ -135,6 +136,7 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
 
         private void ConvertAddressToDormelia(Address address, ConsumerDataType dormeliaConsumer)
         {
+            if (address == null) return;
             if (address.Line.Length > 0 && !string.IsNullOrEmpty(address.Line[0]))
             {
                 dormeliaConsumer.AddressLine1 = address.Line[0];
