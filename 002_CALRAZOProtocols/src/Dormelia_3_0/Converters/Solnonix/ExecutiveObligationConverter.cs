@@ -72,8 +72,8 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
             result.PaymentDate = solnonixObject.PaymentDate.ToString("yyyy-MM-dd");
             result.Proceedings = solnonixObject.Proceedings;
 
-            // The type node is written back with its own ToString, not through the type converter.
-            result.Type = solnonixObject.ExecutiveTypeNode.ToString();
+            // The type node is written back through the obligation type converter.
+            result.Type = _obligationTypeConverter.ToDormelia(solnonixObject.ExecutiveTypeNode);
             result.DateOfWriteTheTitleOfExecutive = solnonixObject.Date.ToString("yyyy-MM-dd");
             result.DecidingAuthority = solnonixObject.DecidingAuthority;
             result.Signature = solnonixObject.Signature;
