@@ -86,8 +86,8 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Validation
             RuleFor(o => o.SubOrders)
                 .Cascade(CascadeMode.StopOnFirstFailure)
                 .Must(s => s.Count(so => (so.Code == "NTC")) <= 1)
-                .When(o => o.CodeRules.SubCodes == null ||
-                           !o.CodeRules.SubCodes.ContainsKey(o.Code.ToUpper()))
+                .When(o => o.CodeRules.SubCodes != null &&
+                           o.CodeRules.SubCodes.ContainsKey(o.Code.ToUpper()))
                 .WithResKey("OnlyOneNotificationSupported");
         }
     }
