@@ -19,7 +19,7 @@ namespace CALRAZO.Protocols.Kip_1_0.Entity
         {
             var propInfo = ((PropertyInfo)((MemberExpression)property.Body).Member);
             // For enum properties the text is tried as an integer and the default enum value is
-            // used when that fails; execution then still reaches the plain string assignment
+            // used when that fails; other properties get the plain string assignment
             // below.
             if (propInfo.PropertyType.IsEnum)
             {
@@ -34,8 +34,10 @@ namespace CALRAZO.Protocols.Kip_1_0.Entity
                     propInfo.SetValue(cl, num, null);
                 }
             }
-
-            propInfo.SetValue(cl, s, null);
+            else
+            {
+                propInfo.SetValue(cl, s, null);
+            }
         }
 
         /// <summary>
@@ -108,7 +110,7 @@ namespace CALRAZO.Protocols.Kip_1_0.Entity
             {
                 return defaultValueAttribute[0].Value;
             }
-            return Enum.GetValues( type ).GetEnumerator().Current;
+            return Enum.GetValues( type ).GetValue(0);
         }
     }
 }
