@@ -84,10 +84,10 @@ namespace CALRAZO.Protocols.Kip_1_0.Validation
             RuleFor(o => o.AddressCode)
                 .Cascade(CascadeMode.StopOnFirstFailure)
                 .NotEmpty().WithResKey("NotEmpty")
-                .Length(2, 3).When(o => !string.IsNullOrEmpty(o.AddressCode))
+                .Length(2, 3).When(o => !string.IsNullOrEmpty(o.AddressCode), ApplyConditionTo.CurrentValidator)
                 .WithResKey("InvalidLength")
                 .Must(o => Entity.AddressCode.Codes.Contains(o))
-                .When(o => !string.IsNullOrEmpty(o.AddressCode))
+                .When(o => !string.IsNullOrEmpty(o.AddressCode), ApplyConditionTo.CurrentValidator)
                 .WithResKey("InvalidAddressTypeCode");
         }
 
