@@ -26,7 +26,7 @@ namespace CALRAZO.Protocols.Kip_1_0.Validation
                 .When(p => p.Currency.TrimmedOrNull() != null);
 
             RuleFor(p => p.Arrears).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithResKey("NotEmpty").NotNull().WithResKey("NotEmpty")
-                .Matches(@"^\d*[\,\.]{0,1}\d{0,2}$").When(p => p.Arrears.TrimmedOrNull() != null).WithResKey("InvalidFormat");
+                .Matches(@"^\d*[\,\.]{0,1}\d{0,2}$").When(p => p.Arrears.TrimmedOrNull() != null, ApplyConditionTo.CurrentValidator).WithResKey("InvalidFormat");
 
             RuleFor(p => p.ObjectionsStatus).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithResKey("NotEmpty");
             RuleFor(p => p.ObjectionsStatus).Cascade(CascadeMode.StopOnFirstFailure).Length(2).WithResKey("InvalidLength").When(p => p.ObjectionsStatus.TrimmedOrNull() != null);
@@ -45,27 +45,30 @@ namespace CALRAZO.Protocols.Kip_1_0.Validation
             RuleFor(p => p.CallSent).Cascade(CascadeMode.StopOnFirstFailure).Matches(@"^\d\d\d\d-\d\d-\d\d$").When(p => p.CallSent.TrimmedOrNull() != null)
                 .WithResKey("InvalidFormat");
 
-            // The date rules run even after a format failure, because their When checks an
-            // unanchored pattern. A value like "x2024-01-01" passes that check and reaches
-            // DateTime.Parse, which throws on it.
+            // The date rules run only on a yyyy-MM-dd value, so a format failure is reported once;
+            // a value of that shape that is no date, like "2024-02-30", fails the parse.
             RuleFor(p => p.CallSent).Cascade(CascadeMode.StopOnFirstFailure).Must(o =>
                 {
                     DateTimeFormatInfo usDtfi = new DateTimeFormatInfo { ShortDatePattern = "yyyy-MM-dd" };
-                    DateTime datetime = DateTime.Parse(o, usDtfi);
+                    DateTime datetime;
+                    if (!DateTime.TryParseExact(o, "yyyy-MM-dd", usDtfi, DateTimeStyles.None, out datetime))
+                        return false;
                     // Strictly older than 30 days. A call sent exactly 30 days before today fails.
                     return DateTime.Today.AddDays(-30) > datetime;
                 }
-            ).When(p => p.CallSent != null && Regex.IsMatch(p.CallSent, @"\d{4}-\d{2}-\d{2}")).WithResKey("CallSentDateIsInvalid");
+            ).When(p => p.CallSent != null && Regex.IsMatch(p.CallSent, @"^\d{4}-\d{2}-\d{2}$")).WithResKey("CallSentDateIsInvalid");
 
             RuleFor(p => p.PaymentDate).Cascade(CascadeMode.StopOnFirstFailure).Must(o =>
                 {
                     DateTimeFormatInfo usDtfi = new DateTimeFormatInfo { ShortDatePattern = "yyyy-MM-dd" };
-                    DateTime datetime = DateTime.Parse(o, usDtfi);
+                    DateTime datetime;
+                    if (!DateTime.TryParseExact(o, "yyyy-MM-dd", usDtfi, DateTimeStyles.None, out datetime))
+                        return false;
                     // Strictly older than 60 days, measured from the local date at the time of
                     // validation.
                     return DateTime.Today.AddDays(-60) > datetime;
                 }
-            ).When(p => p.PaymentDate != null && Regex.IsMatch(p.PaymentDate, @"\d{4}-\d{2}-\d{2}")).WithResKey("PaymentDateIsInvalid");
+            ).When(p => p.PaymentDate != null && Regex.IsMatch(p.PaymentDate, @"^\d{4}-\d{2}-\d{2}$")).WithResKey("PaymentDateIsInvalid");
         }
 
         /// <summary>
