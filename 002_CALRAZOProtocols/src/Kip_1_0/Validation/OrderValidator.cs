@@ -19,17 +19,17 @@ namespace CALRAZO.Protocols.Kip_1_0.Validation
                                         .Must(c => ProviderReservationCode.Codes.Contains(c)).WithResKey("InvalidProviderReservationCode").When(o => o.Code == "01");
             // Suspension dates are required only for operation "03" and must be yyyy-MM-dd; the
             // from date may be today but not earlier.
-            RuleFor(o => o.SuspendedFrom).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithResKey("NotEmpty").When(o => o.Code.ToUpper() == "03")
-                                         .Matches(@"^\d\d\d\d-\d\d-\d\d$").WithResKey("InvalidFormat").When(o => o.Code.ToUpper() == "03")
-                                         .Must(s => s.ToDate() >= DateTime.Today).WithResKey("IncorrectSuspendFromDate").When(o => o.Code.ToUpper() == "03");
+            RuleFor(o => o.SuspendedFrom).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithResKey("NotEmpty").When(o => o.Code?.ToUpper() == "03")
+                                         .Matches(@"^\d\d\d\d-\d\d-\d\d$").WithResKey("InvalidFormat").When(o => o.Code?.ToUpper() == "03")
+                                         .Must(s => s.ToDate() >= DateTime.Today).WithResKey("IncorrectSuspendFromDate").When(o => o.Code?.ToUpper() == "03");
             // The to date must be after today and after the from date; a missing or malformed from
             // date compares as DateTime.MinValue, so only the today check bites.
-            RuleFor(o => o.SuspendedTo).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithResKey("NotEmpty").When(o => o.Code.ToUpper() == "03")
-                                         .Matches(@"^\d\d\d\d-\d\d-\d\d$").WithResKey("InvalidFormat").When(o => o.Code.ToUpper() == "03")
+            RuleFor(o => o.SuspendedTo).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithResKey("NotEmpty").When(o => o.Code?.ToUpper() == "03")
+                                         .Matches(@"^\d\d\d\d-\d\d-\d\d$").WithResKey("InvalidFormat").When(o => o.Code?.ToUpper() == "03")
                                          .Must((o, s) => s.ToDate() > DateTime.Today && s.ToDate() > (string.IsNullOrEmpty(o.SuspendedFrom) || !Regex.IsMatch(o.SuspendedFrom, @"^\d\d\d\d-\d\d-\d\d$") ? DateTime.MinValue : o.SuspendedFrom.ToDate()))
-                                         .WithResKey("IncorrectSuspendToDate").When(o => o.Code.ToUpper() == "03");
-            RuleFor(o => o.SuspensionFlag).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithResKey("NotEmpty").When(o => o.Code.ToUpper() == "03")
-                                         .Must(s => SuspensionCode.Codes.Contains(s)).WithResKey("InvalidSuspensionCode").When(o => o.Code.ToUpper() == "03");
+                                         .WithResKey("IncorrectSuspendToDate").When(o => o.Code?.ToUpper() == "03");
+            RuleFor(o => o.SuspensionFlag).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithResKey("NotEmpty").When(o => o.Code?.ToUpper() == "03")
+                                         .Must(s => SuspensionCode.Codes.Contains(s)).WithResKey("InvalidSuspensionCode").When(o => o.Code?.ToUpper() == "03");
 
             // The consumer payload is validated only when SubjectType is "01"; the cast yields
             // null for other payload types, which NotNull then reports.
