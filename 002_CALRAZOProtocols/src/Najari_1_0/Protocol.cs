@@ -73,9 +73,9 @@ namespace CALRAZO.Protocols.Najari_1_0
 
         public void ConvertInputToSolnonix(TextReader input, TextWriter output)
         {
-            // No validation here: rows that failed to map reach the converter as default records.
+            // No validation here: rows that failed to map are skipped, so only mapped records reach the converter.
             var records = _reader.ReadRecords<Obligation>(input);
-            var inputSolnonix = _converter.Convert(records.Select(r => r.Record));
+            var inputSolnonix = _converter.Convert(records.Where(r => r.Record != null).Select(r => r.Record));
             _xmlProtocolSerializer.Serialize(output, inputSolnonix);
         }
 
