@@ -55,10 +55,10 @@ namespace CALRAZO.Protocols.Neal_1_0.Entity.Validation
 				.When(a => a.ToLines().Count(l => !String.IsNullOrEmpty(l)) < 2)
 				.WithResKey("AtLeastTwoLinesMustBeProvided")
 				.NotEmpty()
-				.When(p => !String.IsNullOrEmpty(p.Line3) || !String.IsNullOrEmpty(p.Line4))
+				.When(p => !String.IsNullOrEmpty(p.Line3) || !String.IsNullOrEmpty(p.Line4), ApplyConditionTo.CurrentValidator)
 				.WithResKey("NotEmpty")
 				.Length(1, MaximumAddressLineLength)
-				.When(p => !String.IsNullOrEmpty(p.Line2))
+				.When(p => !String.IsNullOrEmpty(p.Line2), ApplyConditionTo.CurrentValidator)
 				.WithResKey("InvalidLength");
 
 			//Line3
