@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 using FluentValidation;
 
@@ -29,8 +30,8 @@ namespace CALRAZO.Protocols.Neal_1_0.Entity.Validation
                 .Cascade(CascadeMode.StopOnFirstFailure)
                 .NotEmpty().WithResKey("NotEmpty")
                 .Matches(@"^\d*[\,\.]{0,1}\d{0,2}$").WithResKey("InvalidFormat")
-                .Must(x => IsDecimalGreater(x, AmountZero)).When(x => IsDecimal(x.DebtAmount)).WithResKey("DebtAmountMustBeGreaterThanZero")
-                .Must((po, pa) => IsDebtLessOrEqualToTotalDebt(po.DebtAmount, po.TotalDebt)).When(x => IsDecimal(x.DebtAmount) && IsDecimal(x.TotalDebt)).WithResKey("DebtAmountMustBeLessOrEqualToTotalDebt");
+                .Must(x => IsDecimalGreater(x, AmountZero)).When(x => IsDecimal(x.DebtAmount), ApplyConditionTo.CurrentValidator).WithResKey("DebtAmountMustBeGreaterThanZero")
+                .Must((po, pa) => IsDebtLessOrEqualToTotalDebt(po.DebtAmount, po.TotalDebt)).When(x => IsDecimal(x.DebtAmount) && IsDecimal(x.TotalDebt), ApplyConditionTo.CurrentValidator).WithResKey("DebtAmountMustBeLessOrEqualToTotalDebt");
 
             RuleFor(x => x.DueDate)
                .Cascade(CascadeMode.StopOnFirstFailure)
@@ -52,9 +53,9 @@ namespace CALRAZO.Protocols.Neal_1_0.Entity.Validation
                 .Cascade(CascadeMode.StopOnFirstFailure)
                 .NotEmpty().WithResKey("NotEmpty")
                 .Matches(@"^\d\d\d\d-\d\d-\d\d$").WithResKey("InvalidFormat")
-                .Must((po, pa) => IsPaidDateLessThanDueDate(po.PaidDate, po.DueDate)).When(x => IsDate(x.PaidDate) && IsDate(x.DueDate)).WithResKey("PaidDateMustBeLessThanDueDatePlus60Days")
-                .Must(IsDateLessOrEqualThanDeliveryDate).When(x => IsDate(x.PaidDate)).WithResKey("PaidDateMustBeLessThanDeliveryDate")
-                .Must(IsPaidDateGreaterThan12Months).When(x => IsDate(x.PaidDate)).WithResKey("DueDateMustBeNoMoreThanOneYearOlderThanDeliveryDate");
+                .Must((po, pa) => IsPaidDateLessThanDueDate(po.PaidDate, po.DueDate)).When(x => IsDate(x.PaidDate) && IsDate(x.DueDate), ApplyConditionTo.CurrentValidator).WithResKey("PaidDateMustBeLessThanDueDatePlus60Days")
+                .Must(IsDateLessOrEqualThanDeliveryDate).When(x => IsDate(x.PaidDate), ApplyConditionTo.CurrentValidator).WithResKey("PaidDateMustBeLessThanDeliveryDate")
+                .Must(IsPaidDateGreaterThan12Months).When(x => IsDate(x.PaidDate), ApplyConditionTo.CurrentValidator).WithResKey("DueDateMustBeNoMoreThanOneYearOlderThanDeliveryDate");
 
             RuleFor(x => x.Reason)
                 .Cascade(CascadeMode.StopOnFirstFailure)
@@ -71,7 +72,7 @@ namespace CALRAZO.Protocols.Neal_1_0.Entity.Validation
                 .Cascade(CascadeMode.StopOnFirstFailure)
                 .NotEmpty().WithResKey("NotEmpty")
                 .Matches(@"^\d*[\,\.]{0,1}\d{0,2}$").WithResKey("InvalidFormat")
-                .Must(x => IsDecimalGreater(x, AmountZero)).When(x => IsDecimal(x.TotalDebt)).WithResKey("TotalDebtAmountMustBeGreaterThanZero");
+                .Must(x => IsDecimalGreater(x, AmountZero)).When(x => IsDecimal(x.TotalDebt), ApplyConditionTo.CurrentValidator).WithResKey("TotalDebtAmountMustBeGreaterThanZero");
         }
 
         private bool BeValidCurrency(string currency)
@@ -111,22 +112,22 @@ namespace CALRAZO.Protocols.Neal_1_0.Entity.Validation
                 return false;
             }
 
-            // Commas are substituted for dots before parsing, so acceptance depends on the current
-            // culture's decimal separator.
-            return decimal.TryParse(value.Replace(".", ","), out _);
+            // Commas are substituted by dots and parsed with the invariant culture, so either
+            // separator is accepted.
+            return decimal.TryParse(value.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture, out _);
         }
 
         private bool IsDecimalGreater(string value, decimal valueToCompare)
         {
             // Called only after IsDecimal succeeded, so Parse is not expected to throw here.
-            var tmpVal = decimal.Parse(value.Replace(".", ","));
+            var tmpVal = decimal.Parse(value.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture);
             return tmpVal > valueToCompare;
         }
 
         private bool IsDebtLessOrEqualToTotalDebt(string debt, string total)
         {
-            var debtValue = decimal.Parse(debt.Replace(".", ","));
-            var totalValue = decimal.Parse(total.Replace(".", ","));
+            var debtValue = decimal.Parse(debt.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture);
+            var totalValue = decimal.Parse(total.Replace(",", "."), NumberStyles.Number, CultureInfo.InvariantCulture);
 
             return debtValue <= totalValue;
         }
