@@ -77,5 +77,18 @@ namespace CALRAZO.Tests.Protocols
 
             Assert.Equal(new[] { "2" }, ((CALRAZO.Protocols.Norrilia_1_0.Schema.Input.InformationManagementOrders)repeat.Item).OrderList.Select(o => o.Id).ToArray());
         }
+
+        [Fact]
+        public void AnEntrepreneurWithoutCitizenshipIsWrittenBackAsAPolishCitizen()
+        {
+            var input = Input.Replace(@"<RemoveInformation><RemoveObligation userID=""o2""><ReasonType>Other</ReasonType><OtherReason>Sold</OtherReason></RemoveObligation></RemoveInformation>",
+                @"<UpdateInformation><UpdateNegativeInformation userID=""o2"" PublishCreditorData=""true""><ObligationType>Invoice</ObligationType><DocumentCreationDate>2024-01-01</DocumentCreationDate><DueDate>2024-02-01</DueDate><NoObjections /><Entrepreneur><CompanyName>Firma</CompanyName></Entrepreneur></UpdateNegativeInformation></UpdateInformation>");
+
+            var writer = new StringWriter();
+            _protocol.SerializeInput(writer, _protocol.DeserializeInput(new StringReader(input)));
+
+            Assert.Contains("<CompanyName>Firma</CompanyName>", writer.ToString());
+            Assert.DoesNotContain("isPolishCitizen", writer.ToString());
+        }
     }
 }

@@ -43,11 +43,11 @@ namespace CALRAZO.Protocols.Norrilia_1_0.Schema.Common.NegativeInformation
         public string Selvimex { get; set; }
 
         /// <summary>
-        /// True is the default, so it is written only when false; the constructor does not set it,
-        /// so a new instance starts false.
+        /// True is the default, so it is written only when false; a new instance starts true,
+        /// so a missing attribute reads back as true.
         /// </summary>
         [System.Xml.Serialization.XmlAttributeAttribute("isPolishCitizen")]
         [DefaultValue(true)]
-        public bool IsPolishCitizen { get; set; }
+        public bool IsPolishCitizen { get; set; } = true;
     }
 }
