@@ -25,8 +25,8 @@ namespace CALRAZO.Protocols.Protocols.Dormelia_2_0
         /// <param name="separator">Separator wykorzystywany do rozdzielania wartości w linii.</param>
         public Writer(char separator)
         {
-            // The separator is joined between values, while the padding appended to each data line
-            // always uses ';'.
+            // The separator is joined between values and is also used for the padding appended to
+            // each data line.
             this._separator = separator;
         }
 
@@ -140,10 +140,10 @@ namespace CALRAZO.Protocols.Protocols.Dormelia_2_0
         /// <param name="additionalColumnsCount">Liczba kolumn, które musząbyć pominięte w danych wyjściowych.</param>
         private void WriteSingleLine(TextWriter output, Order order, int index, int additionalColumnsCount)
         {
-            // The line always ends with additionalColumnsCount ';' characters, whatever the
-            // separator. For example, a count of 3 appends ";;;", and zero appends nothing.
+            // The line always ends with additionalColumnsCount separator characters. For example,
+            // with ';' a count of 3 appends ";;;", and zero appends nothing.
             string line = order.GetLine(this._separator.ToString(CultureInfo.InvariantCulture), index, true);
-            line = line + new string(';', additionalColumnsCount);
+            line = line + new string(this._separator, additionalColumnsCount);
             output.WriteLine(line);
             // Every written line is also logged at debug level with its full content.
             _log.Debug("Wygenerowanie linii (ToCSV):" + Environment.NewLine + line);
@@ -161,7 +161,7 @@ namespace CALRAZO.Protocols.Protocols.Dormelia_2_0
             // This is the same padding rule as WriteSingleLine, but the line is built by the
             // GetAllCases variant of the order's formatter.
             string line = order.GetLineForGetAllCasesOperation(this._separator.ToString(CultureInfo.InvariantCulture), index, true);
-            line = line + new string(';', additionalColumnsCount);
+            line = line + new string(this._separator, additionalColumnsCount);
             output.WriteLine(line);
             _log.Debug("Wygenerowanie linii (ToCSV):" + Environment.NewLine + line);
         }
