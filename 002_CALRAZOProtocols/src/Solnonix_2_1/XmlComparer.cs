@@ -39,6 +39,12 @@ namespace CALRAZO.Protocols.Solnonix_2_1
             "Objections",
             "CallSent"
         };
+        public static readonly string[] SUBSTITUTE_CARE_OBLIGATION_FIELDS = {
+            "AsFor",
+            "PaymentDate",
+            "Proceedings",
+            "Objections"
+        };
         /// <summary>
         /// Plain obligations also have their Type and Title compared, as one joined string, after
         /// these fields.
@@ -551,9 +557,12 @@ namespace CALRAZO.Protocols.Solnonix_2_1
             {
                 return CompareObligation(firstObligationNode, secondObligationNode, EXECUTIVE_OBLIGATION_FIELDS, result);
             }
+            else if (firstObligationNode.Name == "SubstituteCareCaseObligation")
+            {
+                return CompareObligation(firstObligationNode, secondObligationNode, SUBSTITUTE_CARE_OBLIGATION_FIELDS, result);
+            }
 
-            // Any other element name, for example a substitute-care obligation, always compares as
-            // equal.
+            // Any other element name compares as changed, so its case is always sent.
             return result;
         }
 

@@ -115,5 +115,17 @@ namespace CALRAZO.Tests.Protocols
             Assert.Equal(new[] { "AddCase c3", "UpdateCase c2", "RemoveCase c4" }, orders.Select(o => o.Name + " " + o.SelectSingleNode(".//ID").InnerText).ToArray());
             Assert.True(_protocol.ValidateInput(new StringReader(comparer.XmlDocument.OuterXml)).IsValid);
         }
+
+        [Fact]
+        public void ComparerSendsASubstituteCareCaseOnlyWhenItChanged()
+        {
+            const string care = "<SubstituteCareCaseObligation><ID>{0}</ID><PaymentDate>2024-01-10</PaymentDate><Arrears><Amount>{1}</Amount></Arrears></SubstituteCareCaseObligation>";
+            var comparer = new XmlComparer(Batch(Case("c1", string.Format(care, "o1", "100")), Case("c2", string.Format(care, "o2", "250"))));
+
+            comparer.GetSnapshot(Batch(Case("c1", string.Format(care, "o1", "100")), Case("c2", string.Format(care, "o2", "200"))));
+
+            var orders = comparer.XmlDocument.SelectNodes("/Input/ServiceOrders/ServiceOrder/*").Cast<XmlNode>();
+            Assert.Equal(new[] { "UpdateCase c2" }, orders.Select(o => o.Name + " " + o.SelectSingleNode(".//ID").InnerText).ToArray());
+        }
     }
 }
