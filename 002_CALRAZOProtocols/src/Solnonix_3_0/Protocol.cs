@@ -73,7 +73,7 @@ namespace CALRAZO.Protocols.Solnonix_3_0
                 var inputOrders =
                     new System.Collections.Generic.List<Input.InformationManagementOrder>(
                         (inputInformation.Item as Input.InformationManagementOrders)
-                        .Order);
+                        .Order ?? new Input.InformationManagementOrder[0]);
                 // Only Success counts as done. Any other status keeps the order in the repeat
                 // file.
                 foreach (var managementOrderResponse in
@@ -98,7 +98,7 @@ namespace CALRAZO.Protocols.Solnonix_3_0
                 var inputOrders =
                     new System.Collections.Generic.List<Input.MonitorManagementOrder>(
                         (inputInformation.Item as Input.MonitorManagementOrders)
-                        .Order);
+                        .Order ?? new Input.MonitorManagementOrder[0]);
                 foreach (var managementOrderResponse in
                     outputInformation.MonitorConditionManagement.Where(
                         i => i.Status == ResponseStatusEnum.Success))
@@ -116,7 +116,7 @@ namespace CALRAZO.Protocols.Solnonix_3_0
                 var inputOrders =
                     new System.Collections.Generic.List<Input.SearchManagementOrder>(
                         (inputInformation.Item as Input.SearchManagementOrders)
-                        .Order);
+                        .Order ?? new Input.SearchManagementOrder[0]);
                 foreach (var managementOrderResponse in
                     outputInformation.SearchManagement.Select(r => r.Order).Where(
                         i => i.Status == ResponseStatusEnum.Success))

@@ -80,5 +80,15 @@ namespace CALRAZO.Tests.Protocols
             repeat = _protocol.DeserializeInput(new StringReader(_protocol.GetRepeatFile(new StringReader(searchInput), new StringReader(searchOutput))));
             Assert.Equal(new[] { "1" }, ((CALRAZO.Protocols.Solnonix_3_0.Schema.Input.SearchManagementOrders)repeat.Item).Order.Select(o => o.Id).ToArray());
         }
+
+        [Fact]
+        public void RepeatFileOfAnEmptyBatchIsEmpty()
+        {
+            var repeat = _protocol.GetRepeatFile(new StringReader(@"<Input version=""3.0""><InformationManagement /></Input>"),
+                new StringReader(@"<Output version=""3.0"" started=""2024-05-06T10:00:00"" processed=""2024-05-06T10:05:00"" orderCount=""0"" successCount=""0"" failCount=""0""><InformationManagement /></Output>"));
+
+            Assert.True(_protocol.ValidateInput(new StringReader(repeat)).IsValid);
+            Assert.Contains("<InformationManagement />", repeat);
+        }
     }
 }
