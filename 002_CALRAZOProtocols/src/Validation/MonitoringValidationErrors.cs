@@ -12,7 +12,7 @@ namespace CALRAZO.Protocols.Validation
         public const string MissingPersonToInform = "MissingPersonToInform";
         public const string InvalidPersonToInform = "InvalidPersonToInform";
         public const string MissingDateFrom = "MissingDateFrom";
-        public const string MissingDescription = "MissingDateFrom";
+        public const string MissingDescription = "MissingDescription";
 
         public static string InvaliDateFromFormat = "InvaliDateFromFormat";
         public static string InvaliDateToFormat = "InvaliDateToFormat";
