@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using FluentValidation;
 
 using CALRAZO.Entity;
@@ -87,6 +88,9 @@ namespace CALRAZO.Protocols.Warren_1_0.Entity.Validation
             RuleFor(o => o.DebtDateDeliveredByClient)
                 .Cascade(CascadeMode.StopOnFirstFailure)
                 .Matches(@"^\d\d\d\d-\d\d-\d\d$")
+                .When(x => ShouldValidate(x) && !string.IsNullOrEmpty(x.DebtDateDeliveredByClient))
+                    .WithResKey("InvalidFormat")
+                .Must(d => DateTime.TryParseExact(d, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out _))
                 .When(x => ShouldValidate(x) && !string.IsNullOrEmpty(x.DebtDateDeliveredByClient))
                     .WithResKey("InvalidFormat")
                 .Must(d => DateTime.Parse(d).Date <= DateTimeProvider.Now.Date)
