@@ -85,8 +85,8 @@ namespace CALRAZO.Protocols.Warren_1_0.Entity
       Debtor.ParseLines(columnValues);
 
       // Only operation code AddExecutiveWaitingRoomCase marks the obligation as executive;
-      // Enum.Parse throws if Code is null or does not match an enum name or value.
-      Obligation = new Obligation(GetOperationCode() == WarrenCommandCodeEnum.AddExecutiveWaitingRoomCase);
+      // a null Code or one that matches no enum name or value leaves it non-executive.
+      Obligation = new Obligation(Enum.TryParse(Code, out WarrenCommandCodeEnum operationCode) && operationCode == WarrenCommandCodeEnum.AddExecutiveWaitingRoomCase);
       Obligation.ParseLines(columnValues);
 
       NotificationData = new NotificationData();
