@@ -21,6 +21,7 @@ namespace CALRAZO.Protocols
     {
         private static readonly ILog _log = LogProvider.GetLogger(MethodBase.GetCurrentMethod().DeclaringType, "System.Object");
         private static Dictionary<Type, XmlSerializer> _serializers = new Dictionary<Type, XmlSerializer>();
+        private static readonly object _serializersLock = new object();
         private ValidationResult _validationResult = new ValidationResult();
 
         public XmlProtocolSerializer(Dictionary<Type, XmlSerializer> serializers)
@@ -177,16 +178,19 @@ namespace CALRAZO.Protocols
         {
             // The first request for a type builds an XmlSerializer and caches it, so later calls
             // reuse that instance and its lock.
-            if (_serializers.ContainsKey(type))
+            lock (_serializersLock)
             {
-                _log.Debug("Get serializer from cache for type: {0}", type.FullName);
-                return _serializers[type];
-            }
+                if (_serializers.ContainsKey(type))
+                {
+                    _log.Debug("Get serializer from cache for type: {0}", type.FullName);
+                    return _serializers[type];
+                }
 
-            _log.Debug("Creating new serializer for type: {0}", type.FullName);
-            XmlSerializer serializer = new XmlSerializer(type);
-            AddSerializer(serializer, type);
-            return serializer;
+                _log.Debug("Creating new serializer for type: {0}", type.FullName);
+                XmlSerializer serializer = new XmlSerializer(type);
+                AddSerializer(serializer, type);
+                return serializer;
+            }
         }
 
         private static void AddSerializer(XmlSerializer serializer, Type type)
