@@ -28,9 +28,9 @@ namespace CALRAZO.Validators.EntLib
 
         protected override void DoValidate(decimal objectToValidate, object currentTarget, string key, ValidationResults validationResults)
         {
-            // The separator comes from the current UI culture, while ToString below formats with
-            // the current culture, so the two cultures must agree.
-            string decimalSeparator = CultureInfo.CurrentUICulture.NumberFormat.NumberDecimalSeparator;
+            // The separator comes from the current culture, which ToString below also formats
+            // with.
+            string decimalSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             Regex regex;
 
             if (_maxDecimalDigitsCount == 0)
@@ -39,10 +39,9 @@ namespace CALRAZO.Validators.EntLib
             }
             else
             {
-                // The separator is put into the pattern unescaped. For example, with "." as
-                // separator and max 2, "12.34" matches, "12.345" does not, and "." matches any
-                // single character.
-                regex = new Regex(@"^-?[0-9]+(" + decimalSeparator + @"[0-9]{1," + _maxDecimalDigitsCount.ToString() + @"})?$");
+                // The separator is escaped before being put into the pattern. For example, with
+                // "." as separator and max 2, "12.34" matches and "12.345" does not.
+                regex = new Regex(@"^-?[0-9]+(" + Regex.Escape(decimalSeparator) + @"[0-9]{1," + _maxDecimalDigitsCount.ToString() + @"})?$");
             }
             // A decimal keeps its trailing zeros, so 1.500m formats as "1.500" and fails a 2-digit
             // limit.
