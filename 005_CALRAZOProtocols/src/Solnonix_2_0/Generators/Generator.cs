@@ -1698,7 +1698,7 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         {
             var success = GenerateAllSimpleResponses().ToList();
 
-            success.ForEach(x => x.ItemElementName = ServiceOrderItemChoiceType.UnsuspendInformation);
+            success.ForEach(x => x.ItemElementName = ServiceOrderItemChoiceType.UpdateInformation);
 
             return success.ToArray();
         }
