@@ -16,6 +16,9 @@ namespace Sabar2
             // Must follow the data binding so SelectedValue can match a configured Type; a saved
             // value carrying the verification suffix also ticks the checkbox.
             SelectedOperation = Program.Settings.DormeliaOperation;
+            // A saved operation that is not configured, such as an empty one, selects the first.
+            if (OperationCmb.SelectedIndex < 0)
+                OperationCmb.SelectedIndex = 0;
         }
 
         public static string GetOperationType()

@@ -143,5 +143,24 @@ namespace CALRAZO.Tests.Sabar2
 
             Assert.Equal(new[] { "UPD^V;LP;c1;ACME", "UPD^V;;c1;" }, File.ReadAllLines(path).Skip(1).Select(line => string.Join(";", line.Split(';').Take(4))).ToArray());
         }
+
+        /// <summary>
+        /// A saved operation that DormeliaFrm does not offer, such as an empty one, leaves the first
+        /// one chosen.
+        /// </summary>
+        [Fact]
+        public void DormeliaFrmChoosesTheFirstOperationForAnUnknownSavedOne()
+        {
+            var saved = Program.Settings.DormeliaOperation;
+            Program.Settings.DormeliaOperation = "";
+            try
+            {
+                Ui.Run(ui => Assert.Equal("ADD", DormeliaFrm.GetOperationType()));
+            }
+            finally
+            {
+                Program.Settings.DormeliaOperation = saved;
+            }
+        }
     }
 }
