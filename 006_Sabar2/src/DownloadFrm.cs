@@ -145,7 +145,7 @@ namespace Sabar2 {
                 // Reapplies the checkbox state and the interval chosen in the spinner before the
                 // list is refreshed.
                 autoRefreshChb_CheckedChanged(autoRefreshChb, EventArgs.Empty);
-                timer1.Start();
+                if(autoRefreshChb.Checked && Program.Service.IsLoged) timer1.Start();
                 Cursor.Current = Cursors.WaitCursor;
                 Application.DoEvents();
                 try {
@@ -381,6 +381,9 @@ namespace Sabar2 {
 
         private void DownloadFrm_FormClosed(object sender, FormClosedEventArgs e) {
             //Zapisanie sesji
+            Program.Service.FileProgressChanged -= Service_FileProgressChanged;
+            Program.Service.IsLogedChanged -= Service_IsLogedChanged;
+            timer1.Stop();
 
             Program.Settings.AutoRefreshJobs = autoRefreshChb.Checked;
             // Auto-refresh settings are saved on close; filter settings are saved in FormClosing.
@@ -448,6 +451,7 @@ namespace Sabar2 {
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e) {
             _working = true;
+            _workedFine = false;
             try {
                 _controller.Download(backgroundWorker1);
                 _workedFine = true;
@@ -509,6 +513,7 @@ namespace Sabar2 {
                 Wizard.FinishButton.Enabled = true;
                 Wizard.SelectedIndex = 2;
             } else {
+                _working = false;
                 _controller.Document = "";
                 Wizard.FinishButton.Enabled = true;
                 Wizard.BackButton.Enabled = true;

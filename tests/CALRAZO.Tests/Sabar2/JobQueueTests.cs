@@ -122,6 +122,12 @@ namespace CALRAZO.Tests.Sabar2
                 Assert.True(isListed(third));
                 Ui.Find<CheckBox>(queue, "autoRefreshChb").Checked = false;
 
+                // with auto refresh off, the timer stays off when the list is shown again
+                wizard.NextButton.PerformClick();
+                ui.WaitFor(() => wizard.SelectedIndex == 2);
+                wizard.BackButton.PerformClick();
+                Assert.False(timer.Enabled);
+
                 Ui.Find<CheckBox>(queue, "cbDownloadFilterWaitingJobs").Checked = false;
                 Assert.False(listed());
                 Ui.Find<CheckBox>(queue, "cbDownloadFilterWaitingJobs").Checked = true;
