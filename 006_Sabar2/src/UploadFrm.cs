@@ -82,10 +82,11 @@ namespace Sabar2
                     }
                 });
 
-            Process();
+            if (protocol != null)
+                Process();
             // Read by UploadFrm_Load: the wizard jumps straight to the upload page only for a
             // loaded, valid document with upload requested.
-            doUpload = protocol.Document != null && protocol.ValidationResult.IsValid && upload;
+            doUpload = protocol != null && protocol.Document != null && protocol.ValidationResult.IsValid && upload;
         }
 
         private void Service_IsLogedChanged(object sender, EventArgs e)
@@ -567,6 +568,8 @@ namespace Sabar2
             // Keeps the form open while the worker is uploading; _working is cleared in
             // RunWorkerCompleted.
             e.Cancel = _working;
+            if (_working)
+                return;
 
             if (protocol != null)
                 protocol.CleanUp();
