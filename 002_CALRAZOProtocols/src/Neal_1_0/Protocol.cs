@@ -222,11 +222,13 @@ namespace CALRAZO.Protocols.Neal_1_0
             StringBuilder contents = new StringBuilder();
             Serialize(new StringWriter(contents), output.Select(o => o.Orders).ToList());
             // Empty lines, including the StartLine padding, are dropped before the comment lines
-            // are merged back in.
+            // are merged back in; the padding is written again in front of them.
             List<string> protocolLines = contents.ToString().Split(new[] {Environment.NewLine},
                 StringSplitOptions.RemoveEmptyEntries).ToList();
 
             _reader.MergeWithCommentLines(protocolLines);
+            for (int i = 0; i < StartLine; i++)
+                writer.WriteLine();
             protocolLines.ForEach(x => { writer.WriteLine(x); });
         }
 

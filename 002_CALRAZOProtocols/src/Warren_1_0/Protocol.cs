@@ -214,10 +214,16 @@ namespace CALRAZO.Protocols.Warren_1_0
             // merged back into them.
             SerlializeOutputWithoutCommentLine(outputWriter, output.Cases.ToList());
 
-            // RemoveEmptyEntries also drops the StartLine blank lines written by the helper. Only
-            // data lines and merged comment lines reach the writer.
+            // RemoveEmptyEntries also drops the StartLine blank lines written by the helper, so
+            // the comment lines merge by their place among the data lines; the blank lines are
+            // written again in front of them.
             var orderLines = outputBuilder.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries).ToList();
             _reader.MergeWithCommentLines(orderLines);
+
+            for (var i = 0; i < StartLine; i++)
+            {
+                writer.WriteLine();
+            }
 
             for (var i = 0; i < orderLines.Count; i++)
             {
