@@ -74,6 +74,8 @@ namespace CALRAZO.Tests.Protocols
             Assert.False(_protocol.CanRead(new StringReader(Input + Environment.NewLine + Row("XYZ", "c9", "o9"))));
             Assert.False(_protocol.CanRead(new StringReader(Solnonix21Tests.Input)));
             Assert.Equal("2.0", new ProtocolFactory().CreateProtocolByFile(Input, null).ProtocolInfo.Version);
+            // blank lines are skipped, as the reader skips them
+            Assert.True(_protocol.CanRead(new StringReader(Lines(Row("ADD", "c1", "o1"), "", " ", Row("RMV", "c3", "")))));
         }
 
         [Fact]
@@ -113,6 +115,21 @@ namespace CALRAZO.Tests.Protocols
         }
 
         [Fact]
+        public void ConvertsTheConsumersBirthdayAndEachMergedLinesOwnFlags()
+        {
+            // the first line asks to verify the case and suspends its obligation; the second, merged, has no flags
+            var input = Lines(Row("ADD^VF", "c1", "o1", "2030-01-31").Replace(";;44051401358;", ";1944-05-14;44051401358;"),
+                Row("ADD", "c1", "o2").Replace(";;44051401358;", ";1944-05-14;44051401358;"));
+            var output = new StringWriter();
+            _protocol.ConvertInputToSolnonix(new StringReader(input), output);
+
+            var addCase = XDocument.Parse(output.ToString()).Root.Element("ServiceOrders").Descendants("AddCase").Single();
+            Assert.Equal("1944-05-14", addCase.Descendants("Birthday").Single().Value);
+            Assert.NotNull(addCase.Element("VerifyResult"));
+            Assert.Equal(new[] { "2030-01-31", null }, addCase.Descendants("CaseObligation").Select(o => (string)o.Element("SuspendedTo")));
+        }
+
+        [Fact]
         public void WritesServiceResponsesWithTheirResults()
         {
             var lines = Output(_protocol, ServiceOutput);
@@ -124,6 +141,9 @@ namespace CALRAZO.Tests.Protocols
             Assert.Equal(new[] { "ADD^V", "CM", "c1", "Jan", "Kowalski", "44051401358", "o1", "Faktura", "50", "S", "" },
                 new[] { 0, 1, 2, 13, 15, 22, 26, 27, 29, 41, 42 }.Select(i => added[i]));
             Assert.Equal("RMV;;c3;" + new string(';', 38) + "F;Nieznana sprawa", lines[2]);
+            // the additional columns are separated by the file's separator too
+            var piped = new ProtocolFactory().CreateProtocol("DORMELIA", "2.0", new Dictionary<string, string> { { CsvProtocol.CsvSeparator, "|" }, { CsvProtocol.CsvAdditionalColumnCount, "2" } });
+            Assert.Equal("RMV||c3|" + new string('|', 38) + "F|Nieznana sprawa||", Output(piped, ServiceOutput)[2]);
 
             // the obligation added without the client's id is left out with a warning
             var warning = Assert.Single(_protocol.ValidateOutput(new StringReader(ServiceOutput)).Details);
