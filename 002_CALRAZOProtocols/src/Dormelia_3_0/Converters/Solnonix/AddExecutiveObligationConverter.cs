@@ -32,11 +32,11 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
 
         public Order ToDormelia(AddExecutiveObligation solnonixObject)
         {
-            // Orders built from the partner side always get code "OBL" and data type "ST".
+            // Orders built from the partner side always get code "OBL" and data type "EX".
             return new Order
                        {
                            Code = "OBL",
-                           DataType = "ST",
+                           DataType = "EX",
                            DataTypeObject = _obligationConverter.ToDormelia(solnonixObject),
                            Id = solnonixObject.UserId
                        };

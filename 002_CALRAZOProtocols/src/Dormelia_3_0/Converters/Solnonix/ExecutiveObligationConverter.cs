@@ -42,8 +42,8 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
             if (result.Debt != null) result.Debt.Currency = dormeliaObject.Currency;
 
             result.CallSent = dormeliaObject.CallSent.ToDate();
-            // Objections must not be null; a value in the "no" word list sets NoObjections.
-            if(HasObjections(dormeliaObject.Objections))result.Objections = dormeliaObject.Objections;
+            // A null Objections or a value in the "no" word list sets NoObjections.
+            if(dormeliaObject.Objections != null && HasObjections(dormeliaObject.Objections))result.Objections = dormeliaObject.Objections;
             else result.NoObjections = true;
             result.PaymentDate = dormeliaObject.PaymentDate.ToDate();
             result.Proceedings = dormeliaObject.Proceedings;

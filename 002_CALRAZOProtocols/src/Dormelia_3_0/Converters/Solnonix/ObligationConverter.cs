@@ -51,8 +51,8 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
             }
 
             // Objections are sent verbatim unless the text is one of the helper's "no" words, then
-            // only the no-objections flag is set. A null objections string throws.
-            if (HasObjections(dormeliaObject.Objections))
+            // only the no-objections flag is set, as it is for a null objections string.
+            if (dormeliaObject.Objections != null && HasObjections(dormeliaObject.Objections))
             {
                 solnonixObject.Objections = dormeliaObject.Objections;
             }
