@@ -28,10 +28,10 @@ namespace CALRAZO.Tests.Protocols
 
         private readonly IProtocol _protocol = new ProtocolFactory().CreateProtocol("DORMELIA", "3.0", null);
 
-        private string ConvertOutput()
+        private string ConvertOutput(string solnonixOutput = SolnonixOutput)
         {
             var writer = new StringWriter();
-            _protocol.ConvertSolnonixToOutput(new StringReader(SolnonixOutput), writer);
+            _protocol.ConvertSolnonixToOutput(new StringReader(solnonixOutput), writer);
             return writer.ToString();
         }
 
@@ -97,6 +97,29 @@ namespace CALRAZO.Tests.Protocols
                 "OBL;ST;;OBL1;;;;;;PLN;100,50;;2020-01-10;;;2020-02-01;Faktura;FV/1/2020",
                 "RMC;;;4;E;Unknown case;3;;"
             }, ConvertOutput().Split(new[] { System.Environment.NewLine }, System.StringSplitOptions.RemoveEmptyEntries));
+        }
+
+        [Fact]
+        public void OutputWithoutAddressesOrDebtConvertsAndNamesTheExecutiveTitle()
+        {
+            var output = SolnonixOutput.Replace("<Address><Line>ul. Polna 1</Line></Address><MailingAddress><Line>ul. Polna 1</Line></MailingAddress>", "")
+                .Replace("<Obligations>", "<AlimonyObligations><AlimonyObligation userID=\"OBL2\"><Title>2019-12</Title><PaymentDate>2020-01-10</PaymentDate><Arrears>50</Arrears><NoObjections>true</NoObjections></AlimonyObligation></AlimonyObligations>" +
+                    "<ExecutiveObligations><ExecutiveObligation userID=\"OBL3\"><Type>Sentence</Type><Date>2019-11-05</Date><CallSent>2020-02-01</CallSent><PaymentDate>2020-01-10</PaymentDate><Arrears>70</Arrears><NoObjections>true</NoObjections></ExecutiveObligation></ExecutiveObligations><Obligations>");
+
+            var lines = ConvertOutput(output).Split(new[] { System.Environment.NewLine }, System.StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(new[]
+            {
+                "ADC;CM;;1;S;;;;;Jan;;Kowalski;PESEL;80010112345;;;;;;;;;;",
+                "OBL;AL;;OBL2;;;;;;PLN;50,00;;2020-01-10;;;;2019-12",
+                "OBL;EX;;OBL3;;;;;;PLN;70,00;;2020-01-10;;;2020-02-01;Wyrok;;;2019-11-05"
+            }, new[] { lines[0], lines[2], lines[3] });
+        }
+
+        [Fact]
+        public void CaseTakesOnlyOneNotification()
+        {
+            var detail = Assert.Single(_protocol.ValidateInput(new StringReader(Input.Replace("NTC;NR;;", "NTC;NR;;N1;;;;;a;b;;;c@example.com\nNTC;NR;;N2"))).Details);
+            Assert.Equal(new object[] { 1, "Dozwolone jest tylko jedno powiadomienie." }, new object[] { detail.LineNumber, detail.Message });
         }
 
         [Fact]
