@@ -37,7 +37,7 @@ namespace CALRAZO.Protocols.Lorbetec_3_0.Entity.Validation
             RuleFor(x => x.SearchCriteria)
                 .Cascade(CascadeMode.StopOnFirstFailure)
                 .NotEmpty().When(x => x.Code != "5").WithResKey("InvalidSearchCriteria")
-                .Matches(@"^\d{11}$").When(x => x.Code == "1" || x.Code == "7").WithResKey("InvalidSearchCriteria");
+                .Matches(@"^\d{11}$").When(x => x.Code == "1" || x.Code == "7", ApplyConditionTo.CurrentValidator).WithResKey("InvalidSearchCriteria");
 
             RuleFor(x => x.Extensions)
                 .Cascade(CascadeMode.StopOnFirstFailure)

@@ -42,10 +42,10 @@ namespace CALRAZO.Protocols.Neal_1_0.Entity.Validation
 				.When(p => !String.IsNullOrEmpty(p.Line1))
 				.WithResKey("InvalidLength")
 				.NotEmpty()
-				.When(p => !String.IsNullOrEmpty(p.Line2) || !String.IsNullOrEmpty(p.Line3) || !String.IsNullOrEmpty(p.Line4))
+				.When(p => !String.IsNullOrEmpty(p.Line2) || !String.IsNullOrEmpty(p.Line3) || !String.IsNullOrEmpty(p.Line4), ApplyConditionTo.CurrentValidator)
 				.WithResKey("NotEmpty")
 				.Must(ContainsZipCode)
-				.When(a => IsValidCountryCode(a.CountryCode))
+				.When(a => IsValidCountryCode(a.CountryCode), ApplyConditionTo.CurrentValidator)
 				.WithResKey("InvalidZipCode");
 
 			//Line2
@@ -68,7 +68,7 @@ namespace CALRAZO.Protocols.Neal_1_0.Entity.Validation
 				.When(p => !String.IsNullOrEmpty(p.Line4))
 				.WithResKey("NotEmpty")
 				.Length(1, MaximumAddressLineLength)
-				.When(p => !String.IsNullOrEmpty(p.Line3))
+				.When(p => !String.IsNullOrEmpty(p.Line3), ApplyConditionTo.CurrentValidator)
 				.WithResKey("InvalidLength");
 
 			//Line4

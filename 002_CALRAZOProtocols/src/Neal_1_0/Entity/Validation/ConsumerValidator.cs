@@ -61,7 +61,7 @@ namespace CALRAZO.Protocols.Neal_1_0.Entity.Validation
 					.NotEmpty()
 					.WithResKey("NotEmpty")
 					.Length(11)
-					.When(x => x.ConsumerIdentityNumberType.TrimmedOrNull() == null || x.ConsumerIdentityNumberType.TrimmedOrNull().ToUpper() == "PESEL")
+					.When(x => x.ConsumerIdentityNumberType.TrimmedOrNull() == null || x.ConsumerIdentityNumberType.TrimmedOrNull().ToUpper() == "PESEL", ApplyConditionTo.CurrentValidator)
 					.WithResKey("PeselLengthMustBeValid")
 					.Length(1, 32)
 				.WithResKey("InvalidLength");

@@ -47,7 +47,7 @@ namespace CALRAZO.Protocols.Neal_1_0.Entity.Validation
                 .Cascade(CascadeMode.StopOnFirstFailure)
                 .Length(0, 32).WithResKey("InvalidLength").When(x => x.OtherReason.TrimmedOrNull() != null)
                 .NotEmpty().WithResKey("CustomReasonCantBeNullWhenReasonIsOther")
-                .When(x => x.Reason == "4");
+                .When(x => x.Reason == "4", ApplyConditionTo.CurrentValidator);
 
             RuleFor(x => x.PaidDate)
                 .Cascade(CascadeMode.StopOnFirstFailure)
