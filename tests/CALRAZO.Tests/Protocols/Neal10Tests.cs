@@ -65,6 +65,9 @@ namespace CALRAZO.Tests.Protocols
             // the debt amount 120,50 reads as 120.50: no more than a total debt of 120.5, more than one of 120.49
             Assert.Empty(_protocol.ValidateInput(new StringReader(Line("1", "c1", "o1").Replace("100.00;150.00", "120,50;120.5"))).Details);
             Assert.Equal(35, Assert.Single(_protocol.ValidateInput(new StringReader(Line("1", "c1", "o1").Replace("100.00;150.00", "120,50;120.49"))).Details).ColumnNumber);
+            // an address of one line, an empty debt amount and a paid date that is no date are each reported
+            var faulty = Line("1", "c1", "o1").Replace("ul. Polna 1;00-950 Warszawa", "00-950 Warszawa;").Replace(";100.00;", ";;").Replace(Paid, "x");
+            Assert.Equal(new[] { 19, 35, 39 }, _protocol.ValidateInput(new StringReader(faulty)).Details.Select(d => d.ColumnNumber).ToArray());
         }
 
         [Fact]

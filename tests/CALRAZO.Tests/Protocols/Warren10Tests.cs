@@ -40,9 +40,10 @@ namespace CALRAZO.Tests.Protocols
             Assert.Equal(new[] { "3:6", "4:26", "4:50" }, result.Details.Select(d => d.LineNumber + ":" + d.ColumnNumber).ToArray());
             Assert.Equal(new[] { "Field is required", "Field is required", "ZipCode is invalid" }, result.Details.Select(d => d.Message).ToArray());
 
-            // A line that can't be parsed (its code is not a command) stops the read with its error.
-            var unreadable = new CALRAZO.Protocols.Warren_1_0.Protocol().ValidateInput(new StringReader(Case + "\nX;;;;;case-2\n" + Case));
-            Assert.Equal(2, Assert.Single(unreadable.Details).LineNumber);
+            // A code that is not a command or none is reported in its column, and so is an impossible debt date.
+            Assert.Equal(new[] { "2:1", "2:1", "2:31" }, new[] { "X" + Case.Substring(1), Case.Substring(1), Case.Replace("2024-05-01", "2024-02-30") }
+                .Select(line => Assert.Single(new CALRAZO.Protocols.Warren_1_0.Protocol().ValidateInput(new StringReader(Case + "\n" + line + "\n" + Case)).Details))
+                .Select(d => d.LineNumber + ":" + d.ColumnNumber).ToArray());
         }
 
         [Fact]
