@@ -3,6 +3,7 @@ using FluentValidation;
 using System.Text.RegularExpressions;
 using CALRAZO.Protocols.Helpers;
 using CALRAZO.Protocols.Validation;
+using CALRAZO.Protocols.Validation.Helpers;
 using CALRAZO.Protocols.Dormelia_3_0.Entity.DataTypes;
 
 namespace CALRAZO.Protocols.Dormelia_3_0.Validation
@@ -35,10 +36,10 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Validation
         // The When guard skips the check when CallSent is null or not shaped yyyy-MM-dd, so such
         // values pass this rule. The comparison is strict: a date exactly 30 days before today
         // fails, and 31 days before passes.
-        RuleFor(p => p.CallSent).Must(s => DateTime.Today.AddDays(-30) > s.ToDate()).When(p => p.CallSent != null && Regex.IsMatch(p.CallSent, @"^\d\d\d\d-\d\d-\d\d$")).WithResKey("CallSentDateIsInvalid");
+        RuleFor(p => p.CallSent).Must(s => ValidationHelper.IsDate(s) && DateTime.Today.AddDays(-30) > s.ToDate()).When(p => p.CallSent != null && Regex.IsMatch(p.CallSent, @"^\d\d\d\d-\d\d-\d\d$")).WithResKey("CallSentDateIsInvalid");
             // Same pattern with a 60-day margin. A payment dated 60 days ago fails, and one dated
             // 61 days ago passes.
-            RuleFor(p => p.PaymentDate).Must(s => DateTime.Today.AddDays(-60) > s.ToDate()).When(p => p.PaymentDate != null && Regex.IsMatch(p.PaymentDate, @"^\d\d\d\d-\d\d-\d\d$")).WithResKey("PaymentDateIsInvalid");
+            RuleFor(p => p.PaymentDate).Must(s => ValidationHelper.IsDate(s) && DateTime.Today.AddDays(-60) > s.ToDate()).When(p => p.PaymentDate != null && Regex.IsMatch(p.PaymentDate, @"^\d\d\d\d-\d\d-\d\d$")).WithResKey("PaymentDateIsInvalid");
         }
     }
 }

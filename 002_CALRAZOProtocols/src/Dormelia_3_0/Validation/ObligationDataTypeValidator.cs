@@ -50,10 +50,10 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Validation
                     var format = new DateTimeFormatInfo
                     { ShortDatePattern = "yyyy-MM-dd" };
                     DateTime dt;
-                    // A value that has the right shape but is not a real calendar date passes this
+                    // A value that has the right shape but is not a real calendar date fails this
                     // rule.
                     if (!DateTime.TryParse(o, format, DateTimeStyles.None, out dt))
-                        return true;
+                        return false;
                     // Must be strictly before today minus 30 days in local time. A call sent
                     // exactly 30 days ago fails.
                     return DateTime.Today.AddDays(-30) > dt;
@@ -68,7 +68,7 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Validation
                     { ShortDatePattern = "yyyy-MM-dd" };
                     DateTime dt;
                     if (!DateTime.TryParse(o, format, DateTimeStyles.None, out dt))
-                        return true;
+                        return false;
                     // Payment must be more than 60 days past. A payment exactly 60 days ago fails.
                     return DateTime.Today.AddDays(-60) > dt;
                 })

@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 using FluentValidation;
 using CALRAZO.Protocols.Helpers;
 using CALRAZO.Protocols.Validation;
+using CALRAZO.Protocols.Validation.Helpers;
 using CALRAZO.Protocols.Dormelia_3_0.Entity;
 
 namespace CALRAZO.Protocols.Dormelia_3_0.Validation
@@ -31,7 +32,7 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Validation
                .Matches(@"^\d\d\d\d-\d\d-\d\d$")
                .WithResKey("InvalidFormat")
                .When(o => this.ShouldCheckSuspension(o))
-               .Must(s => s.ToDate() >= DateTime.Today)
+               .Must(s => ValidationHelper.IsDate(s) && s.ToDate() >= DateTime.Today)
                .WithResKey("IncorrectSuspendFromDate")
                .When(o => this.ShouldCheckSuspension(o))
                 ;
@@ -44,7 +45,7 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Validation
                 .Matches(@"^\d\d\d\d-\d\d-\d\d$")
                 .WithResKey("InvalidFormat")
                 .When(o => this.ShouldCheckSuspension(o))
-                .Must((o, s) => s.ToDate() > DateTime.Today && s.ToDate() > (string.IsNullOrEmpty(o.SuspendedFrom) || !Regex.IsMatch(o.SuspendedFrom, @"^\d\d\d\d-\d\d-\d\d$") ? DateTime.MinValue : o.SuspendedFrom.ToDate()))
+                .Must((o, s) => ValidationHelper.IsDate(s) && s.ToDate() > DateTime.Today && s.ToDate() > (string.IsNullOrEmpty(o.SuspendedFrom) || !Regex.IsMatch(o.SuspendedFrom, @"^\d\d\d\d-\d\d-\d\d$") || !ValidationHelper.IsDate(o.SuspendedFrom) ? DateTime.MinValue : o.SuspendedFrom.ToDate()))
                 .WithResKey("IncorrectSuspendToDate")
                 .When(o => this.ShouldCheckSuspension(o))
                 ;

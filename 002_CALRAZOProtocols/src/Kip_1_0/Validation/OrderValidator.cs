@@ -2,6 +2,7 @@ using FluentValidation;
 using CALRAZO.Protocols.Helpers;
 using CALRAZO.Protocols.Kip_1_0.Entity;
 using CALRAZO.Protocols.Kip_1_0.Entity.DataTypes;
+using CALRAZO.Protocols.Validation.Helpers;
 using System;
 using System.Text.RegularExpressions;
 
@@ -21,12 +22,12 @@ namespace CALRAZO.Protocols.Kip_1_0.Validation
             // from date may be today but not earlier.
             RuleFor(o => o.SuspendedFrom).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithResKey("NotEmpty").When(o => o.Code?.ToUpper() == "03")
                                          .Matches(@"^\d\d\d\d-\d\d-\d\d$").WithResKey("InvalidFormat").When(o => o.Code?.ToUpper() == "03")
-                                         .Must(s => s.ToDate() >= DateTime.Today).WithResKey("IncorrectSuspendFromDate").When(o => o.Code?.ToUpper() == "03");
+                                         .Must(s => ValidationHelper.IsDate(s) && s.ToDate() >= DateTime.Today).WithResKey("IncorrectSuspendFromDate").When(o => o.Code?.ToUpper() == "03");
             // The to date must be after today and after the from date; a missing or malformed from
             // date compares as DateTime.MinValue, so only the today check bites.
             RuleFor(o => o.SuspendedTo).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithResKey("NotEmpty").When(o => o.Code?.ToUpper() == "03")
                                          .Matches(@"^\d\d\d\d-\d\d-\d\d$").WithResKey("InvalidFormat").When(o => o.Code?.ToUpper() == "03")
-                                         .Must((o, s) => s.ToDate() > DateTime.Today && s.ToDate() > (string.IsNullOrEmpty(o.SuspendedFrom) || !Regex.IsMatch(o.SuspendedFrom, @"^\d\d\d\d-\d\d-\d\d$") ? DateTime.MinValue : o.SuspendedFrom.ToDate()))
+                                         .Must((o, s) => ValidationHelper.IsDate(s) && s.ToDate() > DateTime.Today && s.ToDate() > (string.IsNullOrEmpty(o.SuspendedFrom) || !Regex.IsMatch(o.SuspendedFrom, @"^\d\d\d\d-\d\d-\d\d$") || !ValidationHelper.IsDate(o.SuspendedFrom) ? DateTime.MinValue : o.SuspendedFrom.ToDate()))
                                          .WithResKey("IncorrectSuspendToDate").When(o => o.Code?.ToUpper() == "03");
             RuleFor(o => o.SuspensionFlag).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithResKey("NotEmpty").When(o => o.Code?.ToUpper() == "03")
                                          .Must(s => SuspensionCode.Codes.Contains(s)).WithResKey("InvalidSuspensionCode").When(o => o.Code?.ToUpper() == "03");
