@@ -95,10 +95,9 @@ namespace CALRAZO.Protocols.Dorvitec_1_0
 
 		public void ConvertInputToSolnonix(TextReader input, TextWriter output)
 		{
-			// Rows that failed to map are passed on with a null Record, so the converter receives
-			// them as nulls.
+			// Rows that failed to map are skipped, so only mapped records reach the converter.
 			var readerResults = _reader.ReadRecords<Obligation>(input);
-			var data = _converter.Convert(readerResults.Select(r => r.Record));
+			var data = _converter.Convert(readerResults.Where(r => r.Record != null).Select(r => r.Record));
 			_xmlProtocolSerializer.Serialize(output, data);
 		}
 
