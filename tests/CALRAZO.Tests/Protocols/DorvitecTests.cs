@@ -36,6 +36,10 @@ namespace CALRAZO.Tests.Protocols
             var detail = Assert.Single(Create().ValidateInput(new StringReader(Input.Replace(";250;", ";abc;"))).Details);
 
             Assert.Equal(new[] { 2, 20 }, new[] { detail.LineNumber, detail.ColumnNumber });
+            var output = new StringWriter();
+            Create().ConvertInputToSolnonix(new StringReader(Input.Replace(";250;", ";abc;")), output);
+            var cases = new CALRAZO.Protocols.Solnonix_2_1.Protocol().DeserializeInput(new StringReader(output.ToString()), true).ServiceOrders.Select(o => ((AddCaseType)o.Item).Case).ToArray();
+            Assert.Equal(new[] { "Z1", "Z3" }, cases.SelectMany(c => c.CaseObligations.Items.Cast<CaseObligationsTypeCaseObligation>()).Select(o => o.IDProperty).ToArray());
         }
 
         [Fact]

@@ -62,11 +62,23 @@ namespace CALRAZO.Tests.Protocols
         [InlineData("CASE1;04;02;2024-05-06;10:00;;;;;01;PLN;100,50;01;;2020-01-10;2020-02-01;01;Jan;Kowalski", "CASE1;04;02;2024-05-06;10:00;;;;;01;PLN;100,50;01;;2020-01-10;2020-02-01;01;Jan;", 4, 19, "Nazwisko: pole jest wymagane.")]
         [InlineData("CASE1;01;02;2024-05-06;10:00;02;;;;01;PLN;100,50;01;;2020-01-10", "CASE1;01;02;2024-05-06;10:00;02;;;;01;PLN;100,50;01;;10.01.2020", 1, 15, "Termin płatności: niepoprawny format.")]
         [InlineData("CASE1;05;02;2024-05-06;10:00;;;;;" + Obligation + ";" + Consumer, "CASE1", 5, 0, "Wiersz ma za mało kolumn.")]
+        [InlineData("CASE1;01;02;2024-05-06;10:00;02;;;;01;PLN;100,50", "CASE1;01;02;2024-05-06;10:00;02;;;;01;PLN;", 1, 12, "Zaległość: pole jest wymagane.")]
+        [InlineData("CASE1;04;02;2024-05-06;10:00;;;;;" + Obligation + ";01;Jan;Kowalski;80010112345;do;ABC123456;PL;01;", "CASE1;04;02;2024-05-06;10:00;;;;;" + Obligation + ";01;Jan;Kowalski;80010112345;do;ABC123456;PL;;", 4, 24, "Kod adresu: pole jest wymagane.")]
+        [InlineData("CASE1;04;02;2024-05-06;10:00;;;;;01;PLN;100,50;01;;2020-01-10;2020-02-01", "CASE1;04;02;2024-05-06;10:00;;;;;01;PLN;100,50;01;;2020-01-10;x2020-02-01", 4, 16, "Data wezwania do zapłaty: niepoprawny format.")]
+        [InlineData("CASE1;05;02;2024-05-06;10:00;;;;;01;PLN;100,50;01;;2020-01-10", "CASE1;05;02;2024-05-06;10:00;;;;;01;PLN;100,50;01;;2020-02-30", 5, 15, "Termin płatności: data musi być wcześniejsza niż 60 dni przed dniem dzisiejszym.")]
         public void ErrorsNameTheirLineColumnAndField(string valid, string invalid, int line, int column, string message)
         {
             var detail = Assert.Single(_protocol.ValidateInput(new StringReader(Input.Replace(valid, invalid))).Details);
 
             Assert.Equal(new object[] { line, column, message }, new object[] { detail.LineNumber, detail.ColumnNumber, detail.Message });
+        }
+
+        [Fact]
+        public void ASuspensionDateThatIsNoDayIsAnErrorOfItsColumn()
+        {
+            var detail = Assert.Single(_protocol.ValidateInput(new StringReader(Input.Replace(Suspension, "2099-02-30;2099-12-31;02"))).Details);
+
+            Assert.Equal(new object[] { 3, 7, "Zawieszone od: data nie może być wcześniejsza niż dzisiejsza." }, new object[] { detail.LineNumber, detail.ColumnNumber, detail.Message });
         }
 
         [Fact]

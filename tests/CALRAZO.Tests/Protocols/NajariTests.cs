@@ -54,6 +54,10 @@ namespace CALRAZO.Tests.Protocols
 
             Assert.Equal(new[] { 2, 9 }, new[] { detail.LineNumber, detail.ColumnNumber });
             Assert.False(Create().CanRead(new StringReader(file)));
+            var output = new StringWriter();
+            Create().ConvertInputToSolnonix(new StringReader(file), output);
+            var cases = new CALRAZO.Protocols.Solnonix_2_1.Protocol().DeserializeInput(new StringReader(output.ToString()), true).ServiceOrders.Select(o => ((AddCaseType)o.Item).Case).ToArray();
+            Assert.Equal(new[] { "FV/1", "FV/3" }, cases.SelectMany(c => c.CaseObligations.Items.Cast<CaseObligationsTypeCaseObligation>()).Select(o => o.IDProperty).ToArray());
         }
 
         [Fact]
