@@ -100,7 +100,7 @@ namespace CALRAZO.Protocols.Norrilia_1_0
             var outputObject = DeserializeOutput(output, validate: true);
             if (inputObject.Item is InformationManagementOrders)
             {
-                var orderList = new List<InformationManagementOrder>((inputObject.Item as InformationManagementOrders).OrderList);
+                var orderList = new List<InformationManagementOrder>((inputObject.Item as InformationManagementOrders).OrderList ?? new InformationManagementOrder[0]);
                 // Throws if the response has no InformationManagement list.
                 foreach (var informationManagementOrderResponse in outputObject.InformationManagement.Where(i => i.Status == ResponseStatusEnum.Success))
                 {

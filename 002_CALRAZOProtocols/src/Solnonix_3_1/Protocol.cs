@@ -94,7 +94,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1
 			{
 				// Works on a copy of the order array, so the input's own array is not changed
 				// while matching.
-				List<InformationManagementOrder> orders = new List<InformationManagementOrder>((solnonixInput.Item as InformationManagementOrders).Order);
+				List<InformationManagementOrder> orders = new List<InformationManagementOrder>((solnonixInput.Item as InformationManagementOrders).Order ?? new InformationManagementOrder[0]);
 				foreach (var item in solnonixOutput.InformationManagement.Where(i => i.Status == ResponseStatusEnum.Success))
 				{
 					// Every order sharing a successful Id is dropped. For example, orders with Ids
@@ -107,7 +107,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1
 			}
 			else if (solnonixInput.Item is MonitorManagementOrders)
 			{
-				List<MonitorManagementOrder> orders = new List<MonitorManagementOrder>((solnonixInput.Item as MonitorManagementOrders).Order);
+				List<MonitorManagementOrder> orders = new List<MonitorManagementOrder>((solnonixInput.Item as MonitorManagementOrders).Order ?? new MonitorManagementOrder[0]);
 				foreach (var item in solnonixOutput.MonitorConditionManagement.Where(i => i.Status == ResponseStatusEnum.Success))
 				{
 					orders.RemoveAll(i => i.Id == item.Id);
@@ -116,7 +116,7 @@ namespace CALRAZO.Protocols.Solnonix_3_1
 			}
 			else if (solnonixInput.Item is SearchManagementOrders)
 			{
-				List<SearchManagementOrder> orders = new List<SearchManagementOrder>((solnonixInput.Item as SearchManagementOrders).Order);
+				List<SearchManagementOrder> orders = new List<SearchManagementOrder>((solnonixInput.Item as SearchManagementOrders).Order ?? new SearchManagementOrder[0]);
 				foreach (var item in solnonixOutput.SearchManagement.Where(i => i.Status == ResponseStatusEnum.Success))
 				{
 					orders.RemoveAll(i => i.Id == item.Id);

@@ -77,7 +77,7 @@ namespace CALRAZO.Protocols.Solnonix_3_2
 
             if (inputData.Item is InformationManagementOrders)
             {
-                var inputList = (inputData.Item as InformationManagementOrders).Order.ToList();
+                var inputList = ((inputData.Item as InformationManagementOrders).Order ?? new InformationManagementOrder[0]).ToList();
                 // RemoveAll removes every order with that Id, so duplicate Ids in the input all go
                 // at once.
                 foreach (var item in outputData.InformationManagement.Where(i => i.Status == ResponseStatusEnum.Success))
@@ -89,7 +89,7 @@ namespace CALRAZO.Protocols.Solnonix_3_2
             }
             else if (inputData.Item is MonitorManagementOrders)
             {
-                var inputList = (inputData.Item as MonitorManagementOrders).Order.ToList();
+                var inputList = ((inputData.Item as MonitorManagementOrders).Order ?? new MonitorManagementOrder[0]).ToList();
                 foreach (var item in outputData.MonitorConditionManagement.Where(i => i.Status == ResponseStatusEnum.Success))
                 {
                     inputList.RemoveAll(i => i.Id == item.Id);
@@ -98,7 +98,7 @@ namespace CALRAZO.Protocols.Solnonix_3_2
             }
             else if (inputData.Item is SearchManagementOrders)
             {
-                var inputList = (inputData.Item as SearchManagementOrders).Order.ToList();
+                var inputList = ((inputData.Item as SearchManagementOrders).Order ?? new SearchManagementOrder[0]).ToList();
                 foreach (var item in outputData.SearchManagement.Where(i => i.Status == ResponseStatusEnum.Success))
                 {
                     inputList.RemoveAll(i => i.Id == item.Id);
