@@ -45,7 +45,7 @@ namespace CALRAZO.Protocols.Norrilia_1_0.Schema.Input
         /// </summary>
         [XmlAttribute("transferToArbitrationStageMethod")]
         [DefaultValue(ActionTrigerEnum.Manual)]
-        public ActionTrigerEnum TransferToArbitrationStageMethod { get; set; }
+        public ActionTrigerEnum TransferToArbitrationStageMethod { get; set; } = ActionTrigerEnum.Manual;
 
         /// <summary>
         /// Always written, including zero, because it has no default or Specified flag.
