@@ -229,7 +229,7 @@ namespace CALRAZO.Protocols.Solnonix_2_1.Generators
         private static ServiceResponseType[] GenerateUnsuspendInformationResponses()
         {
             List<ServiceResponseType> responses = GenerateAllSimpleResponses().ToList();
-            responses.ForEach(x => x.ItemElementName = ServiceOrderChoiceType.UpdateInformation);
+            responses.ForEach(x => x.ItemElementName = ServiceOrderChoiceType.UnsuspendInformation);
             return responses.ToArray();
         }
 
