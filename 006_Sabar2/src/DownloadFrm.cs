@@ -522,7 +522,7 @@ namespace Sabar2 {
         }
 
         private void DownloadFrm_FormClosing(object sender, FormClosingEventArgs e) {
-            if(_controller != null) _controller.CleanUp();
+            if(_controller != null && !_working) _controller.CleanUp();
             GC.Collect();
             GC.WaitForPendingFinalizers();
             GC.Collect();

@@ -571,6 +571,9 @@ namespace Sabar2
             if (_working)
                 return;
 
+            Program.Service.FileProgressChanged -= Service_FileProgressChanged;
+            Program.Service.IsLogedChanged -= Service_IsLogedChanged;
+
             if (protocol != null)
                 protocol.CleanUp();
 
