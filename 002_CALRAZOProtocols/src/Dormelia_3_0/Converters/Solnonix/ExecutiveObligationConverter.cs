@@ -42,8 +42,8 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
             if (result.Debt != null) result.Debt.Currency = dormeliaObject.Currency;
 
             result.CallSent = dormeliaObject.CallSent.ToDate();
-            // Objections must not be null; a value in the "no" word list sets NoObjections.
-            if(HasObjections(dormeliaObject.Objections))result.Objections = dormeliaObject.Objections;
+            // A null Objections or a value in the "no" word list sets NoObjections.
+            if(dormeliaObject.Objections != null && HasObjections(dormeliaObject.Objections))result.Objections = dormeliaObject.Objections;
             else result.NoObjections = true;
             result.PaymentDate = dormeliaObject.PaymentDate.ToDate();
             result.Proceedings = dormeliaObject.Proceedings;
@@ -72,8 +72,8 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
             result.PaymentDate = solnonixObject.PaymentDate.ToString("yyyy-MM-dd");
             result.Proceedings = solnonixObject.Proceedings;
 
-            // The type node is written back with its own ToString, not through the type converter.
-            result.Type = solnonixObject.ExecutiveTypeNode.ToString();
+            // The type node is written back through the obligation type converter.
+            result.Type = _obligationTypeConverter.ToDormelia(solnonixObject.ExecutiveTypeNode);
             result.DateOfWriteTheTitleOfExecutive = solnonixObject.Date.ToString("yyyy-MM-dd");
             result.DecidingAuthority = solnonixObject.DecidingAuthority;
             result.Signature = solnonixObject.Signature;
