@@ -786,7 +786,7 @@ namespace Sabar2 {
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.DownloadFrm_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DownloadFrm_FormClosed);
             this.Load += new System.EventHandler(this.DownloadFrm_Load);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.MainFrm_KeyPress);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DownloadFrm_KeyPress);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DownloadFrm_KeyUp);
             this.JobsPage.ResumeLayout(false);
             this.JobsPage.PerformLayout();

@@ -228,7 +228,7 @@ namespace Sabar2 {
             _controller.SaveFile(this, _controller.Document);
         }
 
-        private void MainFrm_KeyPress(object sender, KeyPressEventArgs e) {
+        private void DownloadFrm_KeyPress(object sender, KeyPressEventArgs e) {
             switch(e.KeyChar) {
                 case (char) Keys.Return:
                     // Return means Next on every page but the last, where it means Finish.

@@ -439,7 +439,7 @@ namespace Sabar2
             this.Text = "Wysyłanie transzy do CALRAZO";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.UploadFrm_FormClosing);
             this.Load += new System.EventHandler(this.UploadFrm_Load);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.MainFrm_KeyPress);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.UploadFrm_KeyPress);
             this.groupBox3.ResumeLayout(false);
             this.groupBox3.PerformLayout();
             this.FilePage.ResumeLayout(false);

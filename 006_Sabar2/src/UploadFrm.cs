@@ -226,18 +226,18 @@ namespace Sabar2
             // The diff options appear only for a valid Debts V21 protocol. For NAJARI or DORVITEC
             // both boxes are forced on and locked. For any other V21 type, ChbDiff starts
             // unchecked and editable, and ChbExecuteDiff starts unchecked and disabled.
-            var isVotingSection = protocol.ValidationResult.IsValid && protocol.SendingProtocolType == ProtocolEnum.Debts && protocol.ProtocolVersion == ProtocolVersionEnum.V21;
-            var diffFlag = isVotingSection && (protocol.ProtocolType == ProtocolsEnum.NAJARI || protocol.ProtocolType == ProtocolsEnum.DORVITEC);
-            ChbDiff.Visible = isVotingSection;
+            var offersDiff = protocol.ValidationResult.IsValid && protocol.SendingProtocolType == ProtocolEnum.Debts && protocol.ProtocolVersion == ProtocolVersionEnum.V21;
+            var forcesDiff = offersDiff && (protocol.ProtocolType == ProtocolsEnum.NAJARI || protocol.ProtocolType == ProtocolsEnum.DORVITEC);
+            ChbDiff.Visible = offersDiff;
             // This assignment raises ChbDiff_CheckedChanged, which sets ChbExecuteDiff.Enabled;
             // the lines below run afterwards and decide its final state, so keep them after this
             // one.
-            ChbDiff.Checked = diffFlag;
-            ChbDiff.Enabled = !diffFlag;
-            ChbExecuteDiff.Visible = isVotingSection;
-            InputViewBtn.Visible = label3.Visible = isVotingSection;
-            ChbExecuteDiff.Checked = ChbDiff.Checked && diffFlag;
-            ChbExecuteDiff.Enabled = ChbDiff.Checked && !diffFlag;
+            ChbDiff.Checked = forcesDiff;
+            ChbDiff.Enabled = !forcesDiff;
+            ChbExecuteDiff.Visible = offersDiff;
+            InputViewBtn.Visible = label3.Visible = offersDiff;
+            ChbExecuteDiff.Checked = ChbDiff.Checked && forcesDiff;
+            ChbExecuteDiff.Enabled = ChbDiff.Checked && !forcesDiff;
         }
 
         /// <summary>
@@ -420,7 +420,7 @@ namespace Sabar2
         /// KeyPreview is on, so the form sees keys first. Enter and Backspace drive the wizard
         /// except while the description box has focus, where they must edit the multiline text.
         /// </summary>
-        private void MainFrm_KeyPress(object sender, KeyPressEventArgs e)
+        private void UploadFrm_KeyPress(object sender, KeyPressEventArgs e)
         {
             switch (e.KeyChar)
             {
