@@ -209,11 +209,11 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         /// </summary>
         private static ServiceOrderType[] GenerateUnsuspendInformations()
         {
-            var unsusspend = GenerateUnsuspendInformationType();
-            unsusspend.ID = Guid.NewGuid().ToString();
+            var unsuspend = GenerateUnsuspendInformationType();
+            unsuspend.ID = Guid.NewGuid().ToString();
             var orderTypeWithId = new ServiceOrderType
             {
-                Item = unsusspend
+                Item = unsuspend
             };
 
             var unsuspendInfo = GenerateUnsuspendInformationType();
@@ -1446,15 +1446,15 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         /// </summary>
         private static ManagementOrderType[] GenerateManagementsChangeInformationOwner()
         {
-            var retVal2 = new List<ManagementOrderType>
+            var orders = new List<ManagementOrderType>
             {
                 new ManagementOrderType {Item = GenerateChangeInformationOwnerWithId()},
                 new ManagementOrderType {Item = GenerateChangeInformationOwnerWithIdProperty()}
             };
 
-            retVal2.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeInformationOwner);
+            orders.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeInformationOwner);
 
-            return retVal2.ToArray();
+            return orders.ToArray();
         }
         private static ChangeInformationOwnerType GenerateChangeInformationOwnerWithId()
         {
@@ -1480,15 +1480,15 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         }
         private static ManagementOrderType[] GenerateManagementsChangeCaseOwner()
         {
-            var retVal2 = new List<ManagementOrderType>()
+            var orders = new List<ManagementOrderType>()
             {
                 new ManagementOrderType {Item = GenerateChangeCaseOwnerTypeWithId()},
                 new ManagementOrderType {Item = GenerateChangeCaseOwnerTypeWithIdProperty()}
             };
 
-            retVal2.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeCaseOwner);
+            orders.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeCaseOwner);
 
-            return retVal2.ToArray();
+            return orders.ToArray();
         }
 
         private static ChangeCaseOwnerType GenerateChangeCaseOwnerTypeWithId()
@@ -1903,17 +1903,17 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         private static SearchRegistryResponseTypeSuccess GenerateSearchRegistryResponseTypeSuccess()
         {
             #region PreBuild
-            var odt1 = GenerateObligationInformationDrType();
-            var odt2 = GenerateObligationInformationDrType();
-            odt1.Debtor = GenerateDebtorTypeConsumer();
-            odt2.Debtor = GenerateDebtorTypeLegalPerson();
+            var consumerObligation = GenerateObligationInformationDrType();
+            var legalPersonObligation = GenerateObligationInformationDrType();
+            consumerObligation.Debtor = GenerateDebtorTypeConsumer();
+            legalPersonObligation.Debtor = GenerateDebtorTypeLegalPerson();
 
-            var podt1 = GeneratePaidObligationInformationDrType();
-            var podt2 = GeneratePaidObligationInformationDrType();
-            var podt3 = GeneratePaidObligationInformationDrType();
-            podt1.Debtor = GeneratePaidObligationDebtorTypeConsumer();
-            podt3.Debtor = GeneratePaidObligationDebtorTypeEntrepreneur();
-            podt2.Debtor = GeneratePaidObligationDebtorTypeLegalPerson();
+            var consumerPaidObligation = GeneratePaidObligationInformationDrType();
+            var legalPersonPaidObligation = GeneratePaidObligationInformationDrType();
+            var entrepreneurPaidObligation = GeneratePaidObligationInformationDrType();
+            consumerPaidObligation.Debtor = GeneratePaidObligationDebtorTypeConsumer();
+            entrepreneurPaidObligation.Debtor = GeneratePaidObligationDebtorTypeEntrepreneur();
+            legalPersonPaidObligation.Debtor = GeneratePaidObligationDebtorTypeLegalPerson();
             #endregion
 
 
@@ -1940,17 +1940,17 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         {
             #region Pre Build
 
-            var odt1 = GenerateObligationInformationDrType();
-            var odt2 = GenerateObligationInformationDrType();
-            odt1.Debtor = GenerateDebtorTypeConsumer();
-            odt2.Debtor = GenerateDebtorTypeLegalPerson();
+            var consumerObligation = GenerateObligationInformationDrType();
+            var legalPersonObligation = GenerateObligationInformationDrType();
+            consumerObligation.Debtor = GenerateDebtorTypeConsumer();
+            legalPersonObligation.Debtor = GenerateDebtorTypeLegalPerson();
 
-            var podt1 = GeneratePaidObligationInformationDrType();
-            var podt2 = GeneratePaidObligationInformationDrType();
-            var podt3 = GeneratePaidObligationInformationDrType();
-            podt1.Debtor = GeneratePaidObligationDebtorTypeConsumer();
-            podt3.Debtor = GeneratePaidObligationDebtorTypeEntrepreneur();
-            podt2.Debtor = GeneratePaidObligationDebtorTypeLegalPerson();
+            var consumerPaidObligation = GeneratePaidObligationInformationDrType();
+            var legalPersonPaidObligation = GeneratePaidObligationInformationDrType();
+            var entrepreneurPaidObligation = GeneratePaidObligationInformationDrType();
+            consumerPaidObligation.Debtor = GeneratePaidObligationDebtorTypeConsumer();
+            entrepreneurPaidObligation.Debtor = GeneratePaidObligationDebtorTypeEntrepreneur();
+            legalPersonPaidObligation.Debtor = GeneratePaidObligationDebtorTypeLegalPerson();
 
             #endregion
 
@@ -1968,14 +1968,14 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                     },
                     ObligationInformations = new[]
                     {
-                        odt1,
-                        odt2
+                        consumerObligation,
+                        legalPersonObligation
                     },
                     PaidObligationInformations = new[]
                     {
-                        podt1,
-                        podt3,
-                        podt2
+                        consumerPaidObligation,
+                        entrepreneurPaidObligation,
+                        legalPersonPaidObligation
                     }
                 }
             };
@@ -2018,19 +2018,19 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         {
             #region Pre build
 
-            var odt1 = GenerateObligationInformationDrType();
-            var odt2 = GenerateObligationInformationDrType();
+            var consumerObligation = GenerateObligationInformationDrType();
+            var legalPersonObligation = GenerateObligationInformationDrType();
 
 
-            odt1.Debtor = GenerateDebtorTypeConsumer();
-            odt2.Debtor = GenerateDebtorTypeLegalPerson();
+            consumerObligation.Debtor = GenerateDebtorTypeConsumer();
+            legalPersonObligation.Debtor = GenerateDebtorTypeLegalPerson();
 
-            var podt1 = GeneratePaidObligationInformationDrType();
-            var podt2 = GeneratePaidObligationInformationDrType();
-            var podt3 = GeneratePaidObligationInformationDrType();
-            podt1.Debtor = GeneratePaidObligationDebtorTypeConsumer();
-            podt3.Debtor = GeneratePaidObligationDebtorTypeEntrepreneur();
-            podt2.Debtor = GeneratePaidObligationDebtorTypeLegalPerson();
+            var consumerPaidObligation = GeneratePaidObligationInformationDrType();
+            var legalPersonPaidObligation = GeneratePaidObligationInformationDrType();
+            var entrepreneurPaidObligation = GeneratePaidObligationInformationDrType();
+            consumerPaidObligation.Debtor = GeneratePaidObligationDebtorTypeConsumer();
+            entrepreneurPaidObligation.Debtor = GeneratePaidObligationDebtorTypeEntrepreneur();
+            legalPersonPaidObligation.Debtor = GeneratePaidObligationDebtorTypeLegalPerson();
 
             #endregion
 
@@ -2051,14 +2051,14 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                         },
                         ObligationInformations = new[]
                         {
-                            odt1,
-                            odt2
+                            consumerObligation,
+                            legalPersonObligation
                         },
                         PaidObligationInformations = new[]
                         {
-                            podt1,
-                            podt3,
-                            podt2
+                            consumerPaidObligation,
+                            entrepreneurPaidObligation,
+                            legalPersonPaidObligation
                         }
                     }
                 },
@@ -2250,19 +2250,19 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         /// </summary>
         private static ValidationEventsResponseType[] GenerateValidationEventsResponseType()
         {
-            var caseceHit = GenerateValidationEventTypeResponse();
-            var infoHit = GenerateValidationEventTypeResponse();
-            var inf = GenerateValidationEventTypeResponse();
-            inf.ID = Guid.NewGuid().ToString();
-            inf.IDProperty = Guid.NewGuid().ToString();
+            var eventWithId = GenerateValidationEventTypeResponse();
+            var eventWithIdProperty = GenerateValidationEventTypeResponse();
+            var eventWithIdAndIdProperty = GenerateValidationEventTypeResponse();
+            eventWithIdAndIdProperty.ID = Guid.NewGuid().ToString();
+            eventWithIdAndIdProperty.IDProperty = Guid.NewGuid().ToString();
 
-            caseceHit.ID = Guid.NewGuid().ToString();
-            infoHit.IDProperty = Guid.NewGuid().ToString();
+            eventWithId.ID = Guid.NewGuid().ToString();
+            eventWithIdProperty.IDProperty = Guid.NewGuid().ToString();
 
 
             var success = new ValidationEventsResponseType
             {
-                Item = new[] { inf, caseceHit, infoHit },
+                Item = new[] { eventWithIdAndIdProperty, eventWithId, eventWithIdProperty },
                 OrderID = Guid.NewGuid().ToString()
 
             };
@@ -2377,11 +2377,11 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         /// </summary>
         private static ManagementResponseType[] GenerateGetDisclosureReportResponses()
         {
-            DisclosureReportType hardCodedRaport = GenerateDisclosureReportType();
+            DisclosureReportType report = GenerateDisclosureReportType();
 
             DisclosureReportResponseType responseSuccess = new DisclosureReportResponseType
             {
-                Item = hardCodedRaport,
+                Item = report,
                 OrderID = Guid.NewGuid().ToString()
             };
 
@@ -2391,7 +2391,7 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 ItemElementName = ManagementOrderItemChoiceType.GetDisclosureReport
             };
 
-            FailType failbabe = new FailType()
+            FailType failure = new FailType()
             {
                 ErrorCode = "666",
                 ErrorMessage = "Devil's message"
@@ -2399,7 +2399,7 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
 
             DisclosureReportResponseType responseFail = new DisclosureReportResponseType
             {
-                Item = failbabe,
+                Item = failure,
                 OrderID = Guid.NewGuid().ToString()
             };
 
@@ -2414,20 +2414,20 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
 
         private static ManagementResponseType[] GenerateChangeInformationOwnerResponses()
         {
-            var retVal2 = GenerateSimpleResponses().ToList();
+            var responses = GenerateSimpleResponses().ToList();
 
-            retVal2.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeInformationOwner);
+            responses.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeInformationOwner);
 
-            return retVal2.ToArray();
+            return responses.ToArray();
         }
 
         private static ManagementResponseType[] GenerateChangeCaseOwnerResponses()
         {
-            var retVal2 = GenerateSimpleResponses().ToList();
+            var responses = GenerateSimpleResponses().ToList();
 
-            retVal2.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeCaseOwner);
+            responses.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeCaseOwner);
 
-            return retVal2.ToArray();
+            return responses.ToArray();
         }
         /// <summary>
         /// The returned order is ID-success, failure, both-success, unlike the service variant.
