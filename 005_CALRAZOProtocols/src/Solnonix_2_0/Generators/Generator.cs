@@ -130,10 +130,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 Nip = NIPGenerator.Generate(),
                 OrderID = Guid.NewGuid().ToString()
             };
-            var type = removeMonitor;
             return new ServiceOrderType
             {
-                Item = type
+                Item = removeMonitor
             };
         }
 
@@ -154,10 +153,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 Nip = NIPGenerator.Generate(),
                 OrderID = Guid.NewGuid().ToString()
             };
-            var type = updateMonitor;
             return new ServiceOrderType
             {
-                Item = type
+                Item = updateMonitor
             };
         }
 
@@ -172,10 +170,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 OrderID = Guid.NewGuid().ToString()
             };
 
-            var type = stop;
             return new ServiceOrderType
             {
-                Item = type
+                Item = stop
             };
         }
 
@@ -198,8 +195,7 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 OrderID = Guid.NewGuid().ToString()
             };
 
-            var type = addMonitor;
-            retVal.Item = type;
+            retVal.Item = addMonitor;
             return retVal;
         }
 
@@ -424,8 +420,7 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 Item = debtorType,
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor()
             };
-            var orderType = ait;
-            retVal.Item = orderType;
+            retVal.Item = ait;
             return retVal;
         }
         private static PaidObligationDebtorType GeneratePaidObligationDebtorTypeLegalPerson()
@@ -454,8 +449,7 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 Item = debtorType,
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor()
             };
-            var orderType = ait;
-            retVal.Item = orderType;
+            retVal.Item = ait;
             return retVal;
         }
         /// <summary>
@@ -515,8 +509,7 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 Item = informationType,
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor()
             };
-            var orderType = ait;
-            serviceOrderType.Item = orderType;
+            serviceOrderType.Item = ait;
             return serviceOrderType;
         }
         /// <summary>
@@ -535,8 +528,7 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 Item = informationType,
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor()
             };
-            var orderType = ait;
-            serviceOrderType.Item = orderType;
+            serviceOrderType.Item = ait;
             return serviceOrderType;
         }
         /// <summary>
@@ -799,10 +791,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor(),
                 OrderID = Guid.NewGuid().ToString()
             };
-            var orderType = retVal;
             return new ServiceOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -814,10 +805,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor(),
                 OrderID = Guid.NewGuid().ToString()
             };
-            var orderType = retVal;
             return new ServiceOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -838,10 +828,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor(),
                 OrderID = Guid.NewGuid().ToString()
             };
-            var orderType = retVal;
             return new ServiceOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -896,10 +885,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor(),
                 OrderID = Guid.NewGuid().ToString()
             };
-            var orderType = retVal;
             return new ServiceOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -1166,10 +1154,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 OrderID = Guid.NewGuid().ToString()
             };
 
-            var orderType = retVal;
             return new SearchOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -1180,10 +1167,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 OrderID = Guid.NewGuid().ToString()
             };
 
-            var orderType = retVal;
             return new SearchOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -1196,10 +1182,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 Surname = StringGenerator.Generate(64)
             };
 
-            var orderType = retVal;
             return new SearchOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -1218,10 +1203,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 ActAuthorizationDateSpecified = true
             };
 
-            var orderType = retVal;
             return new SearchOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -1235,10 +1219,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 ActAuthorizationDateSpecified = true
             };
 
-            var orderType = retVal;
             return new SearchOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -1388,10 +1371,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 }
             };
 
-            var orderType = retVal;
             return new ManagementOrderType
             {
-                Item = orderType,
+                Item = retVal,
                 ItemElementName = ManagementOrderItemChoiceType.GetInformations
             };
         }
@@ -1400,10 +1382,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         {
             var retVal = GenerateGetCasesType();
 
-            var orderType = retVal;
             return new ManagementOrderType
             {
-                Item = orderType,
+                Item = retVal,
                 ItemElementName = ManagementOrderItemChoiceType.GetCases
             };
         }
@@ -1416,10 +1397,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 OrderID = Guid.NewGuid().ToString()
             };
 
-            var orderType = retVal;
             return new ManagementOrderType
             {
-                Item = orderType,
+                Item = retVal,
                 ItemElementName = ManagementOrderItemChoiceType.GetDisclosureReport
             };
         }
@@ -1433,10 +1413,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 OrderID = Guid.NewGuid().ToString()
             };
 
-            var orderType = retVal;
             return new ManagementOrderType
             {
-                Item = orderType,
+                Item = retVal,
                 ItemElementName = ManagementOrderItemChoiceType.GetDisclosureReports
             };
         }
