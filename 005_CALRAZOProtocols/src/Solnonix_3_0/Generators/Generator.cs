@@ -372,16 +372,16 @@ namespace CALRAZO.Protocols.Solnonix_3_0.Generators
         public static UpdateCase CreateUpdateCaseUpdatelimonyObligations(object debtor, int obligationCount, IdTypeEnum idType)
         {
             UpdateCase updateCase = CreateUpdateCase(debtor, idType);
-            List<UpdateAlimonyObligation> aoblList = new List<UpdateAlimonyObligation>();
+            List<UpdateAlimonyObligation> alimonyObligations = new List<UpdateAlimonyObligation>();
             for (int ix = 0; ix < obligationCount; ix++)
             {
-                UpdateAlimonyObligation aobl = new UpdateAlimonyObligation();
-                FillAlimonyObligation(aobl);
-                aobl.Id = Guid.NewGuid().ToString("N");
-                aobl.IdType = idType;
-                aoblList.Add(aobl);
+                UpdateAlimonyObligation alimonyObligation = new UpdateAlimonyObligation();
+                FillAlimonyObligation(alimonyObligation);
+                alimonyObligation.Id = Guid.NewGuid().ToString("N");
+                alimonyObligation.IdType = idType;
+                alimonyObligations.Add(alimonyObligation);
             }
-            updateCase.AlimonyObligations = aoblList.ToArray();
+            updateCase.AlimonyObligations = alimonyObligations.ToArray();
             return updateCase;
         }
 
@@ -405,16 +405,16 @@ namespace CALRAZO.Protocols.Solnonix_3_0.Generators
         public static UpdateCase CreateUpdateCaseUpdateExecutiveObligations(object debtor, int obligationCount, IdTypeEnum idType)
         {
             UpdateCase updateCase = CreateUpdateCase(debtor, idType);
-            List<UpdateExecutiveObligation> eblList = new List<UpdateExecutiveObligation>();
+            List<UpdateExecutiveObligation> executiveObligations = new List<UpdateExecutiveObligation>();
             for (int ix = 0; ix < obligationCount; ix++)
             {
                 UpdateExecutiveObligation executiveObligation = new UpdateExecutiveObligation();
                 FillExecutiveObligation(executiveObligation);
                 executiveObligation.Id = Guid.NewGuid().ToString("N");
                 executiveObligation.IdType = idType;
-                eblList.Add(executiveObligation);
+                executiveObligations.Add(executiveObligation);
             }
-            updateCase.ExecutiveObligations = eblList.ToArray();
+            updateCase.ExecutiveObligations = executiveObligations.ToArray();
             return updateCase;
         }
 
@@ -425,15 +425,15 @@ namespace CALRAZO.Protocols.Solnonix_3_0.Generators
         public static AddCase CreateAddCaseAddAlimonyObligations(object debtor, int obligationCount, AddressTypeEnum notificationAddressType)
         {
             AddCase addCase = CreateAddCase(debtor, notificationAddressType);
-            List<AddAlimonyObligation> aoblList = new List<AddAlimonyObligation>();
+            List<AddAlimonyObligation> alimonyObligations = new List<AddAlimonyObligation>();
             for (int ix = 0; ix < obligationCount; ix++)
             {
-                AddAlimonyObligation aobl = new AddAlimonyObligation();
-                FillAlimonyObligation(aobl);
-                aobl.UserId = Guid.NewGuid().ToString("N");
-                aoblList.Add(aobl);
+                AddAlimonyObligation alimonyObligation = new AddAlimonyObligation();
+                FillAlimonyObligation(alimonyObligation);
+                alimonyObligation.UserId = Guid.NewGuid().ToString("N");
+                alimonyObligations.Add(alimonyObligation);
             }
-            addCase.AlimonyObligations = aoblList.ToArray();
+            addCase.AlimonyObligations = alimonyObligations.ToArray();
             return addCase;
         }
 
@@ -455,15 +455,15 @@ namespace CALRAZO.Protocols.Solnonix_3_0.Generators
         public static AddCase CreateAddCaseAddExecutiveObligations(object debtor, int obligationCount, AddressTypeEnum notificationAddressType)
         {
             AddCase addCase = CreateAddCase(debtor, notificationAddressType);
-            List<AddExecutiveObligation> eblList = new List<AddExecutiveObligation>();
+            List<AddExecutiveObligation> executiveObligations = new List<AddExecutiveObligation>();
             for (int ix = 0; ix < obligationCount; ix++)
             {
                 AddExecutiveObligation inputExecutiveObligation = new AddExecutiveObligation();
                 FillExecutiveObligation(inputExecutiveObligation);
                 inputExecutiveObligation.UserId = Guid.NewGuid().ToString("N");
-                eblList.Add(inputExecutiveObligation);
+                executiveObligations.Add(inputExecutiveObligation);
             }
-            addCase.ExecutiveObligations = eblList.ToArray();
+            addCase.ExecutiveObligations = executiveObligations.ToArray();
             return addCase;
         }
 
