@@ -34,7 +34,7 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
                            FirstName = dormeliaConsumer.FirstName,
                            SecondName = dormeliaConsumer.SecondName,
                            Surname = dormeliaConsumer.Surname,
-                           IdentityNumber = ConvertonsumerIdentityNumberToSolnonix(dormeliaConsumer.IdentityNumberType, dormeliaConsumer.IdentityNumberValue),
+                           IdentityNumber = ConvertConsumerIdentityNumberToSolnonix(dormeliaConsumer.IdentityNumberType, dormeliaConsumer.IdentityNumberValue),
                            IsPolishCitizen = string.IsNullOrEmpty(dormeliaConsumer.IdentityNumberType) || dormeliaConsumer.IdentityNumberType.Trim().ToLower().Equals("pesel"),
                            Address = ConvertAddressToSolnonix(dormeliaConsumer),
                            MailingAddress = ConvertAddressForMail(dormeliaConsumer),
@@ -60,11 +60,11 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
             ConvertIdentityNumberToDormelia(solnonixConsumer.IdentityNumber, result);
             ConvertAddressToDormelia(solnonixConsumer.Address, result);
             ConvertAddressForMailToDormelia(solnonixConsumer.MailingAddress, result);
-            ConvertDocumentNumberToYonic(solnonixConsumer.DocumentNumber, result);
+            ConvertDocumentNumberToDormelia(solnonixConsumer.DocumentNumber, result);
             return result;
         }
 
-        private void ConvertDocumentNumberToYonic(DocumentNumber documentNumber, ConsumerDataType dormeliaConsumer)
+        private void ConvertDocumentNumberToDormelia(DocumentNumber documentNumber, ConsumerDataType dormeliaConsumer)
         {
             // A missing document number leaves both document fields unset.
             if (documentNumber == null || documentNumber.Item == null)
@@ -102,11 +102,11 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
                 return;
             }
 
-            var identityNumebr = identityNumber.Item as string;
-            if (!string.IsNullOrEmpty(identityNumebr))
+            var pesel = identityNumber.Item as string;
+            if (!string.IsNullOrEmpty(pesel))
             {
                 dormeliaConsumer.IdentityNumberType = "PESEL";
-                dormeliaConsumer.IdentityNumberValue = identityNumebr;
+                dormeliaConsumer.IdentityNumberValue = pesel;
                 return;
             }
         }
@@ -200,7 +200,7 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
             return result;
         }
 
-        private ConsumerIdentityNumber ConvertonsumerIdentityNumberToSolnonix(string identityNumberType, string identityNumberValue)
+        private ConsumerIdentityNumber ConvertConsumerIdentityNumberToSolnonix(string identityNumberType, string identityNumberValue)
         {
             var result = new ConsumerIdentityNumber();
             //Jeżeli konsument jest obywatelem polskim to IdentityNumberType będzie ustawiony na PESEL lub na pusty
