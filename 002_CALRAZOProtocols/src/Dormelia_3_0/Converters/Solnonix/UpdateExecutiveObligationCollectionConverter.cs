@@ -30,31 +30,31 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
 			// converted.
 			if (!dormeliaObject.All(o => o.DataTypeObject is ExecutiveObligationDataType))
 				throw new NotSupportedException("Only ExecutiveObligationDataType are supported");
-			var collIndicators = new List<UpdateExecutiveObligation>();
+			var obligations = new List<UpdateExecutiveObligation>();
 			foreach (var order in dormeliaObject )
 			{
-				collIndicators.Add(_executiveObligationConverter.ToSolnonix(order));
+				obligations.Add(_executiveObligationConverter.ToSolnonix(order));
 			}
 
 			// An empty input yields null, not an empty array; callers treat null as "no
 			// enforcement obligations".
-			return collIndicators.Count > 0 ? collIndicators.ToArray() : null;
+			return obligations.Count > 0 ? obligations.ToArray() : null;
 		}
 
 		public Order[] ToDormelia(UpdateExecutiveObligation[] solnonixObject)
 		{
-			var out1 = new List<Order>();
-			foreach (var indicator in solnonixObject)
+			var orders = new List<Order>();
+			foreach (var obligation in solnonixObject)
 			{
-				out1.Add(new Order
+				orders.Add(new Order
 				{
 					Code = "OBL",
 					DataType = "EX",
-					Id = indicator.Id,
-					DataTypeObject = _executiveObligationConverter.ToDormelia(indicator).DataTypeObject
+					Id = obligation.Id,
+					DataTypeObject = _executiveObligationConverter.ToDormelia(obligation).DataTypeObject
 				});
 			}
-			return out1.ToArray();
+			return orders.ToArray();
 		}
 	}
 }

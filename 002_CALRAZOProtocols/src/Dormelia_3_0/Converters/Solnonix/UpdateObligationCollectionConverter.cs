@@ -30,21 +30,21 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
 			// converted.
 			if (!dormeliaObject.All(o => o.DataTypeObject is ObligationDataType))
 				throw new NotSupportedException("Only ObligationDataType are supported");
-			var collIndicators = new List<UpdateObligation>();
+			var obligations = new List<UpdateObligation>();
 			foreach (var order in dormeliaObject )
 			{
-				collIndicators.Add(_obligationConverter.ToSolnonix(order));
+				obligations.Add(_obligationConverter.ToSolnonix(order));
 			}
 
 			// An empty input yields null, not an empty array; callers treat null as "no regular
 			// obligations".
-			return collIndicators.Count > 0 ? collIndicators.ToArray() : null;
+			return obligations.Count > 0 ? obligations.ToArray() : null;
 		}
 
 		public Order[] ToDormelia(UpdateObligation[] solnonixObject)
 		{
-			var out1 = new List<Order>();
-			foreach (var indicator in solnonixObject)
+			var orders = new List<Order>();
+			foreach (var obligation in solnonixObject)
 			{
 				// Only the data type object is taken from the item converter; code, data type and
 				// Id are set here.
@@ -52,12 +52,12 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
 				{
 					Code = "OBL",
 					DataType = "ST",
-					Id = indicator.Id,
-					DataTypeObject = _obligationConverter.ToDormelia(indicator).DataTypeObject
+					Id = obligation.Id,
+					DataTypeObject = _obligationConverter.ToDormelia(obligation).DataTypeObject
 				};
-				out1.Add(order);
+				orders.Add(order);
 			}
-			return out1.ToArray();
+			return orders.ToArray();
 		}
 	}
 }
