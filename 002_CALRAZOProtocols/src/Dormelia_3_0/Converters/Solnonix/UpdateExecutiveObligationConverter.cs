@@ -28,11 +28,11 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
 			// rejected with ArgumentNullException naming "obligation".
 			if (!(dormeliaObject.DataTypeObject is ExecutiveObligationDataType obligation))
 				throw new ArgumentNullException("obligation");
-			var eoligation = _executiveObligationConverter.ToSolnonix(obligation);
-			eoligation.Id = dormeliaObject.Id;
+			var executiveObligation = _executiveObligationConverter.ToSolnonix(obligation);
+			executiveObligation.Id = dormeliaObject.Id;
 			// The Id copied from the order is always marked as a user Id.
-			eoligation.IdType = IdTypeEnum.UserId;
-			return eoligation;
+			executiveObligation.IdType = IdTypeEnum.UserId;
+			return executiveObligation;
 		}
 
 		public Order ToDormelia(UpdateExecutiveObligation solnonixObject)
