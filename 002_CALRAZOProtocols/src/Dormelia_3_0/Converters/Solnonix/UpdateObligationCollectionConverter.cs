@@ -48,14 +48,13 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
 			{
 				// Only the data type object is taken from the item converter; code, data type and
 				// Id are set here.
-				var order = new Order
+				orders.Add(new Order
 				{
 					Code = "OBL",
 					DataType = "ST",
 					Id = obligation.Id,
 					DataTypeObject = _obligationConverter.ToDormelia(obligation).DataTypeObject
-				};
-				orders.Add(order);
+				});
 			}
 			return orders.ToArray();
 		}
