@@ -162,15 +162,13 @@ namespace CALRAZO.Protocols.Dormelia_3_0.Converters.Solnonix
 
             // Suspension dates are written as yyyy-MM-dd, or null when the matching Specified flag
             // is false. For example, 5 March 2021 becomes "2021-03-05".
-            Order o = new Order
+            return new Order
             {
                 Code = "ADC",
                 Extensions = addInformation.VerifyResult ? "V" : string.Empty,
                 SuspendedFrom = addInformation.SuspendedFromSpecified ? addInformation.SuspendedFrom.ToString("yyyy-MM-dd") : null,
                 SuspendedTo = addInformation.SuspendedToSpecified ? addInformation.SuspendedTo.ToString("yyyy-MM-dd") : null
             };
-
-            return o;
         }
     }
 }
