@@ -2135,64 +2135,64 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Entity
             // For substitute care the title field must hold a date.
             if (debtorType == "SC")
             {
-                var warningT = Checker.ValidateDate(orderEntity.Title, lineNumber, false);
+                var titleWarning = Checker.ValidateDate(orderEntity.Title, lineNumber, false);
 
-                if (warningT != null)
+                if (titleWarning != null)
                 {
-                    warnings.Add(warningT);
+                    warnings.Add(titleWarning);
                     return false;
                 }
             }
 
             // Debt is validated as required only when given, so an empty debt passes.
-            var warningD = Checker.ValidateAmount(orderEntity.Debt, lineNumber, !string.IsNullOrEmpty(orderEntity.Debt));
+            var debtWarning = Checker.ValidateAmount(orderEntity.Debt, lineNumber, !string.IsNullOrEmpty(orderEntity.Debt));
 
-            if (warningD != null)
+            if (debtWarning != null)
             {
-                warnings.Add(warningD);
+                warnings.Add(debtWarning);
                 return false;
             }
 
-            var warningA = Checker.ValidateAmount(orderEntity.Arrears, lineNumber, true);
+            var arrearsWarning = Checker.ValidateAmount(orderEntity.Arrears, lineNumber, true);
 
-            if (warningA != null)
+            if (arrearsWarning != null)
             {
-                warnings.Add(warningA);
+                warnings.Add(arrearsWarning);
                 return false;
             }
 
-            var warningC = Checker.ValidateCurrency(orderEntity.Currency, lineNumber, true);
+            var currencyWarning = Checker.ValidateCurrency(orderEntity.Currency, lineNumber, true);
 
-            if (warningC != null)
+            if (currencyWarning != null)
             {
-                warnings.Add(warningC);
+                warnings.Add(currencyWarning);
                 return false;
             }
 
-            var warningP = Checker.ValidateDate(orderEntity.PaymentDate, lineNumber, true);
+            var paymentDateWarning = Checker.ValidateDate(orderEntity.PaymentDate, lineNumber, true);
 
-            if (warningP != null)
+            if (paymentDateWarning != null)
             {
-                warnings.Add(warningP);
+                warnings.Add(paymentDateWarning);
                 return false;
             }
 
             // The call sent date is required except for alimony and substitute care.
             if (debtorType != "AL" && debtorType != "SC")
             {
-                var warningCal = Checker.ValidateDate(orderEntity.Callsent, lineNumber, true);
-                if (warningCal != null)
+                var callSentWarning = Checker.ValidateDate(orderEntity.Callsent, lineNumber, true);
+                if (callSentWarning != null)
                 {
-                    warnings.Add(warningCal);
+                    warnings.Add(callSentWarning);
                     return false;
                 }
             }
 
             // The suspension date is required only with the freeze flag.
-            var warningS = Checker.ValidateDate(orderEntity.SuspendCaseObligationDate, lineNumber, this._freeze);
-            if (warningS != null)
+            var suspendDateWarning = Checker.ValidateDate(orderEntity.SuspendCaseObligationDate, lineNumber, this._freeze);
+            if (suspendDateWarning != null)
             {
-                warnings.Add(warningS);
+                warnings.Add(suspendDateWarning);
                 return false;
             }
 
@@ -2202,57 +2202,57 @@ namespace CALRAZO.Protocols.Dormelia_2_0.Entity
         private bool IsValidExecutiveObligationData(List<ValidationDetail> warnings, Entity.OrderEntity orderEntity, int lineNumber)
         {
             // Required whenever the executive flag is on, which is always true on this path.
-            var warningD = Checker.ValidateDate(orderEntity.ExecutiveObligationDate, lineNumber, this.ExecutiveObligation);
+            var executiveDateWarning = Checker.ValidateDate(orderEntity.ExecutiveObligationDate, lineNumber, this.ExecutiveObligation);
 
-            if (warningD != null)
+            if (executiveDateWarning != null)
             {
-                warnings.Add(warningD);
+                warnings.Add(executiveDateWarning);
                 return false;
             }
 
-            var warningA = Checker.ValidateAmount(orderEntity.Debt, lineNumber, !string.IsNullOrEmpty(orderEntity.Debt));
+            var debtWarning = Checker.ValidateAmount(orderEntity.Debt, lineNumber, !string.IsNullOrEmpty(orderEntity.Debt));
 
-            if (warningA != null)
+            if (debtWarning != null)
             {
-                warnings.Add(warningA);
+                warnings.Add(debtWarning);
                 return false;
             }
 
-            var warningC = Checker.ValidateAmount(orderEntity.Arrears, lineNumber, true);
+            var arrearsWarning = Checker.ValidateAmount(orderEntity.Arrears, lineNumber, true);
 
-            if (warningC != null)
+            if (arrearsWarning != null)
             {
-                warnings.Add(warningC);
+                warnings.Add(arrearsWarning);
                 return false;
             }
 
-            var warningP = Checker.ValidateCurrency(orderEntity.Currency, lineNumber, true);
-            if (warningP != null)
+            var currencyWarning = Checker.ValidateCurrency(orderEntity.Currency, lineNumber, true);
+            if (currencyWarning != null)
             {
-                warnings.Add(warningP);
+                warnings.Add(currencyWarning);
                 return false;
             }
 
-            var warningCal = Checker.ValidateDate(orderEntity.PaymentDate, lineNumber, true);
-            if (warningCal != null)
+            var paymentDateWarning = Checker.ValidateDate(orderEntity.PaymentDate, lineNumber, true);
+            if (paymentDateWarning != null)
             {
-                warnings.Add(warningCal);
+                warnings.Add(paymentDateWarning);
                 return false;
             }
 
             // Call sent date is optional for alimony debtors; InformationType must not be null
             // here.
-            var warningE = Checker.ValidateDate(orderEntity.Callsent, lineNumber, orderEntity.InformationType.ToUpper() != "AL");
-            if (warningE != null)
+            var callSentWarning = Checker.ValidateDate(orderEntity.Callsent, lineNumber, orderEntity.InformationType.ToUpper() != "AL");
+            if (callSentWarning != null)
             {
-                warnings.Add(warningE);
+                warnings.Add(callSentWarning);
                 return false;
             }
 
-            var warningS = Checker.ValidateDate(orderEntity.SuspendCaseObligationDate, lineNumber, this._freeze);
-            if (warningS != null)
+            var suspendDateWarning = Checker.ValidateDate(orderEntity.SuspendCaseObligationDate, lineNumber, this._freeze);
+            if (suspendDateWarning != null)
             {
-                warnings.Add(warningS);
+                warnings.Add(suspendDateWarning);
                 return false;
             }
 
