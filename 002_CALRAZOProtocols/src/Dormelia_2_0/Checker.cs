@@ -101,32 +101,32 @@ namespace CALRAZO.Protocols.Dormelia_2_0
     /// </summary>
     public static void CanConvert(object item)
     {
-      var f = true;
+      var hasIdProperty = true;
 
       if (item is CaseType)
-        f = IsOnlyIdProperty(item as CaseType);
+        hasIdProperty = IsOnlyIdProperty(item as CaseType);
 
       else if (item is SimpleResponseType)
       {
         var simpleResponse = item as SimpleResponseType;
-        f = !string.IsNullOrEmpty(simpleResponse.IDProperty);
+        hasIdProperty = !string.IsNullOrEmpty(simpleResponse.IDProperty);
         // A response's nested case is checked only when the response's own IDProperty is present.
-        if (f && simpleResponse.VerifyResult != null && simpleResponse.VerifyResult.Item is CaseType)
-          f = IsOnlyIdProperty(simpleResponse.VerifyResult.Item as CaseType);
+        if (hasIdProperty && simpleResponse.VerifyResult != null && simpleResponse.VerifyResult.Item is CaseType)
+          hasIdProperty = IsOnlyIdProperty(simpleResponse.VerifyResult.Item as CaseType);
       }
       else if (item is RemoveCaseType)
-        f = !string.IsNullOrEmpty((item as RemoveCaseType).IDProperty);
+        hasIdProperty = !string.IsNullOrEmpty((item as RemoveCaseType).IDProperty);
 
       else if (item is CaseInType)
-        f = IsOnlyIdProperty(item as CaseInType);
+        hasIdProperty = IsOnlyIdProperty(item as CaseInType);
 
-      if (!f)
+      if (!hasIdProperty)
         throw new NotSupportedException("Zlecenie z identyfikatorem ID (GUID) nie jest obsługiwane.");
     }
 
     /// <summary>
     /// True only when the case and each of its obligations have a non-empty IDProperty. An
-    /// obligation of a type not listed below keeps p empty and therefore fails the check.
+    /// obligation of a type not listed below keeps idProperty empty and therefore fails the check.
     /// </summary>
     public static bool IsOnlyIdProperty(CaseType caseIn)
     {
@@ -134,17 +134,17 @@ namespace CALRAZO.Protocols.Dormelia_2_0
         return false;
       foreach (var item in caseIn.CaseObligations.Items)
       {
-        var p = string.Empty;
+        var idProperty = string.Empty;
         if (item is CaseObligationsTypeCaseObligation)
-          p = (item as CaseObligationsTypeCaseObligation).IDProperty;
+          idProperty = (item as CaseObligationsTypeCaseObligation).IDProperty;
         else if (item is CaseObligationsTypeAlimonyObligation)
-          p = (item as CaseObligationsTypeAlimonyObligation).IDProperty;
+          idProperty = (item as CaseObligationsTypeAlimonyObligation).IDProperty;
         else if (item is CaseObligationsTypeExecutiveObligation)
-          p = (item as CaseObligationsTypeExecutiveObligation).IDProperty;
+          idProperty = (item as CaseObligationsTypeExecutiveObligation).IDProperty;
         else if (item is CaseObligationsTypeSubstituteCareObligation)
-          p = (item as CaseObligationsTypeSubstituteCareObligation).IDProperty;
+          idProperty = (item as CaseObligationsTypeSubstituteCareObligation).IDProperty;
 
-        if (string.IsNullOrEmpty(p))
+        if (string.IsNullOrEmpty(idProperty))
           return false;
       }
       return true;
