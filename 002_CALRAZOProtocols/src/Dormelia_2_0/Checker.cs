@@ -157,12 +157,11 @@ namespace CALRAZO.Protocols.Dormelia_2_0
       // Any item that is not a CaseObligationsTypeCaseObligation is cast to the alimony type; a
       // different type gives null from the cast and throws NullReferenceException on the property
       // access.
-      var a = caseInType.CaseObligations.Items
+      return caseInType.CaseObligations.Items
         .Select(t => t is CaseObligationsTypeCaseObligation
           ? (t as CaseObligationsTypeCaseObligation).IDProperty
           : (t as CaseObligationsTypeAlimonyObligation).IDProperty)
         .All(idProperty => !string.IsNullOrEmpty(idProperty));
-      return a;
     }
 
     public static void CheckAddress(string line1, string line2, string line3, string line4, int lineNumber)
