@@ -47,7 +47,7 @@ namespace CALRAZO.Protocols.Protocols.Dormelia_2_0.Entity
         /// <summary>
         /// Lista wszystkich operacji dodatkowych.
         /// </summary>
-        private static IList<string> _operaton;
+        private static IList<string> _operations;
 
         /// <summary>
         /// Inicjuje wartości poszczególnych operacji, które mają zostać wykonane.
@@ -56,7 +56,7 @@ namespace CALRAZO.Protocols.Protocols.Dormelia_2_0.Entity
         {
             // The list is built on first use and never reset. Two threads calling Contain at once
             // may both build it, which gives the same contents.
-            _operaton = new[] { Verification, Freeze, Unfreeze, HideProvider, ForceRemove, ExecutiveObligation, SendNotification };
+            _operations = new[] { Verification, Freeze, Unfreeze, HideProvider, ForceRemove, ExecutiveObligation, SendNotification };
         }
 
         /// <summary>
@@ -66,13 +66,13 @@ namespace CALRAZO.Protocols.Protocols.Dormelia_2_0.Entity
         /// <returns>Wartość logiczna "true" gdy polecenie zostało znalezione w definicji, w przeciwnym razie wartość "false".</returns>
         public static bool Contain(string operation)
         {
-            if (_operaton == null)
+            if (_operations == null)
             {
                 InitializeOperation();
             }
 
             // Matching is on the whole code and ignores case, so "v" is accepted but "VF" is not.
-            return _operaton.Contains(operation, StringComparer.OrdinalIgnoreCase);
+            return _operations.Contains(operation, StringComparer.OrdinalIgnoreCase);
         }
 
         /// <summary>
