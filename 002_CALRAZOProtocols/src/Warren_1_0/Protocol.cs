@@ -112,12 +112,10 @@ namespace CALRAZO.Protocols.Warren_1_0
             _reader.ValidationErrorEvent += ReaderOnValidationErrorEvent;
 
             var testType = _reader.Read(input);
-            var inputWaitingRoomCase = new InputWaitingRoomCase()
+            return new InputWaitingRoomCase()
             {
                 Cases = testType,
             };
-
-            return inputWaitingRoomCase;
         }
 
         public override ProtocolReport GetOutputProtocolReport(TextReader reader)
@@ -130,9 +128,7 @@ namespace CALRAZO.Protocols.Warren_1_0
 
             // Cases with Status "1" are counted as accepted and "0" as rejected. Any other status
             // counts only toward the total.
-            var outputProtocolReport = new ProtocolReport(waitingRoomCases.Count, waitingRoomCases.Count(c => c.Status == "1"), waitingRoomCases.Count(c => c.Status == "0"));
-
-            return outputProtocolReport;
+            return new ProtocolReport(waitingRoomCases.Count, waitingRoomCases.Count(c => c.Status == "1"), waitingRoomCases.Count(c => c.Status == "0"));
         }
 
         /// <exception cref="OutputReadException"></exception>
@@ -140,12 +136,10 @@ namespace CALRAZO.Protocols.Warren_1_0
         public OutputWaitingRoomCase DeserializeOutput(TextReader output, bool validate)
         {
             var testType = _reader.ReadOutput(output);
-            var inputWaitingRoomCase = new OutputWaitingRoomCase()
+            return new OutputWaitingRoomCase()
             {
                 Cases = testType.ToArray(),
             };
-
-            return inputWaitingRoomCase;
         }
 
         public void SerializeInput(TextWriter writer, InputWaitingRoomCase input)
@@ -288,12 +282,10 @@ namespace CALRAZO.Protocols.Warren_1_0
             if (input == null)
                 return null;
 
-            var result = new OutputWaitingRoomCase
+            return new OutputWaitingRoomCase
             {
                 Cases = input.Cases
             };
-
-            return result;
         }
 
 		private void JoinAndWriteLine(TextWriter writer, string[] startColumns, string[] additionalColumns, string[] orderLine)
