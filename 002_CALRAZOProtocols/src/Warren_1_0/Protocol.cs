@@ -111,10 +111,10 @@ namespace CALRAZO.Protocols.Warren_1_0
             // subscribe it again each time.
             _reader.ValidationErrorEvent += ReaderOnValidationErrorEvent;
 
-            var testType = _reader.Read(input);
+            var cases = _reader.Read(input);
             return new InputWaitingRoomCase()
             {
-                Cases = testType,
+                Cases = cases,
             };
         }
 
@@ -135,10 +135,10 @@ namespace CALRAZO.Protocols.Warren_1_0
         /// <exception cref="ValidationException"></exception>
         public OutputWaitingRoomCase DeserializeOutput(TextReader output, bool validate)
         {
-            var testType = _reader.ReadOutput(output);
+            var cases = _reader.ReadOutput(output);
             return new OutputWaitingRoomCase()
             {
-                Cases = testType.ToArray(),
+                Cases = cases.ToArray(),
             };
         }
 
@@ -175,10 +175,10 @@ namespace CALRAZO.Protocols.Warren_1_0
 
             for (var th = 0; th < input.Cases.Length; th++)
             {
-                var sedCase = input.Cases[th];
+                var waitingRoomCase = input.Cases[th];
 
                 var lineValues = new List<string>(startColumns);
-                lineValues.AddRange(sedCase.CreateLine());
+                lineValues.AddRange(waitingRoomCase.CreateLine());
                 lineValues.AddRange(additionalColumns);
 
                 // The last case gets no trailing newline, so the file ends right after its last
