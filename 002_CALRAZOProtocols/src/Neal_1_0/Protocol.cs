@@ -183,9 +183,9 @@ namespace CALRAZO.Protocols.Neal_1_0
             // A fresh result each call keeps details from an earlier read from carrying over.
             _validationResult = validate ? new ValidationResult() : null;
 
-            IEnumerable<Order[]> orderses = Deserialize(_reader, input);
+            IEnumerable<Order[]> orderGroups = Deserialize(_reader, input);
             List<InputOrder> inputOrders = new List<InputOrder>();
-            foreach (Order[] orders in orderses)
+            foreach (Order[] orders in orderGroups)
             {
                 InputOrder inputOrder = new InputOrder{Orders = orders};
                 inputOrders.Add(inputOrder);
@@ -208,8 +208,8 @@ namespace CALRAZO.Protocols.Neal_1_0
 
         public List<OutputOrder> DeserializeOutput(TextReader output, bool validate)
         {
-            IEnumerable<Order[]> orderses = Deserialize(_reader, output);
-            return orderses.Select(o => new OutputOrder { Orders = o }).ToList();
+            IEnumerable<Order[]> orderGroups = Deserialize(_reader, output);
+            return orderGroups.Select(o => new OutputOrder { Orders = o }).ToList();
         }
 
         public void SerializeInput(TextWriter writer, List<InputOrder> input)
@@ -232,27 +232,27 @@ namespace CALRAZO.Protocols.Neal_1_0
             protocolLines.ForEach(x => { writer.WriteLine(x); });
         }
 
-        public void Serialize(TextWriter writer, List<Order[]> orderses)
+        public void Serialize(TextWriter writer, List<Order[]> orderGroups)
         {
             if (writer == null) throw new ArgumentNullException(nameof(writer));
-            if (orderses == null) throw new ArgumentNullException(nameof(orderses));
+            if (orderGroups == null) throw new ArgumentNullException(nameof(orderGroups));
 
             // Pads with StartLine empty lines so the reader skips the same number of lines when
             // the file is read again.
             for (int i = 0; i < StartLine; i++)
                 writer.WriteLine();
 
-            for (int i = 0; i < orderses.Count; i++)
+            for (int i = 0; i < orderGroups.Count; i++)
             {
                 InputOrder inputOrder = new InputOrder
                 {
-                    Orders = orderses[i]
+                    Orders = orderGroups[i]
                 };
 
                 SerializeInputItem(writer, inputOrder);
                 // Separates orders. SerializeInputItem writes no line break after the last line,
                 // so the output has no trailing empty line.
-                if (i < orderses.Count - 1) writer.WriteLine();
+                if (i < orderGroups.Count - 1) writer.WriteLine();
             }
         }
 
@@ -297,36 +297,36 @@ namespace CALRAZO.Protocols.Neal_1_0
             Order[] orders = reader.Read(input);
             if (orders.Length > 0)
             {
-                List<Order> tempOrders = null;
+                List<Order> group = null;
 
                 for (int i = 0; i < orders.Length; i++)
                 {
                     Order currentOrder = orders[i];
                     Order first = null;
 
-                    if (tempOrders != null && tempOrders.Count > 0)
+                    if (group != null && group.Count > 0)
                     {
-                        first = First(tempOrders, currentOrder);
+                        first = First(group, currentOrder);
                     }
 
                     if (first == null)
                     {
-                        if (tempOrders != null)
-                            yield return tempOrders.ToArray();
+                        if (group != null)
+                            yield return group.ToArray();
 
-                        tempOrders = new List<Order>()
+                        group = new List<Order>()
                         {
                             currentOrder
                         };
                     }
                     else
                     {
-                        tempOrders.Add(currentOrder);
+                        group.Add(currentOrder);
                     }
                 }
 
-                if (tempOrders != null)
-                    yield return tempOrders.ToArray();
+                if (group != null)
+                    yield return group.ToArray();
             }
         }
 
