@@ -116,8 +116,7 @@ namespace CALRAZO.Protocols.Norrilia_1_0
             {
                 SerializeInput(sw, inputObject);
                 sw.Flush();
-                var result = sw.ToString();
-                return result;
+                return sw.ToString();
             }
         }
 
@@ -134,8 +133,7 @@ namespace CALRAZO.Protocols.Norrilia_1_0
                 // A missing order list counts as zero orders.
                 count = (inputObject.Item as InformationManagementOrders).OrderList?.Length ?? 0;
             }
-            var protocolReport = new ProtocolReport(orderCount: count);
-            return protocolReport;
+            return new ProtocolReport(orderCount: count);
         }
 
         public override ProtocolReport CreateProtocolReportForOutput(string xml)
@@ -147,18 +145,16 @@ namespace CALRAZO.Protocols.Norrilia_1_0
             // counts, never both.
             if (outputObject.FatalError != null)
             {
-                var protocolReport = new ProtocolReport(
+                return new ProtocolReport(
                     outputObject.FatalError.Code.ToString(),
                     outputObject.FatalError.Message);
-                return protocolReport;
             }
             else
             {
-                var protocolReport = new ProtocolReport(
+                return new ProtocolReport(
                     orderCount: outputObject.OrderCount,
                     successCount: outputObject.SuccessCount,
                     failCount: outputObject.FailCount);
-                return protocolReport;
             }
         }
 
