@@ -76,11 +76,10 @@ namespace CALRAZO.Protocols.Lorbetec_3_0
             }
 
             System.Collections.Generic.List<Entity.InputOrder> input = DeserializeInput(reader, true);
-            var report = new ProtocolReport(input.Count, null, null)
+            return new ProtocolReport(input.Count, null, null)
             {
                 Operations = input.Select(order => order.GetOperationInfo()).ToArray()
             };
-            return report;
         }
 
         public override ProtocolReport GetOutputProtocolReport(System.IO.TextReader reader)
