@@ -213,8 +213,7 @@ namespace CALRAZO.Protocols
             XmlSchemaSet schemaSet = GetXmlSchemaSet(schemas);
             XmlReaderSettings settings = CreateReaderSettings(schemaSet);
 
-            XmlReader reader = XmlReader.Create(input, settings);
-            return reader;
+            return XmlReader.Create(input, settings);
         }
 
         private XmlReaderSettings CreateReaderSettings(XmlSchemaSet schemaSet)
