@@ -13,8 +13,7 @@ namespace CALRAZO.Protocols.Protocols.Dorvitec_1_0
         {
             var delimiter = parameters.ContainsKey("CsvSeparator")
                 ? parameters["CsvSeparator"] : ';'.ToString();
-            var csvConfiguration = new CsvConfiguration(System.Globalization.CultureInfo.CurrentCulture) { Delimiter = delimiter, BadDataFound = null };
-            return csvConfiguration;
+            return new CsvConfiguration(System.Globalization.CultureInfo.CurrentCulture) { Delimiter = delimiter, BadDataFound = null };
         }
     }
 }
