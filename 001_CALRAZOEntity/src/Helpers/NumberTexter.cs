@@ -99,7 +99,7 @@ namespace CALRAZO.Entity.Helpers
 			int fractionalPart = (int)(Math.Abs(number - integralPart) * 100);
 
 			//przypisanie jednostki miary
-			string integoreUpperString = (String.IsNullOrEmpty(integerUnit)) ? String.Empty : " " + integerUnit;
+			string integerUnitStr = (String.IsNullOrEmpty(integerUnit)) ? String.Empty : " " + integerUnit;
 
 			//wyliczanie ułamkowej części zapisu
 			string fractionStr = String.Empty;
@@ -115,7 +115,7 @@ namespace CALRAZO.Entity.Helpers
 				fractionStr = " " + fractionalPart + "/100";
 			}
 
-			return ConvertIntegralPartToText(integralPart) + integoreUpperString + fractionStr;
+			return ConvertIntegralPartToText(integralPart) + integerUnitStr + fractionStr;
 		}
 
 		private static string GetCurrencyName(
@@ -124,17 +124,17 @@ namespace CALRAZO.Entity.Helpers
 			// The form depends only on the integer part, checked against 1 and its last two
 			// digits: 1 gives the single form, 2, 3, 4, 22, 103 the 2-4 form, 0, 5, 11 and 12 to
 			// 14 the default.
-			long tmp = (long)number;
+			long integralPart = (long)number;
 
 			// pln
-			if(tmp == 1)
+			if(integralPart == 1)
 			{
 				return CurrencyVariety.CurrencyTotalSingle;
 			}
 			// pln
-			if(tmp % 10 > 1 &&
-			   tmp % 10 < 5 &&
-			   (tmp % 100 < 12 || tmp % 100 > 14))
+			if(integralPart % 10 > 1 &&
+			   integralPart % 10 < 5 &&
+			   (integralPart % 100 < 12 || integralPart % 100 > 14))
 			{
 				return CurrencyVariety.CurrencyTotalFrom2To4;
 			}
