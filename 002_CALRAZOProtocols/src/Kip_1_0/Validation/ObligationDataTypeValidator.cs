@@ -49,9 +49,9 @@ namespace CALRAZO.Protocols.Kip_1_0.Validation
             // a value of that shape that is no date, like "2024-02-30", fails the parse.
             RuleFor(p => p.CallSent).Cascade(CascadeMode.StopOnFirstFailure).Must(o =>
                 {
-                    DateTimeFormatInfo usDtfi = new DateTimeFormatInfo { ShortDatePattern = "yyyy-MM-dd" };
+                    DateTimeFormatInfo isoDateFormat = new DateTimeFormatInfo { ShortDatePattern = "yyyy-MM-dd" };
                     DateTime datetime;
-                    if (!DateTime.TryParseExact(o, "yyyy-MM-dd", usDtfi, DateTimeStyles.None, out datetime))
+                    if (!DateTime.TryParseExact(o, "yyyy-MM-dd", isoDateFormat, DateTimeStyles.None, out datetime))
                         return false;
                     // Strictly older than 30 days. A call sent exactly 30 days before today fails.
                     return DateTime.Today.AddDays(-30) > datetime;
@@ -60,9 +60,9 @@ namespace CALRAZO.Protocols.Kip_1_0.Validation
 
             RuleFor(p => p.PaymentDate).Cascade(CascadeMode.StopOnFirstFailure).Must(o =>
                 {
-                    DateTimeFormatInfo usDtfi = new DateTimeFormatInfo { ShortDatePattern = "yyyy-MM-dd" };
+                    DateTimeFormatInfo isoDateFormat = new DateTimeFormatInfo { ShortDatePattern = "yyyy-MM-dd" };
                     DateTime datetime;
-                    if (!DateTime.TryParseExact(o, "yyyy-MM-dd", usDtfi, DateTimeStyles.None, out datetime))
+                    if (!DateTime.TryParseExact(o, "yyyy-MM-dd", isoDateFormat, DateTimeStyles.None, out datetime))
                         return false;
                     // Strictly older than 60 days, measured from the local date at the time of
                     // validation.
