@@ -176,8 +176,8 @@ namespace CALRAZO.Protocols.Lorbetec_1_0
                     // Only disclosure reports produce a line; other items leave their entry null.
                     if (report != null && !(report.Item is Solnonix_2_1.Schema.Output.FailType))
                     {
-                        var oryg = SearchOrder.Parse(protocol.SearchResponses[i]);
-                        oryg.FillCSVValues(values, StartColumn);
+                        var searchOrder = SearchOrder.Parse(protocol.SearchResponses[i]);
+                        searchOrder.FillCSVValues(values, StartColumn);
                         values[StartColumn + (int)ColumnsEnum.RESULT] = "S";
                         this._lines[i] = string.Join(new string(Separator, 1), values);
                     }
