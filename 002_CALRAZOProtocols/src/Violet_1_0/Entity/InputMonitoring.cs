@@ -20,27 +20,27 @@ namespace CALRAZO.Protocols.Violet_1_0.Entity
 
         public OperationInfo GetOperationInfo()
         {
-            var opIfo = new OperationInfo();
+            var operationInfo = new OperationInfo();
 
             // An unknown code leaves OperationType at its default value. The validators reject
             // such codes separately.
             switch (Monitoring.Code)
             {
                 case MonitoringCode.AddMonitoring:
-                    opIfo.OperationType = OperationTypeEnum.AddMonitorCondition;
+                    operationInfo.OperationType = OperationTypeEnum.AddMonitorCondition;
                     break;
                 case MonitoringCode.UpdateMonitoring:
-                    opIfo.OperationType = OperationTypeEnum.UpdateMonitorCondition;
+                    operationInfo.OperationType = OperationTypeEnum.UpdateMonitorCondition;
                     break;
                 case MonitoringCode.RemoveMonitoring:
-                    opIfo.OperationType = OperationTypeEnum.RemoveMonitorCondition;
+                    operationInfo.OperationType = OperationTypeEnum.RemoveMonitorCondition;
                     break;
                 default:
                     break;
             }
 
-            opIfo.Id = LineNumber.ToString(CultureInfo.InvariantCulture);
-            return opIfo;
+            operationInfo.Id = LineNumber.ToString(CultureInfo.InvariantCulture);
+            return operationInfo;
         }
 
         public static InputMonitoring Parse(string[] line, int actualLineNumber)
