@@ -158,8 +158,8 @@ namespace CALRAZO.Protocols
             var caseFilterNode = getCasesNode.SelectSingleNode("./CaseFilter");
             for (int i = 0; i < caseFilterNode.ChildNodes.Count; i++)
             {
-                var chileNode = caseFilterNode.ChildNodes[i];
-                buffer.AppendFormat("{0}: {1}; ", chileNode.Name, chileNode.InnerText);
+                var childNode = caseFilterNode.ChildNodes[i];
+                buffer.AppendFormat("{0}: {1}; ", childNode.Name, childNode.InnerText);
             }
             // TrimEnd removes the characters ';' and ' ', so a filter value ending in either loses
             // them too.
