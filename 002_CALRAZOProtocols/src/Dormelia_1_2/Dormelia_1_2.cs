@@ -52,7 +52,7 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 				// earlier rows' notify values are overwritten.
 				for (var i = 0; i < Count; i++)
 				{
-					result = ParseNotifyDebtor(this[i][34]);
+					result = ParseNotifyDebtor(this[i][(int) FieldNumber.NotifyDebtor]);
 				}
 				return result;
 			}
@@ -97,7 +97,7 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 		{
 			// Sums field 28 of every row with decimal.Parse in the current culture; an empty or
 			// malformed value throws.
-			return _debtorList.Cast<object>().Sum(t => decimal.Parse(((string[]) t)[28]));
+			return _debtorList.Cast<object>().Sum(t => decimal.Parse(((string[]) t)[(int) FieldNumber.ObligationArrears]));
 		}
 
 		private static NotifyType ParseNotifyDebtor(string value)
@@ -159,34 +159,34 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 		public Protocol(System.Collections.Generic.IDictionary<string, string> parameters)
 			: base(parameters, new ProtocolInfo("DORMELIA", "1.2", "csv"))
 		{
-			FieldNames[2] = "Name";
-			FieldNames[3] = "Nip";
-			FieldNames[4] = "Regon";
-			FieldNames[5] = "Selvimex";
-			FieldNames[6] = "RegistrationNumber";
-			FieldNames[7] = "RegistryName";
-			FieldNames[8] = "SeatAddress";
-			FieldNames[12] = "FirstName";
-			FieldNames[13] = "SecondName";
-			FieldNames[14] = "Surname";
-			FieldNames[15] = "Citizenship";
-			FieldNames[16] = "Address";
-			FieldNames[20] = "Birthday";
-			FieldNames[21] = "Pesel";
-			FieldNames[22] = "DocumentType";
-			FieldNames[23] = "DocumentSeries";
-			FieldNames[24] = "DocumentNumber";
-			FieldNames[25] = "IDProperty";
-			FieldNames[26] = "Title";
-			FieldNames[27] = "Debt";
-			FieldNames[28] = "Arrears";
-			FieldNames[29] = "Currency";
-			FieldNames[30] = "PaymentDate";
-			FieldNames[31] = "Objections";
-			FieldNames[32] = "Proceedings";
-			FieldNames[33] = "CallSent";
-			FieldNames[34] = "NotifyDebtor";
-			FieldNames[35] = "Date";
+			FieldNames[(int) FieldNumber.DebtorName] = "Name";
+			FieldNames[(int) FieldNumber.DebtorNip] = "Nip";
+			FieldNames[(int) FieldNumber.DebtorRegon] = "Regon";
+			FieldNames[(int) FieldNumber.DebtorSelvimex] = "Selvimex";
+			FieldNames[(int) FieldNumber.DebtorRegistrationNumber] = "RegistrationNumber";
+			FieldNames[(int) FieldNumber.DebtorRegistryName] = "RegistryName";
+			FieldNames[(int) FieldNumber.DebtorSeatAddress] = "SeatAddress";
+			FieldNames[(int) FieldNumber.DebtorFirstName] = "FirstName";
+			FieldNames[(int) FieldNumber.DebtorSecondName] = "SecondName";
+			FieldNames[(int) FieldNumber.DebtorSurname] = "Surname";
+			FieldNames[(int) FieldNumber.DebtorCitizenship] = "Citizenship";
+			FieldNames[(int) FieldNumber.DebtorAddress] = "Address";
+			FieldNames[(int) FieldNumber.DebtorBirthday] = "Birthday";
+			FieldNames[(int) FieldNumber.DebtorPesel] = "Pesel";
+			FieldNames[(int) FieldNumber.DebtorDocumentType] = "DocumentType";
+			FieldNames[(int) FieldNumber.DebtorDocumentSeries] = "DocumentSeries";
+			FieldNames[(int) FieldNumber.DebtorDocumentNumber] = "DocumentNumber";
+			FieldNames[(int) FieldNumber.ObligationId] = "IDProperty";
+			FieldNames[(int) FieldNumber.ObligationTitle] = "Title";
+			FieldNames[(int) FieldNumber.ObligationDebt] = "Debt";
+			FieldNames[(int) FieldNumber.ObligationArrears] = "Arrears";
+			FieldNames[(int) FieldNumber.ObligationCurrency] = "Currency";
+			FieldNames[(int) FieldNumber.ObligationPaymentDate] = "PaymentDate";
+			FieldNames[(int) FieldNumber.ObligationObjections] = "Objections";
+			FieldNames[(int) FieldNumber.ObligationProceedings] = "Proceedings";
+			FieldNames[(int) FieldNumber.ObligationCallSent] = "CallSent";
+			FieldNames[(int) FieldNumber.NotifyDebtor] = "NotifyDebtor";
+			FieldNames[(int) FieldNumber.SuspendCaseObligationDate] = "Date";
 		}
 
 		public void ConvertInputToSolnonix(TextReader input, TextWriter output)
@@ -233,7 +233,7 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 				foreach (var debtor in GroupByDebtor(lines, StartColumn, Separator))
 				{
 					var first = debtor[0];
-					var operation = first[0];
+					var operation = first[(int) FieldNumber.Operation];
 
 					xw.WriteStartElement("ServiceOrder");
 					// An unknown code writes no order element, but GroupByDebtor already rejects
@@ -264,9 +264,9 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 
 					// An existing case identifier is copied; otherwise add and update orders get a
 					// fresh GUID, while S and P rely on field 25 instead.
-					if (first[1] != string.Empty)
+					if (first[(int) FieldNumber.CaseId] != string.Empty)
 					{
-						xw.WriteElementString("IDProperty", first[1]);
+						xw.WriteElementString("IDProperty", first[(int) FieldNumber.CaseId]);
 					}
 					else if (operation != "S" && operation != "P")
 					{
@@ -291,7 +291,7 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 
 					if (operation == "S" || operation == "P")
 					{
-						xw.WriteElementString("IDProperty", first[25]);
+						xw.WriteElementString("IDProperty", first[(int) FieldNumber.ObligationId]);
 						if (operation == "S")
 						{
 							WriteData(xw, first, FieldNumber.SuspendCaseObligationDate, 0);
@@ -456,7 +456,7 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 			xw.WriteStartElement("Debtor");
 			// A non-empty NIP selects LegalPerson, where name, NIP and seat address are required;
 			// otherwise Consumer, which requires person fields.
-			if (data[3].Length > 0)
+			if (data[(int) FieldNumber.DebtorNip].Length > 0)
 			{
 				xw.WriteStartElement("LegalPerson");
 				WriteData(xw, data, FieldNumber.DebtorName, line);
@@ -468,19 +468,19 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 				WriteAddress(xw, data, FieldNumber.DebtorSeatAddress, line);
 				// Person details under a legal person are written only when both first name and
 				// surname are present.
-				if ((data[12].Length != 0) && (data[14].Length != 0))
+				if ((data[(int) FieldNumber.DebtorFirstName].Length != 0) && (data[(int) FieldNumber.DebtorSurname].Length != 0))
 				{
 					WriteData(xw, data, FieldNumber.DebtorFirstName, line);
 					WriteDataOpt(xw, data, FieldNumber.DebtorSecondName);
 					WriteData(xw, data, FieldNumber.DebtorSurname, line);
 					WriteDataOpt(xw, data, FieldNumber.DebtorCitizenship);
-					if (data[16].Length > 0)
+					if (data[(int) FieldNumber.DebtorAddress].Length > 0)
 					{
 						WriteAddress(xw, data, FieldNumber.DebtorAddress, line);
 					}
 					WriteDataOpt(xw, data, FieldNumber.DebtorBirthday);
 					WriteDataOpt(xw, data, FieldNumber.DebtorPesel);
-					if ((data[22].Length != 0) && (data[24].Length != 0))
+					if ((data[(int) FieldNumber.DebtorDocumentType].Length != 0) && (data[(int) FieldNumber.DebtorDocumentNumber].Length != 0))
 					{
 						WriteDataOpt(xw, data, FieldNumber.DebtorDocumentType);
 						WriteDataOpt(xw, data, FieldNumber.DebtorDocumentSeries);
@@ -499,7 +499,7 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 				WriteAddress(xw, data, FieldNumber.DebtorAddress, line);
 				WriteDataOpt(xw, data, FieldNumber.DebtorBirthday);
 				WriteDataOpt(xw, data, FieldNumber.DebtorPesel);
-				if ((data[22].Length != 0) && (data[24].Length != 0))
+				if ((data[(int) FieldNumber.DebtorDocumentType].Length != 0) && (data[(int) FieldNumber.DebtorDocumentNumber].Length != 0))
 				{
 					WriteDataOpt(xw, data, FieldNumber.DebtorDocumentType);
 					WriteDataOpt(xw, data, FieldNumber.DebtorDocumentSeries);
@@ -511,7 +511,7 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 				WriteDataOpt(xw, data, FieldNumber.DebtorRegistrationNumber);
 				WriteDataOpt(xw, data, FieldNumber.DebtorRegistryName);
 				WriteDataOpt(xw, data, FieldNumber.DebtorSelvimex);
-				if (data[8].Length > 0)
+				if (data[(int) FieldNumber.DebtorSeatAddress].Length > 0)
 				{
 					WriteAddress(xw, data, FieldNumber.DebtorSeatAddress, line);
 				}
@@ -528,21 +528,21 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 			data.CopyTo(c,0);
 			// For a legal person the four seat address lines replace the personal ones in a copy,
 			// so the original row is untouched.
-			if (data[3].Length > 0)
+			if (data[(int) FieldNumber.DebtorNip].Length > 0)
 			{
 				for (var i = 0; i < 4; i++)
 				{
-					c[16 + i] = data[8 + i].Trim();
+					c[(int) FieldNumber.DebtorAddress + i] = data[(int) FieldNumber.DebtorSeatAddress + i].Trim();
 				}
 			}
 			if (notify==NotifyType.RegistredAddress)
 			{
 				// Renames the address element for registered notification and restores it
 				// afterwards; an exception in WriteAddress skips the restore.
-				FieldNames[16] = "RegistredAddress";
+				FieldNames[(int) FieldNumber.DebtorAddress] = "RegistredAddress";
 			}
 			WriteAddress(xw, c, FieldNumber.DebtorAddress, line);
-			FieldNames[16] = "Address";
+			FieldNames[(int) FieldNumber.DebtorAddress] = "Address";
 			xw.WriteEndElement();
 		}
 
@@ -615,7 +615,7 @@ namespace CALRAZO.Protocols.Dormelia_1_2
 			WriteDataOpt(xw, data, FieldNumber.ObligationObjections);
 			WriteData(xw, data, FieldNumber.ObligationCallSent, line);
 			// Debt is optional, arrears is always required.
-			if (data[27].Length > 0)
+			if (data[(int) FieldNumber.ObligationDebt].Length > 0)
 			{
 				WriteMoney(xw, data, FieldNumber.ObligationDebt, FieldNumber.ObligationCurrency, line);
 			}
