@@ -137,25 +137,25 @@ namespace CALRAZO.Protocols.Lorbetec_1_0
             }
 
             result[startColumn] = "SCH";
-            result[startColumn + 1] = this._idType.ToString();
+            result[startColumn + (int)ColumnsEnum.INFORMATION_TYPE] = this._idType.ToString();
             switch (this._idType)
             {
                 case InformationTypeEnum.LP:
-                    result[startColumn + 2] = this._id;
+                    result[startColumn + (int)ColumnsEnum.NIP] = this._id;
                     break;
                 case InformationTypeEnum.CM:
-                    result[startColumn + 3] = this._id;
+                    result[startColumn + (int)ColumnsEnum.PESEL] = this._id;
                     break;
             }
 
-            result[startColumn + 4] = this._authorizationDate == DateTime.MinValue ? string.Empty : this._authorizationDate.ToString(Protocol.DateFormat);
-            result[startColumn + 5] = this._actAuthorizationDate == DateTime.MinValue ? string.Empty : this._actAuthorizationDate.ToString(Protocol.DateFormat);
-            result[startColumn + 6] = this._informationCount.ToString();
-            result[startColumn + 7] = this._obligationCount.ToString();
-            result[startColumn + 8] = this._creditorCount.ToString();
-            result[startColumn + 9] = this._debtorCount.ToString();
+            result[startColumn + (int)ColumnsEnum.AUTHORIZATION_DATE] = this._authorizationDate == DateTime.MinValue ? string.Empty : this._authorizationDate.ToString(Protocol.DateFormat);
+            result[startColumn + (int)ColumnsEnum.ACTAUTHORIZATION_DATE] = this._actAuthorizationDate == DateTime.MinValue ? string.Empty : this._actAuthorizationDate.ToString(Protocol.DateFormat);
+            result[startColumn + (int)ColumnsEnum.INFORMATION_COUNT] = this._informationCount.ToString();
+            result[startColumn + (int)ColumnsEnum.OBLIGATION_COUNT] = this._obligationCount.ToString();
+            result[startColumn + (int)ColumnsEnum.CREDITOR_COUNT] = this._creditorCount.ToString();
+            result[startColumn + (int)ColumnsEnum.DEBTOR_COUNT] = this._debtorCount.ToString();
             // Decimal is written with the current culture, so the separator can vary by machine.
-            result[startColumn + 10] = this._totalArrears.ToString();
+            result[startColumn + (int)ColumnsEnum.TOTAL_ARREARS] = this._totalArrears.ToString();
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace CALRAZO.Protocols.Lorbetec_1_0
             {
                 // Only checks that the operation name exists; the value itself is not kept.
                 // Enum.Parse also accepts numeric text.
-                Enum.Parse(typeof(LorbetecOperationsEnum), values[0]);
+                Enum.Parse(typeof(LorbetecOperationsEnum), values[(int)ColumnsEnum.OPERATION_TYPE]);
             }
             catch (Exception e)
             {
@@ -286,7 +286,7 @@ namespace CALRAZO.Protocols.Lorbetec_1_0
             InformationTypeEnum type = InformationTypeEnum.LP;
             try 
             {
-                type = (InformationTypeEnum)Enum.Parse(typeof(InformationTypeEnum), values[1]);
+                type = (InformationTypeEnum)Enum.Parse(typeof(InformationTypeEnum), values[(int)ColumnsEnum.INFORMATION_TYPE]);
             }
             catch (Exception e)
             {
@@ -302,10 +302,10 @@ namespace CALRAZO.Protocols.Lorbetec_1_0
             switch (type)
             {
                 case InformationTypeEnum.LP:
-                    id = values[2];
+                    id = values[(int)ColumnsEnum.NIP];
                     break;
                 case InformationTypeEnum.CM:
-                    id = values[3];
+                    id = values[(int)ColumnsEnum.PESEL];
                     break;
             }
 
@@ -322,14 +322,14 @@ namespace CALRAZO.Protocols.Lorbetec_1_0
             DateTime authorizationDate = DateTime.MinValue;
             if (type == InformationTypeEnum.CM)
             {
-                if (values.Length < 5 || string.IsNullOrEmpty(values[4]))
+                if (values.Length < 5 || string.IsNullOrEmpty(values[(int)ColumnsEnum.AUTHORIZATION_DATE]))
                 {
                     throw new Exception("Brak daty upoważnienia do wyszukiwania danych konsumenta");
                 }
 
                 // The exact "yyyy-MM-dd" format is required. A date more than 30 days before today
                 // is rejected; future dates pass, because the difference is then negative.
-                DateTime authorization = DateTime.ParseExact(values[4], Protocol.DateFormat, CultureInfo.CurrentCulture.DateTimeFormat);
+                DateTime authorization = DateTime.ParseExact(values[(int)ColumnsEnum.AUTHORIZATION_DATE], Protocol.DateFormat, CultureInfo.CurrentCulture.DateTimeFormat);
                 if ((DateTime.Today - authorization).TotalDays > 30)
                 {
                     throw new Exception("Upoważnienie od klienta jest nieaktualne (>30 dni)");
@@ -341,9 +341,9 @@ namespace CALRAZO.Protocols.Lorbetec_1_0
             DateTime actAuthorizationDate = DateTime.MinValue;
             // The act authorization date is optional, but when present it follows the same 30-day
             // rule.
-            if (values.Length >= 6 && !string.IsNullOrEmpty(values[5]))
+            if (values.Length >= 6 && !string.IsNullOrEmpty(values[(int)ColumnsEnum.ACTAUTHORIZATION_DATE]))
             {
-                DateTime authorization = DateTime.ParseExact(values[5], Protocol.DateFormat, CultureInfo.CurrentCulture.DateTimeFormat);
+                DateTime authorization = DateTime.ParseExact(values[(int)ColumnsEnum.ACTAUTHORIZATION_DATE], Protocol.DateFormat, CultureInfo.CurrentCulture.DateTimeFormat);
                 if ((DateTime.Today - authorization).TotalDays > 30)
                 {
                     throw new Exception("Upoważnienie do wyszukiwania danych sprzed wejscia w zycie ustawy jest nieaktualne");
