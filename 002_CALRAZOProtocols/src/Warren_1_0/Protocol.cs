@@ -111,13 +111,11 @@ namespace CALRAZO.Protocols.Warren_1_0
             // subscribe it again each time.
             _reader.ValidationErrorEvent += ReaderOnValidationErrorEvent;
 
-            var testType = _reader.Read(input);
-            var inputWaitingRoomCase = new InputWaitingRoomCase()
+            var cases = _reader.Read(input);
+            return new InputWaitingRoomCase()
             {
-                Cases = testType,
+                Cases = cases,
             };
-
-            return inputWaitingRoomCase;
         }
 
         public override ProtocolReport GetOutputProtocolReport(TextReader reader)
@@ -130,22 +128,18 @@ namespace CALRAZO.Protocols.Warren_1_0
 
             // Cases with Status "1" are counted as accepted and "0" as rejected. Any other status
             // counts only toward the total.
-            var outputProtocolReport = new ProtocolReport(waitingRoomCases.Count, waitingRoomCases.Count(c => c.Status == "1"), waitingRoomCases.Count(c => c.Status == "0"));
-
-            return outputProtocolReport;
+            return new ProtocolReport(waitingRoomCases.Count, waitingRoomCases.Count(c => c.Status == "1"), waitingRoomCases.Count(c => c.Status == "0"));
         }
 
         /// <exception cref="OutputReadException"></exception>
         /// <exception cref="ValidationException"></exception>
         public OutputWaitingRoomCase DeserializeOutput(TextReader output, bool validate)
         {
-            var testType = _reader.ReadOutput(output);
-            var inputWaitingRoomCase = new OutputWaitingRoomCase()
+            var cases = _reader.ReadOutput(output);
+            return new OutputWaitingRoomCase()
             {
-                Cases = testType.ToArray(),
+                Cases = cases.ToArray(),
             };
-
-            return inputWaitingRoomCase;
         }
 
         public void SerializeInput(TextWriter writer, InputWaitingRoomCase input)
@@ -181,10 +175,10 @@ namespace CALRAZO.Protocols.Warren_1_0
 
             for (var th = 0; th < input.Cases.Length; th++)
             {
-                var sedCase = input.Cases[th];
+                var waitingRoomCase = input.Cases[th];
 
                 var lineValues = new List<string>(startColumns);
-                lineValues.AddRange(sedCase.CreateLine());
+                lineValues.AddRange(waitingRoomCase.CreateLine());
                 lineValues.AddRange(additionalColumns);
 
                 // The last case gets no trailing newline, so the file ends right after its last
@@ -288,12 +282,10 @@ namespace CALRAZO.Protocols.Warren_1_0
             if (input == null)
                 return null;
 
-            var result = new OutputWaitingRoomCase
+            return new OutputWaitingRoomCase
             {
                 Cases = input.Cases
             };
-
-            return result;
         }
 
 		private void JoinAndWriteLine(TextWriter writer, string[] startColumns, string[] additionalColumns, string[] orderLine)
