@@ -130,10 +130,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 Nip = NIPGenerator.Generate(),
                 OrderID = Guid.NewGuid().ToString()
             };
-            var type = removeMonitor;
             return new ServiceOrderType
             {
-                Item = type
+                Item = removeMonitor
             };
         }
 
@@ -154,10 +153,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 Nip = NIPGenerator.Generate(),
                 OrderID = Guid.NewGuid().ToString()
             };
-            var type = updateMonitor;
             return new ServiceOrderType
             {
-                Item = type
+                Item = updateMonitor
             };
         }
 
@@ -172,10 +170,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 OrderID = Guid.NewGuid().ToString()
             };
 
-            var type = stop;
             return new ServiceOrderType
             {
-                Item = type
+                Item = stop
             };
         }
 
@@ -198,8 +195,7 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 OrderID = Guid.NewGuid().ToString()
             };
 
-            var type = addMonitor;
-            retVal.Item = type;
+            retVal.Item = addMonitor;
             return retVal;
         }
 
@@ -209,11 +205,11 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         /// </summary>
         private static ServiceOrderType[] GenerateUnsuspendInformations()
         {
-            var unsusspend = GenerateUnsuspendInformationType();
-            unsusspend.ID = Guid.NewGuid().ToString();
+            var unsuspend = GenerateUnsuspendInformationType();
+            unsuspend.ID = Guid.NewGuid().ToString();
             var orderTypeWithId = new ServiceOrderType
             {
-                Item = unsusspend
+                Item = unsuspend
             };
 
             var unsuspendInfo = GenerateUnsuspendInformationType();
@@ -424,8 +420,7 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 Item = debtorType,
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor()
             };
-            var orderType = ait;
-            retVal.Item = orderType;
+            retVal.Item = ait;
             return retVal;
         }
         private static PaidObligationDebtorType GeneratePaidObligationDebtorTypeLegalPerson()
@@ -454,8 +449,7 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 Item = debtorType,
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor()
             };
-            var orderType = ait;
-            retVal.Item = orderType;
+            retVal.Item = ait;
             return retVal;
         }
         /// <summary>
@@ -515,8 +509,7 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 Item = informationType,
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor()
             };
-            var orderType = ait;
-            serviceOrderType.Item = orderType;
+            serviceOrderType.Item = ait;
             return serviceOrderType;
         }
         /// <summary>
@@ -535,8 +528,7 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 Item = informationType,
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor()
             };
-            var orderType = ait;
-            serviceOrderType.Item = orderType;
+            serviceOrderType.Item = ait;
             return serviceOrderType;
         }
         /// <summary>
@@ -799,10 +791,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor(),
                 OrderID = Guid.NewGuid().ToString()
             };
-            var orderType = retVal;
             return new ServiceOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -814,10 +805,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor(),
                 OrderID = Guid.NewGuid().ToString()
             };
-            var orderType = retVal;
             return new ServiceOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -838,10 +828,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor(),
                 OrderID = Guid.NewGuid().ToString()
             };
-            var orderType = retVal;
             return new ServiceOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -896,10 +885,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 NotifyDebtor = GenerateAddInformationTypeNotifyDebtor(),
                 OrderID = Guid.NewGuid().ToString()
             };
-            var orderType = retVal;
             return new ServiceOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -1166,10 +1154,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 OrderID = Guid.NewGuid().ToString()
             };
 
-            var orderType = retVal;
             return new SearchOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -1180,10 +1167,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 OrderID = Guid.NewGuid().ToString()
             };
 
-            var orderType = retVal;
             return new SearchOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -1196,10 +1182,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 Surname = StringGenerator.Generate(64)
             };
 
-            var orderType = retVal;
             return new SearchOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -1218,10 +1203,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 ActAuthorizationDateSpecified = true
             };
 
-            var orderType = retVal;
             return new SearchOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -1235,10 +1219,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 ActAuthorizationDateSpecified = true
             };
 
-            var orderType = retVal;
             return new SearchOrderType
             {
-                Item = orderType
+                Item = retVal
             };
         }
 
@@ -1388,10 +1371,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 }
             };
 
-            var orderType = retVal;
             return new ManagementOrderType
             {
-                Item = orderType,
+                Item = retVal,
                 ItemElementName = ManagementOrderItemChoiceType.GetInformations
             };
         }
@@ -1400,10 +1382,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         {
             var retVal = GenerateGetCasesType();
 
-            var orderType = retVal;
             return new ManagementOrderType
             {
-                Item = orderType,
+                Item = retVal,
                 ItemElementName = ManagementOrderItemChoiceType.GetCases
             };
         }
@@ -1416,10 +1397,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 OrderID = Guid.NewGuid().ToString()
             };
 
-            var orderType = retVal;
             return new ManagementOrderType
             {
-                Item = orderType,
+                Item = retVal,
                 ItemElementName = ManagementOrderItemChoiceType.GetDisclosureReport
             };
         }
@@ -1433,10 +1413,9 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 OrderID = Guid.NewGuid().ToString()
             };
 
-            var orderType = retVal;
             return new ManagementOrderType
             {
-                Item = orderType,
+                Item = retVal,
                 ItemElementName = ManagementOrderItemChoiceType.GetDisclosureReports
             };
         }
@@ -1446,15 +1425,15 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         /// </summary>
         private static ManagementOrderType[] GenerateManagementsChangeInformationOwner()
         {
-            var retVal2 = new List<ManagementOrderType>
+            var orders = new List<ManagementOrderType>
             {
                 new ManagementOrderType {Item = GenerateChangeInformationOwnerWithId()},
                 new ManagementOrderType {Item = GenerateChangeInformationOwnerWithIdProperty()}
             };
 
-            retVal2.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeInformationOwner);
+            orders.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeInformationOwner);
 
-            return retVal2.ToArray();
+            return orders.ToArray();
         }
         private static ChangeInformationOwnerType GenerateChangeInformationOwnerWithId()
         {
@@ -1480,15 +1459,15 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         }
         private static ManagementOrderType[] GenerateManagementsChangeCaseOwner()
         {
-            var retVal2 = new List<ManagementOrderType>()
+            var orders = new List<ManagementOrderType>()
             {
                 new ManagementOrderType {Item = GenerateChangeCaseOwnerTypeWithId()},
                 new ManagementOrderType {Item = GenerateChangeCaseOwnerTypeWithIdProperty()}
             };
 
-            retVal2.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeCaseOwner);
+            orders.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeCaseOwner);
 
-            return retVal2.ToArray();
+            return orders.ToArray();
         }
 
         private static ChangeCaseOwnerType GenerateChangeCaseOwnerTypeWithId()
@@ -1903,17 +1882,17 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         private static SearchRegistryResponseTypeSuccess GenerateSearchRegistryResponseTypeSuccess()
         {
             #region PreBuild
-            var odt1 = GenerateObligationInformationDrType();
-            var odt2 = GenerateObligationInformationDrType();
-            odt1.Debtor = GenerateDebtorTypeConsumer();
-            odt2.Debtor = GenerateDebtorTypeLegalPerson();
+            var consumerObligation = GenerateObligationInformationDrType();
+            var legalPersonObligation = GenerateObligationInformationDrType();
+            consumerObligation.Debtor = GenerateDebtorTypeConsumer();
+            legalPersonObligation.Debtor = GenerateDebtorTypeLegalPerson();
 
-            var podt1 = GeneratePaidObligationInformationDrType();
-            var podt2 = GeneratePaidObligationInformationDrType();
-            var podt3 = GeneratePaidObligationInformationDrType();
-            podt1.Debtor = GeneratePaidObligationDebtorTypeConsumer();
-            podt3.Debtor = GeneratePaidObligationDebtorTypeEntrepreneur();
-            podt2.Debtor = GeneratePaidObligationDebtorTypeLegalPerson();
+            var consumerPaidObligation = GeneratePaidObligationInformationDrType();
+            var legalPersonPaidObligation = GeneratePaidObligationInformationDrType();
+            var entrepreneurPaidObligation = GeneratePaidObligationInformationDrType();
+            consumerPaidObligation.Debtor = GeneratePaidObligationDebtorTypeConsumer();
+            entrepreneurPaidObligation.Debtor = GeneratePaidObligationDebtorTypeEntrepreneur();
+            legalPersonPaidObligation.Debtor = GeneratePaidObligationDebtorTypeLegalPerson();
             #endregion
 
 
@@ -1940,17 +1919,17 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         {
             #region Pre Build
 
-            var odt1 = GenerateObligationInformationDrType();
-            var odt2 = GenerateObligationInformationDrType();
-            odt1.Debtor = GenerateDebtorTypeConsumer();
-            odt2.Debtor = GenerateDebtorTypeLegalPerson();
+            var consumerObligation = GenerateObligationInformationDrType();
+            var legalPersonObligation = GenerateObligationInformationDrType();
+            consumerObligation.Debtor = GenerateDebtorTypeConsumer();
+            legalPersonObligation.Debtor = GenerateDebtorTypeLegalPerson();
 
-            var podt1 = GeneratePaidObligationInformationDrType();
-            var podt2 = GeneratePaidObligationInformationDrType();
-            var podt3 = GeneratePaidObligationInformationDrType();
-            podt1.Debtor = GeneratePaidObligationDebtorTypeConsumer();
-            podt3.Debtor = GeneratePaidObligationDebtorTypeEntrepreneur();
-            podt2.Debtor = GeneratePaidObligationDebtorTypeLegalPerson();
+            var consumerPaidObligation = GeneratePaidObligationInformationDrType();
+            var legalPersonPaidObligation = GeneratePaidObligationInformationDrType();
+            var entrepreneurPaidObligation = GeneratePaidObligationInformationDrType();
+            consumerPaidObligation.Debtor = GeneratePaidObligationDebtorTypeConsumer();
+            entrepreneurPaidObligation.Debtor = GeneratePaidObligationDebtorTypeEntrepreneur();
+            legalPersonPaidObligation.Debtor = GeneratePaidObligationDebtorTypeLegalPerson();
 
             #endregion
 
@@ -1968,14 +1947,14 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                     },
                     ObligationInformations = new[]
                     {
-                        odt1,
-                        odt2
+                        consumerObligation,
+                        legalPersonObligation
                     },
                     PaidObligationInformations = new[]
                     {
-                        podt1,
-                        podt3,
-                        podt2
+                        consumerPaidObligation,
+                        entrepreneurPaidObligation,
+                        legalPersonPaidObligation
                     }
                 }
             };
@@ -2018,19 +1997,19 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         {
             #region Pre build
 
-            var odt1 = GenerateObligationInformationDrType();
-            var odt2 = GenerateObligationInformationDrType();
+            var consumerObligation = GenerateObligationInformationDrType();
+            var legalPersonObligation = GenerateObligationInformationDrType();
 
 
-            odt1.Debtor = GenerateDebtorTypeConsumer();
-            odt2.Debtor = GenerateDebtorTypeLegalPerson();
+            consumerObligation.Debtor = GenerateDebtorTypeConsumer();
+            legalPersonObligation.Debtor = GenerateDebtorTypeLegalPerson();
 
-            var podt1 = GeneratePaidObligationInformationDrType();
-            var podt2 = GeneratePaidObligationInformationDrType();
-            var podt3 = GeneratePaidObligationInformationDrType();
-            podt1.Debtor = GeneratePaidObligationDebtorTypeConsumer();
-            podt3.Debtor = GeneratePaidObligationDebtorTypeEntrepreneur();
-            podt2.Debtor = GeneratePaidObligationDebtorTypeLegalPerson();
+            var consumerPaidObligation = GeneratePaidObligationInformationDrType();
+            var legalPersonPaidObligation = GeneratePaidObligationInformationDrType();
+            var entrepreneurPaidObligation = GeneratePaidObligationInformationDrType();
+            consumerPaidObligation.Debtor = GeneratePaidObligationDebtorTypeConsumer();
+            entrepreneurPaidObligation.Debtor = GeneratePaidObligationDebtorTypeEntrepreneur();
+            legalPersonPaidObligation.Debtor = GeneratePaidObligationDebtorTypeLegalPerson();
 
             #endregion
 
@@ -2051,14 +2030,14 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                         },
                         ObligationInformations = new[]
                         {
-                            odt1,
-                            odt2
+                            consumerObligation,
+                            legalPersonObligation
                         },
                         PaidObligationInformations = new[]
                         {
-                            podt1,
-                            podt3,
-                            podt2
+                            consumerPaidObligation,
+                            entrepreneurPaidObligation,
+                            legalPersonPaidObligation
                         }
                     }
                 },
@@ -2250,19 +2229,19 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         /// </summary>
         private static ValidationEventsResponseType[] GenerateValidationEventsResponseType()
         {
-            var caseceHit = GenerateValidationEventTypeResponse();
-            var infoHit = GenerateValidationEventTypeResponse();
-            var inf = GenerateValidationEventTypeResponse();
-            inf.ID = Guid.NewGuid().ToString();
-            inf.IDProperty = Guid.NewGuid().ToString();
+            var eventWithId = GenerateValidationEventTypeResponse();
+            var eventWithIdProperty = GenerateValidationEventTypeResponse();
+            var eventWithIdAndIdProperty = GenerateValidationEventTypeResponse();
+            eventWithIdAndIdProperty.ID = Guid.NewGuid().ToString();
+            eventWithIdAndIdProperty.IDProperty = Guid.NewGuid().ToString();
 
-            caseceHit.ID = Guid.NewGuid().ToString();
-            infoHit.IDProperty = Guid.NewGuid().ToString();
+            eventWithId.ID = Guid.NewGuid().ToString();
+            eventWithIdProperty.IDProperty = Guid.NewGuid().ToString();
 
 
             var success = new ValidationEventsResponseType
             {
-                Item = new[] { inf, caseceHit, infoHit },
+                Item = new[] { eventWithIdAndIdProperty, eventWithId, eventWithIdProperty },
                 OrderID = Guid.NewGuid().ToString()
 
             };
@@ -2377,11 +2356,11 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
         /// </summary>
         private static ManagementResponseType[] GenerateGetDisclosureReportResponses()
         {
-            DisclosureReportType hardCodedRaport = GenerateDisclosureReportType();
+            DisclosureReportType report = GenerateDisclosureReportType();
 
             DisclosureReportResponseType responseSuccess = new DisclosureReportResponseType
             {
-                Item = hardCodedRaport,
+                Item = report,
                 OrderID = Guid.NewGuid().ToString()
             };
 
@@ -2391,7 +2370,7 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
                 ItemElementName = ManagementOrderItemChoiceType.GetDisclosureReport
             };
 
-            FailType failbabe = new FailType()
+            FailType failure = new FailType()
             {
                 ErrorCode = "666",
                 ErrorMessage = "Devil's message"
@@ -2399,7 +2378,7 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
 
             DisclosureReportResponseType responseFail = new DisclosureReportResponseType
             {
-                Item = failbabe,
+                Item = failure,
                 OrderID = Guid.NewGuid().ToString()
             };
 
@@ -2414,20 +2393,20 @@ namespace CALRAZO.Protocols.Solnonix_2_0.Generators
 
         private static ManagementResponseType[] GenerateChangeInformationOwnerResponses()
         {
-            var retVal2 = GenerateSimpleResponses().ToList();
+            var responses = GenerateSimpleResponses().ToList();
 
-            retVal2.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeInformationOwner);
+            responses.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeInformationOwner);
 
-            return retVal2.ToArray();
+            return responses.ToArray();
         }
 
         private static ManagementResponseType[] GenerateChangeCaseOwnerResponses()
         {
-            var retVal2 = GenerateSimpleResponses().ToList();
+            var responses = GenerateSimpleResponses().ToList();
 
-            retVal2.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeCaseOwner);
+            responses.ForEach(x => x.ItemElementName = ManagementOrderItemChoiceType.ChangeCaseOwner);
 
-            return retVal2.ToArray();
+            return responses.ToArray();
         }
         /// <summary>
         /// The returned order is ID-success, failure, both-success, unlike the service variant.
