@@ -52,6 +52,15 @@ namespace CALRAZO.Tests.Protocols
         }
 
         [Fact]
+        public void AnEmptyCityAndABadPostalCodeAreErrors()
+        {
+            var details = Create().ValidateInput(new StringReader(Input.Replace(";Krakow;30-001;", ";;30001;"))).Details;
+
+            Assert.Equal(new[] { "Pole Miejscowość jest wymagane.", "Pole Kod pocztowy ma niepoprawny format." }, details.Select(d => d.Message).ToArray());
+            Assert.All(details, d => Assert.Equal(3, d.LineNumber));
+        }
+
+        [Fact]
         public void ConvertsOneCasePerPeselIntoSolnonix21()
         {
             var output = new StringWriter();

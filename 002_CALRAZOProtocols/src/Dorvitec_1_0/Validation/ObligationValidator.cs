@@ -137,6 +137,8 @@ namespace CALRAZO.Protocols.Dorvitec_1_0.Validation
                 .Must(BeOneOfObjectionOfChallangingTypes)
                 .WithResKey(ValidationErrors.InvalidEnumValue);
 
+            RuleFor(p => p.Address)
+                .SetValidator(new AddressValidator());
         }
 
         /// <summary>
