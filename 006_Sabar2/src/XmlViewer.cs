@@ -296,7 +296,7 @@ namespace Sabar2
                 }
                 else if (e.KeyCode == Keys.Next)
                 {
-                    this.SetSelectedLine(this._selectedLine + this._vScrollBar.LargeChange);
+                    this.SetSelectedLine(Math.Min(this._selectedLine + this._vScrollBar.LargeChange, _lines.Length - 1));
                 }
             }
             base.OnKeyUp(e);
@@ -337,7 +337,7 @@ namespace Sabar2
             int _lastLine = _firstLine + this.VisibleLinesCount - 1;
             if (newSelectedLine >= _lastLine)
             {
-                this._vScrollBar.Value = Math.Min(this._lines.Length - 1, this._vScrollBar.Value + 1);
+                this._vScrollBar.Value = Math.Min(this._lines.Length - 1, newSelectedLine - this.VisibleLinesCount + 2);
             }
             else if (newSelectedLine < _firstLine)
             {
@@ -367,7 +367,7 @@ namespace Sabar2
         {
             if (this._vScrollBar.Visible)
             {
-                int _target = Math.Max(Math.Min(this._vScrollBar.Value - e.Delta, this._vScrollBar.Maximum - this._vScrollBar.LargeChange + 1), 0);
+                int _target = Math.Max(Math.Min(this._vScrollBar.Value - e.Delta * SystemInformation.MouseWheelScrollLines / SystemInformation.MouseWheelScrollDelta, this._vScrollBar.Maximum - this._vScrollBar.LargeChange + 1), 0);
                 this._vScrollBar.Value = _target;
             }
             base.OnMouseWheel(e);

@@ -151,6 +151,31 @@ namespace CALRAZO.Tests.Sabar2
         }
 
         [Fact]
+        public void FileViewScrollsAWheelNotchByTheSystemsLinesAndAPageDownWithTheSelectionUpToTheLastLine()
+        {
+            Ui.Run(ui =>
+            {
+                var viewer = (XmlViewer)ui.Show(new FileViewFrm("long.txt", string.Join("\n", Enumerable.Range(1, 100)))).Controls[0];
+                Action<string, EventArgs> raise = (name, e) => typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(viewer, new object[] { e });
+
+                raise("OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+                raise("OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 1, 0));
+                Assert.Equal(SystemInformation.MouseWheelScrollLines, viewer.SelectedIndex);
+
+                // the view follows the selection a page on, which stops at the last line
+                viewer.SelectedIndex = 0;
+                raise("OnKeyUp", new KeyEventArgs(Keys.PageDown));
+                var page = viewer.SelectedIndex;
+                raise("OnKeyUp", new KeyEventArgs(Keys.PageDown));
+                raise("OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 1, 0));
+                Assert.InRange(2 * page, viewer.SelectedIndex, viewer.SelectedIndex + page - 1);
+                viewer.SelectedIndex = 97;
+                raise("OnKeyUp", new KeyEventArgs(Keys.PageDown));
+                Assert.Equal(99, viewer.SelectedIndex);
+            });
+        }
+
+        [Fact]
         public void UploadWizardValidatesShowsTheFileLogsInAndUploads()
         {
             var service = Program.Service;
