@@ -79,6 +79,10 @@ namespace CALRAZO.Tests.Protocols
             var monitorOutput = @"<Output started=""2024-05-06T10:00:00"" processed=""2024-05-06T10:00:00"" orderCount=""2"" successCount=""1"" failCount=""1""><MonitorConditionManagement><Order ID=""2"" status=""Success"" /></MonitorConditionManagement></Output>";
             repeat = _protocol.DeserializeInput(new StringReader(_protocol.GetRepeatFile(new StringReader(monitorInput), new StringReader(monitorOutput))));
             Assert.Equal(new[] { "1" }, ((CALRAZO.Protocols.Solnonix_3_1.Schema.Input.MonitorManagementOrders)repeat.Item).Order.Select(o => o.Id).ToArray());
+
+            // and a search batch in SearchManagement
+            repeat = _protocol.DeserializeInput(new StringReader(_protocol.GetRepeatFile(new StringReader(monitorInput.Replace("MonitorConditionManagement", "SearchManagement").Replace("StopMonitorCondition", "SearchMe")), new StringReader(monitorOutput.Replace("MonitorConditionManagement", "SearchManagement")))));
+            Assert.Equal(new[] { "1" }, ((CALRAZO.Protocols.Solnonix_3_1.Schema.Input.SearchManagementOrders)repeat.Item).Order.Select(o => o.Id).ToArray());
         }
     }
 }
