@@ -337,7 +337,7 @@ namespace Sabar2
             int _lastLine = _firstLine + this.VisibleLinesCount - 1;
             if (newSelectedLine >= _lastLine)
             {
-                this._vScrollBar.Value = Math.Min(this._lines.Length - 1, newSelectedLine - this.VisibleLinesCount + 2);
+                this._vScrollBar.Value = Math.Min(this._lines.Length - 1, this._vScrollBar.Value + 1 + newSelectedLine - _lastLine);
             }
             else if (newSelectedLine < _firstLine)
             {
